@@ -1,0 +1,641 @@
+using System;
+using System.Data.Linq;
+
+namespace EduClient2016
+{
+	/// <summary>
+	/// Maps one row of dbo.codeProfessionMajor, the finest of the three levels. It repeats the
+	/// degree, category and type names and codes of its parent rows as plain strings. No column
+	/// carries IsPrimaryKey, so a DataContext can query these rows but rejects inserts, updates and
+	/// deletes of them.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.codeProfessionMajor")]
+	public class codeProfessionMajor
+	{
+		
+		/// <summary>
+		/// LINQ to SQL fills these fields directly through each column's Storage name and bypasses
+		/// the setters. Renaming a field without changing its Storage string breaks loading.
+		/// </summary>
+		private System.Guid _rowID;
+		
+		private System.Nullable<int> _state;
+		
+		private string _description;
+		
+		private System.DateTime _updateTime;
+		
+		private int _recordYear;
+		
+		private int _sequenceID;
+		
+		private string _degree;
+		
+		private string _majorCategory;
+		
+		private string _majorCategoryNo;
+		
+		private string _majorType;
+		
+		private string _majorTypeNo;
+		
+		private string _majorName;
+		
+		private string _majorNo;
+		
+		/// <summary>
+		/// One count per year: Y2002 through Y2020 is 19 columns (2020 - 2002 + 1). All are NOT
+		/// NULL, so a year with no data reads as 0 rather than as missing.
+		/// </summary>
+		private int _Y2002;
+		
+		private int _Y2003;
+		
+		private int _Y2004;
+		
+		private int _Y2005;
+		
+		private int _Y2006;
+		
+		private int _Y2007;
+		
+		private int _Y2008;
+		
+		private int _Y2009;
+		
+		private int _Y2010;
+		
+		private int _Y2011;
+		
+		private int _Y2012;
+		
+		private int _Y2013;
+		
+		private int _Y2014;
+		
+		private int _Y2015;
+		
+		private int _Y2016;
+		
+		private int _Y2017;
+		
+		private int _Y2018;
+		
+		private int _Y2019;
+		
+		private int _Y2020;
+		
+		/// <summary>
+		/// LINQ to SQL needs this public parameterless constructor to build rows. It sets no field,
+		/// so an instance made in code keeps type defaults until each property is assigned.
+		/// </summary>
+		public codeProfessionMajor()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_rowID", DbType="UniqueIdentifier NOT NULL")]
+		public System.Guid rowID
+		{
+			get
+			{
+				return this._rowID;
+			}
+			set
+			{
+                // The check only skips assigning an equal value. No change notification is raised
+                // either way, because the class implements no notification interface.
+                if ((this._rowID != value))
+				{;
+					this._rowID = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_state", DbType="Int")]
+		public System.Nullable<int> state
+		{
+			get
+			{
+				return this._state;
+			}
+			set
+			{
+                // Comparison on Nullable<int> is lifted. Null against null counts as equal and
+                // skips the write, and null against any number counts as different.
+                if ((this._state != value))
+				{;
+					this._state = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_description", DbType="NVarChar(MAX)")]
+		public string description
+		{
+			get
+			{
+				return this._description;
+			}
+			set
+			{
+
+                if ((this._description != value))
+				{;
+					this._description = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// An updateTime that was never set holds DateTime's default, which lies below the range
+		/// the SQL DATETIME type accepts.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_updateTime", DbType="DateTime NOT NULL")]
+		public System.DateTime updateTime
+		{
+			get
+			{
+				return this._updateTime;
+			}
+			set
+			{
+                if ((this._updateTime != value))
+				{;
+					this._updateTime = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_recordYear", DbType="Int NOT NULL")]
+		public int recordYear
+		{
+			get
+			{
+				return this._recordYear;
+			}
+			set
+			{
+                if ((this._recordYear != value))
+				{;
+					this._recordYear = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_sequenceID", DbType="Int NOT NULL")]
+		public int sequenceID
+		{
+			get
+			{
+				return this._sequenceID;
+			}
+			set
+			{
+                if ((this._sequenceID != value))
+				{;
+					this._sequenceID = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// CanBeNull=false tells LINQ to SQL this column never holds null. The setter still accepts
+		/// null and does not check the 50-character limit.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_degree", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string degree
+		{
+			get
+			{
+				return this._degree;
+			}
+			set
+			{
+
+                // String != compares contents, not references, so assigning an equal string is
+                // skipped.
+                if ((this._degree != value))
+				{;
+					this._degree = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_majorCategory", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string majorCategory
+		{
+			get
+			{
+				return this._majorCategory;
+			}
+			set
+			{
+
+                if ((this._majorCategory != value))
+				{;
+					this._majorCategory = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_majorCategoryNo", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string majorCategoryNo
+		{
+			get
+			{
+				return this._majorCategoryNo;
+			}
+			set
+			{
+
+                if ((this._majorCategoryNo != value))
+				{;
+					this._majorCategoryNo = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_majorType", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string majorType
+		{
+			get
+			{
+				return this._majorType;
+			}
+			set
+			{
+
+                if ((this._majorType != value))
+				{;
+					this._majorType = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_majorTypeNo", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string majorTypeNo
+		{
+			get
+			{
+				return this._majorTypeNo;
+			}
+			set
+			{
+
+                if ((this._majorTypeNo != value))
+				{;
+					this._majorTypeNo = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// majorName and majorNo set a major apart from its type. No association links the tables,
+		/// so the category and type strings above stay in step with the parent rows only if callers
+		/// keep them so.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_majorName", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string majorName
+		{
+			get
+			{
+				return this._majorName;
+			}
+			set
+			{
+
+                if ((this._majorName != value))
+				{
+					this._majorName = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_majorNo", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string majorNo
+		{
+			get
+			{
+				return this._majorNo;
+			}
+			set
+			{
+
+                if ((this._majorNo != value))
+				{;
+					this._majorNo = value;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// LINQ to SQL selects every mapped column. A year property without a matching table column
+		/// makes every query on this table fail, so a new year needs a field, a property and a
+		/// column together.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2002", DbType="Int NOT NULL")]
+		public int Y2002
+		{
+			get
+			{
+				return this._Y2002;
+			}
+			set
+			{
+                if ((this._Y2002 != value))
+				{;
+					this._Y2002 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2003", DbType="Int NOT NULL")]
+		public int Y2003
+		{
+			get
+			{
+				return this._Y2003;
+			}
+			set
+			{
+                if ((this._Y2003 != value))
+				{;
+					this._Y2003 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2004", DbType="Int NOT NULL")]
+		public int Y2004
+		{
+			get
+			{
+				return this._Y2004;
+			}
+			set
+			{
+                if ((this._Y2004 != value))
+				{;
+					this._Y2004 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2005", DbType="Int NOT NULL")]
+		public int Y2005
+		{
+			get
+			{
+				return this._Y2005;
+			}
+			set
+			{
+                if ((this._Y2005 != value))
+				{;
+					this._Y2005 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2006", DbType="Int NOT NULL")]
+		public int Y2006
+		{
+			get
+			{
+				return this._Y2006;
+			}
+			set
+			{
+                if ((this._Y2006 != value))
+				{;
+					this._Y2006 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2007", DbType="Int NOT NULL")]
+		public int Y2007
+		{
+			get
+			{
+				return this._Y2007;
+			}
+			set
+			{
+                if ((this._Y2007 != value))
+				{;
+					this._Y2007 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2008", DbType="Int NOT NULL")]
+		public int Y2008
+		{
+			get
+			{
+				return this._Y2008;
+			}
+			set
+			{
+                if ((this._Y2008 != value))
+				{;
+					this._Y2008 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2009", DbType="Int NOT NULL")]
+		public int Y2009
+		{
+			get
+			{
+				return this._Y2009;
+			}
+			set
+			{
+                if ((this._Y2009 != value))
+				{;
+					this._Y2009 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2010", DbType="Int NOT NULL")]
+		public int Y2010
+		{
+			get
+			{
+				return this._Y2010;
+			}
+			set
+			{
+                if ((this._Y2010 != value))
+				{;
+					this._Y2010 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2011", DbType="Int NOT NULL")]
+		public int Y2011
+		{
+			get
+			{
+				return this._Y2011;
+			}
+			set
+			{
+                if ((this._Y2011 != value))
+				{;
+					this._Y2011 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2012", DbType="Int NOT NULL")]
+		public int Y2012
+		{
+			get
+			{
+				return this._Y2012;
+			}
+			set
+			{
+                if ((this._Y2012 != value))
+				{;
+					this._Y2012 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2013", DbType="Int NOT NULL")]
+		public int Y2013
+		{
+			get
+			{
+				return this._Y2013;
+			}
+			set
+			{
+                if ((this._Y2013 != value))
+				{;
+					this._Y2013 = value;
+                }
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2014", DbType="Int NOT NULL")]
+		public int Y2014
+		{
+			get
+			{
+				return this._Y2014;
+			}
+			set
+			{
+                if ((this._Y2014 != value))
+				{
+					this._Y2014 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2015", DbType="Int NOT NULL")]
+		public int Y2015
+		{
+			get
+			{
+				return this._Y2015;
+			}
+			set
+			{
+                if ((this._Y2015 != value))
+				{;
+					this._Y2015 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2016", DbType="Int NOT NULL")]
+		public int Y2016
+		{
+			get
+			{
+				return this._Y2016;
+			}
+			set
+			{
+                if ((this._Y2016 != value))
+				{;
+					this._Y2016 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2017", DbType="Int NOT NULL")]
+		public int Y2017
+		{
+			get
+			{
+				return this._Y2017;
+			}
+			set
+			{
+                if ((this._Y2017 != value))
+				{;
+					this._Y2017 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2018", DbType="Int NOT NULL")]
+		public int Y2018
+		{
+			get
+			{
+				return this._Y2018;
+			}
+			set
+			{
+                if ((this._Y2018 != value))
+				{;
+					this._Y2018 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2019", DbType="Int NOT NULL")]
+		public int Y2019
+		{
+			get
+			{
+				return this._Y2019;
+			}
+			set
+			{
+                if ((this._Y2019 != value))
+				{;
+					this._Y2019 = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Y2020", DbType="Int NOT NULL")]
+		public int Y2020
+		{
+			get
+			{
+				return this._Y2020;
+			}
+			set
+			{
+                if ((this._Y2020 != value))
+				{;
+					this._Y2020 = value;
+				}
+			}
+		}
+		
+	}
+}
