@@ -157,7 +157,7 @@ namespace Jaltavia.OfficeLibrary
             if (isLoadFromAccess)
             {
                 getExcelDecimalCheckList =
-               new excelDecimalCheck().ExecuteDataList(string.Format("select * from excelDecimalCheck where templateNo='{0}'", worksheet.templateNo), ref sql);
+               AccessTools.ExecuteDataList(new excelDecimalCheck(), string.Format("select * from excelDecimalCheck where templateNo='{0}'", worksheet.templateNo), out sql);
             }
             else
             {
@@ -343,7 +343,7 @@ namespace Jaltavia.OfficeLibrary
             if (isLoadFromAccess)
             {
                 listExcelTemplateCell =
-                new excelTemplateCell().ExecuteDataList(string.Format("select * from excelTemplateCell where templateNo ='{0}'", templateTable.templateNo), ref sql);
+                AccessTools.ExecuteDataList(new excelTemplateCell(), string.Format("select * from excelTemplateCell where templateNo ='{0}'", templateTable.templateNo), out sql);
             }
             else
             {
@@ -386,7 +386,7 @@ namespace Jaltavia.OfficeLibrary
                 {
                     borderBottom = item.borderBottom,
                     borderLeft = item.borderLeft,
-                    borderRight = item.borderLeft,
+                    borderRight = item.borderRight,
                     borderTop = item.borderTop,
                     cellType = item.cellType,
                     cellValue = item.cellValue,

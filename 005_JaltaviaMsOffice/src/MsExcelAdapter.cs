@@ -80,7 +80,7 @@ namespace Jaltavia.MsOffice
                             Func<cell, bool> isMerge = null;
                            
                             
-                            cell excelCell = new excelTemplateCell
+                            cell excelCell = new cell
                                 {
                                     cellType = cellType.excelObject,
                                     row = r,

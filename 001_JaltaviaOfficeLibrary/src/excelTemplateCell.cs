@@ -1,4 +1,4 @@
-namespace EduClientDataTool {
+namespace Jaltavia.OfficeLibrary {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
 	using System.Data;

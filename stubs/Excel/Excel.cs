@@ -1,0 +1,446 @@
+// Stand-in for Excel's interop assembly (Microsoft.Office.Interop.Excel): Excel is a host program
+// that can't run here. Plain classes with only the members that the parts call; opening and
+// saving a workbook file hands on to NPOI, so callers read and write the real cells of a file.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using NPOI.SS.UserModel;
+using NPOI.SS.Util;
+using NPOI.XSSF.UserModel;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public enum XlFileFormat { xlCSV = 6, xlHtml = 44, xlWorkbookNormal = -4143, xlOpenXMLWorkbook = 51 }
+
+    public enum XlCellType { xlCellTypeLastCell = 11 }
+
+    public enum XlBordersIndex { xlEdgeLeft = 7, xlEdgeTop = 8, xlEdgeBottom = 9, xlEdgeRight = 10 }
+
+    public enum XlSheetVisibility { xlSheetVisible = -1, xlSheetHidden = 0, xlSheetVeryHidden = 2 }
+
+    public class Application
+    {
+        public Application() { Workbooks = new Workbooks(); }
+        public Workbooks Workbooks { get; private set; }
+        public bool DisplayAlerts { get; set; }
+        public bool Visible { get; set; }
+        /// <summary>No window stands behind this application.</summary>
+        public int Hwnd { get { return 0; } }
+        public void Quit() { Workbooks.Close(); }
+    }
+
+    public class Workbooks : IEnumerable
+    {
+        private readonly List<Workbook> _books = new List<Workbook>();
+
+        /// <summary>Excel's Open: the file is read as a workbook, or as CSV text with xlCSV.</summary>
+        public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null,
+            object Password = null, object WriteResPassword = null, object IgnoreReadOnlyRecommended = null, object Origin = null,
+            object Delimiter = null, object Editable = null, object Notify = null, object Converter = null,
+            object AddToMru = null, object Local = null, object CorruptLoad = null)
+        {
+            var book = new Workbook(Path.GetFullPath(Filename), Format is XlFileFormat && (XlFileFormat)Format == XlFileFormat.xlCSV);
+            _books.Add(book);
+            return book;
+        }
+
+        /// <summary>1-based, as in Excel.</summary>
+        public Workbook this[object index] { get { return _books[Convert.ToInt32(index) - 1]; } }
+        public int Count { get { return _books.Count; } }
+        public void Close() { _books.Clear(); }
+        public IEnumerator GetEnumerator() { return _books.GetEnumerator(); }
+    }
+
+    public class Workbook
+    {
+        private readonly string _fileName;
+        internal readonly IWorkbook Book;
+
+        internal Workbook(string fileName, bool isCsv)
+        {
+            _fileName = fileName;
+            if (isCsv)
+            {
+                Book = new XSSFWorkbook();
+                var sheet = Book.CreateSheet(Path.GetFileNameWithoutExtension(fileName));
+                var lines = File.ReadAllLines(fileName);
+                for (var r = 0; r < lines.Length; r++)
+                {
+                    var fields = lines[r].Split(',');
+                    for (var c = 0; c < fields.Length; c++)
+                    {
+                        double number;
+                        var cell = sheet.GetOrCreate(r, c);
+                        if (double.TryParse(fields[c], out number)) cell.SetCellValue(number); else cell.SetCellValue(fields[c]);
+                    }
+                }
+            }
+            else
+            {
+                using (var stream = File.OpenRead(fileName))
+                {
+                    Book = WorkbookFactory.Create(stream);
+                }
+            }
+            Worksheets = new Sheets(this);
+        }
+
+        public Sheets Worksheets { get; private set; }
+        public Sheets Sheets { get { return Worksheets; } }
+        public string FullName { get { return _fileName; } }
+
+        public void Save()
+        {
+            using (var stream = File.Create(_fileName))
+            {
+                Book.Write(stream, false);
+            }
+        }
+
+        /// <summary>Closes the book, saving it first when SaveChanges is true.</summary>
+        public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
+        {
+            if (SaveChanges is bool && (bool)SaveChanges) Save();
+        }
+
+        /// <summary>No printer stands behind this stand-in: printing does nothing.</summary>
+        public void PrintOutEx() { }
+    }
+
+    public class Sheets : IEnumerable
+    {
+        private readonly Workbook _book;
+        internal Sheets(Workbook book) { _book = book; }
+
+        /// <summary>A 1-based number or a sheet name.</summary>
+        public Worksheet this[object index]
+        {
+            get
+            {
+                var i = index is string ? _book.Book.GetSheetIndex((string)index) : Convert.ToInt32(index) - 1;
+                if (i < 0 || i >= _book.Book.NumberOfSheets) throw new ArgumentException("No such sheet: " + index);
+                return new Worksheet(_book, _book.Book.GetSheetAt(i));
+            }
+        }
+
+        public int Count { get { return _book.Book.NumberOfSheets; } }
+
+        public IEnumerator GetEnumerator()
+        {
+            return Enumerable.Range(1, Count).Select(p => this[p]).ToList().GetEnumerator();
+        }
+    }
+
+    public class Worksheet
+    {
+        private readonly Workbook _book;
+        internal readonly ISheet Sheet;
+
+        internal Worksheet(Workbook book, ISheet sheet) { _book = book; Sheet = sheet; }
+
+        public string Name
+        {
+            get { return Sheet.SheetName; }
+            set { _book.Book.SetSheetName(_book.Book.GetSheetIndex(Sheet), value); }
+        }
+
+        public XlSheetVisibility Visible
+        {
+            get
+            {
+                var index = _book.Book.GetSheetIndex(Sheet);
+                return _book.Book.IsSheetVeryHidden(index) ? XlSheetVisibility.xlSheetVeryHidden
+                    : _book.Book.IsSheetHidden(index) ? XlSheetVisibility.xlSheetHidden : XlSheetVisibility.xlSheetVisible;
+            }
+            set
+            {
+                var book = _book.Book;
+                var index = book.GetSheetIndex(Sheet);
+                if (value != XlSheetVisibility.xlSheetVisible && book.ActiveSheetIndex == index)
+                {
+                    // Excel keeps a visible sheet active: the next visible one takes over.
+                    var visible = Enumerable.Range(0, book.NumberOfSheets).First(p => p != index && !book.IsSheetHidden(p) && !book.IsSheetVeryHidden(p));
+                    book.SetActiveSheet(visible);
+                    book.SetSelectedTab(visible);
+                    Sheet.IsSelected = false;
+                }
+                book.SetSheetHidden(index, value == XlSheetVisibility.xlSheetVisible ? SheetState.Visible
+                    : value == XlSheetVisibility.xlSheetHidden ? SheetState.Hidden : SheetState.VeryHidden);
+            }
+        }
+
+        /// <summary>All cells; index with [row, column], both 1-based.</summary>
+        public Range Cells { get { return new Range(Sheet, 1, 1, 1048576, 16384); } }
+
+        /// <summary>The cells of the sheet from A1 to its last used cell.</summary>
+        public Range UsedRange { get { return Excel.Range.Used(Sheet); } }
+
+        /// <summary>An A1 reference such as "B3" or "A1:C4".</summary>
+        public Range get_Range(object cell1, object cell2 = null)
+        {
+            var area = CellRangeAddress.ValueOf(cell2 == null ? cell1.ToString() : cell1 + ":" + cell2);
+            return new Range(Sheet, area.FirstRow + 1, area.FirstColumn + 1, area.LastRow + 1, area.LastColumn + 1);
+        }
+
+        public RangeIndexer Range { get { return new RangeIndexer(this); } }
+    }
+
+    public class RangeIndexer
+    {
+        private readonly Worksheet _sheet;
+        internal RangeIndexer(Worksheet sheet) { _sheet = sheet; }
+        public Range this[object cell1, object cell2 = null] { get { return _sheet.get_Range(cell1, cell2); } }
+    }
+
+    /// <summary>A block of cells, rows and columns 1-based as in Excel.</summary>
+    public class Range
+    {
+        private readonly ISheet _sheet;
+
+        internal Range(ISheet sheet, int row, int column, int lastRow, int lastColumn)
+        {
+            _sheet = sheet; Row = row; Column = column; LastRow = lastRow; LastColumn = lastColumn;
+        }
+
+        internal static Range Used(ISheet sheet)
+        {
+            var lastColumn = 1;
+            for (var r = sheet.FirstRowNum; r <= sheet.LastRowNum; r++)
+            {
+                var row = sheet.GetRow(r);
+                if (row != null && row.LastCellNum > lastColumn) lastColumn = row.LastCellNum;
+            }
+            return new Range(sheet, 1, 1, Math.Max(sheet.LastRowNum + 1, 1), lastColumn);
+        }
+
+        public int Row { get; private set; }
+        public int Column { get; private set; }
+        internal int LastRow { get; private set; }
+        internal int LastColumn { get; private set; }
+
+        /// <summary>The cell at [row, column] counted from this range's top left cell.</summary>
+        public Range this[object row, object column]
+        {
+            get
+            {
+                var r = Row + Convert.ToInt32(row) - 1;
+                var c = Column + Convert.ToInt32(column) - 1;
+                return new Range(_sheet, r, c, r, c);
+            }
+        }
+
+        public int Count { get { return (LastRow - Row + 1) * (LastColumn - Column + 1); } }
+        public Range Rows { get { return new Range(_sheet, Row, Column, LastRow, Column); } }
+        public Range Columns { get { return new Range(_sheet, Row, Column, Row, LastColumn); } }
+        public Range CurrentRegion { get { return Used(_sheet); } }
+
+        public Range SpecialCells(XlCellType type, object value = null)
+        {
+            var used = Used(_sheet);
+            return new Range(_sheet, used.LastRow, used.LastColumn, used.LastRow, used.LastColumn);
+        }
+
+        private ICell Cell { get { var row = _sheet.GetRow(Row - 1); return row == null ? null : row.GetCell(Column - 1); } }
+        private ICell NewCell { get { return _sheet.GetOrCreate(Row - 1, Column - 1); } }
+
+        /// <summary>A number as double, text, a truth value, or null for an empty cell.</summary>
+        public object Value
+        {
+            get
+            {
+                var cell = Cell;
+                if (cell == null) return null;
+                var type = cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
+                switch (type)
+                {
+                    case CellType.Numeric: return cell.NumericCellValue;
+                    case CellType.String: return cell.StringCellValue == "" ? null : cell.StringCellValue;
+                    case CellType.Boolean: return cell.BooleanCellValue;
+                    default: return null;
+                }
+            }
+            set
+            {
+                for (var r = Row; r <= LastRow; r++)
+                    for (var c = Column; c <= LastColumn; c++)
+                    {
+                        var cell = _sheet.GetOrCreate(r - 1, c - 1);
+                        if (value == null) cell.SetBlank();
+                        else if (value is string) cell.SetCellValue((string)value);
+                        else if (value is bool) cell.SetCellValue((bool)value);
+                        else if (value is DateTime) cell.SetCellValue((DateTime)value);
+                        else cell.SetCellValue(Convert.ToDouble(value));
+                    }
+            }
+        }
+
+        /// <summary>"=" and the formula, or the value's text, as Excel shows it.</summary>
+        public object FormulaLocal
+        {
+            get
+            {
+                var cell = Cell;
+                if (cell != null && cell.CellType == CellType.Formula) return "=" + cell.CellFormula;
+                return Value == null ? "" : Convert.ToString(Value);
+            }
+        }
+
+        public Comment Comment { get { var cell = Cell; return cell == null || cell.CellComment == null ? null : new Comment(cell.CellComment.String.String); } }
+
+        public bool MergeCells { get { return MergedRegion() != null; } }
+
+        public Range MergeArea
+        {
+            get
+            {
+                var area = MergedRegion();
+                return area == null ? this : new Range(_sheet, area.FirstRow + 1, area.FirstColumn + 1, area.LastRow + 1, area.LastColumn + 1);
+            }
+        }
+
+        private CellRangeAddress MergedRegion()
+        {
+            return _sheet.MergedRegions.FirstOrDefault(p => p.IsInRange(Row - 1, Column - 1));
+        }
+
+        /// <summary>In points.</summary>
+        public double Height { get { var row = _sheet.GetRow(Row - 1); return row == null ? _sheet.DefaultRowHeightInPoints : row.HeightInPoints; } }
+        public double Width { get { return _sheet.GetColumnWidthInPixels(Column - 1) * 0.75; } }
+
+        private ICellStyle Style { get { var cell = Cell; return cell == null ? _sheet.Workbook.GetCellStyleAt(0) : cell.CellStyle; } }
+
+        /// <summary>Excel's codes: -4131 left, -4108 centre, -4152 right, 1 general.</summary>
+        public int HorizontalAlignment
+        {
+            get
+            {
+                switch (Style.Alignment)
+                {
+                    case NPOI.SS.UserModel.HorizontalAlignment.Left: return -4131;
+                    case NPOI.SS.UserModel.HorizontalAlignment.Center: return -4108;
+                    case NPOI.SS.UserModel.HorizontalAlignment.Right: return -4152;
+                    default: return 1;
+                }
+            }
+        }
+
+        public Interior Interior { get { return new Interior(Style); } }
+        public Font Font { get { return new Font(Style.GetFont(_sheet.Workbook)); } }
+        public Borders Borders { get { return new Borders(this); } }
+
+        internal IEnumerable<ICell> EachCell()
+        {
+            for (var r = Row; r <= LastRow; r++)
+                for (var c = Column; c <= LastColumn; c++)
+                    yield return _sheet.GetOrCreate(r - 1, c - 1);
+        }
+
+        /// <summary>Gives each cell of the range a copy of its style changed by change.</summary>
+        internal void Restyle(Action<ICellStyle> change)
+        {
+            foreach (var cell in EachCell())
+            {
+                var style = _sheet.Workbook.CreateCellStyle();
+                style.CloneStyleFrom(cell.CellStyle);
+                change(style);
+                cell.CellStyle = style;
+            }
+        }
+    }
+
+    public class Comment
+    {
+        internal Comment(string text) { Text = text; }
+        public string Text { get; private set; }
+    }
+
+    public class Interior
+    {
+        private readonly ICellStyle _style;
+        internal Interior(ICellStyle style) { _style = style; }
+
+        /// <summary>Excel's colour number (red + green * 256 + blue * 65536); white without a fill.</summary>
+        public double Color
+        {
+            get
+            {
+                var color = _style.FillPattern == FillPattern.NoFill ? null : _style.FillForegroundColorColor as IColor;
+                var rgb = color == null ? null : ((ExtendedColor)color).RGB;
+                return rgb == null ? 16777215 : rgb[0] + rgb[1] * 256 + rgb[2] * 65536;
+            }
+        }
+    }
+
+    public class Font
+    {
+        private readonly IFont _font;
+        internal Font(IFont font) { _font = font; }
+        public double Size { get { return _font.FontHeightInPoints; } }
+        public string Name { get { return _font.FontName; } }
+    }
+
+    public class Borders
+    {
+        private readonly Range _range;
+        internal Borders(Range range) { _range = range; }
+        public BorderIndexer Item { get { return new BorderIndexer(_range); } }
+    }
+
+    public class BorderIndexer
+    {
+        private readonly Range _range;
+        internal BorderIndexer(Range range) { _range = range; }
+        public Border this[XlBordersIndex index] { get { return new Border(_range, index); } }
+    }
+
+    /// <summary>One edge of the cells of a range: LineStyle 1 is a continuous line, -4142 none.</summary>
+    public class Border
+    {
+        private readonly Range _range;
+        private readonly XlBordersIndex _index;
+        internal Border(Range range, XlBordersIndex index) { _range = range; _index = index; }
+
+        public double LineStyle
+        {
+            get
+            {
+                var cell = _range.EachCell().First();
+                return Edge(cell.CellStyle) == BorderStyle.None ? -4142 : 1;
+            }
+            set { _range.Restyle(style => SetEdge(style, value == -4142 ? BorderStyle.None : BorderStyle.Thin)); }
+        }
+
+        private BorderStyle Edge(ICellStyle style)
+        {
+            switch (_index)
+            {
+                case XlBordersIndex.xlEdgeLeft: return style.BorderLeft;
+                case XlBordersIndex.xlEdgeTop: return style.BorderTop;
+                case XlBordersIndex.xlEdgeRight: return style.BorderRight;
+                default: return style.BorderBottom;
+            }
+        }
+
+        private void SetEdge(ICellStyle style, BorderStyle border)
+        {
+            switch (_index)
+            {
+                case XlBordersIndex.xlEdgeLeft: style.BorderLeft = border; break;
+                case XlBordersIndex.xlEdgeTop: style.BorderTop = border; break;
+                case XlBordersIndex.xlEdgeRight: style.BorderRight = border; break;
+                default: style.BorderBottom = border; break;
+            }
+        }
+    }
+
+    internal static class SheetExtension
+    {
+        internal static ICell GetOrCreate(this ISheet sheet, int row, int column)
+        {
+            var sheetRow = sheet.GetRow(row) ?? sheet.CreateRow(row);
+            return sheetRow.GetCell(column) ?? sheetRow.CreateCell(column);
+        }
+    }
+}
