@@ -34,11 +34,12 @@ namespace EduClientDataTool
                     dataDBName = "eduData"+e.Args[0]+"DB";
                 }
                 year = e.Args[0];
+                ALF.MSSQL.Tools.DBName = dataDBName;
                 string dataBaseType = e.Args[1];
                 switch (dataBaseType)
                 {
-                    case "LOCAL": ALF.MSSQL.Tools.DataBaseType = ALF.MSSQL.DataModel.DataBaseEngineType.LOCAL; break;
-                    case "SQLEXPRESS": ALF.MSSQL.Tools.DataBaseType = ALF.MSSQL.DataModel.DataBaseEngineType.SQLEXPRESS; break;
+                    case "LOCAL": ALF.MSSQL.Tools.DataBaseType = ALF.MSSQL.DataModel.DataBaseEngineType.MSSQLLocal; break;
+                    case "SQLEXPRESS": ALF.MSSQL.Tools.DataBaseType = ALF.MSSQL.DataModel.DataBaseEngineType.MSSQLExpress; break;
                     // An unknown engine leaves DataBaseType unchanged, but the database name and
                     // year are already set.
                     default: return;

@@ -1,5 +1,6 @@
 namespace EduClientDataTool {
 	using System.Data.Linq;
+	using Jaltavia.OfficeLibrary;
 	using System.Data.Linq.Mapping;
 	using System.Data;
 	using System.Linq.Expressions;

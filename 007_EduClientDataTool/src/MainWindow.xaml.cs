@@ -227,7 +227,7 @@ namespace EduClientDataTool
                     foreach (var regionInfo in eduTask.RegionInfoList)
                     {
                         // The list is refilled for each region before that region is written.
-                        CreateSqlTools.UpdateSuperDataSqlInfoList(regionInfo, _superDataSqlInfoList, _superDataDownloadType);
+                        CreateSqlTools.UpdateSuperDataSqlInfoList(regionInfo, _superDataSqlInfoList, superDataDownloadType);
                         
                         // Returning here ends the whole thread, so any remaining regions and tasks
                         // are not exported.

@@ -21,9 +21,9 @@ namespace ALF.MSSQL
 
         public static ConnInfo ConnInfo = new ConnInfo();
 
-        private static string ConnectionString(DataBaseEngineType dataBaseType)
+        internal static string ConnectionString(DataBaseEngineType dataBaseType, string dbName = null)
         {
-            var builder = new SqlConnectionStringBuilder { InitialCatalog = DBName, ApplicationName = "ALF" };
+            var builder = new SqlConnectionStringBuilder { InitialCatalog = dbName ?? DBName, ApplicationName = "ALF" };
             switch (dataBaseType)
             {
                 case DataBaseEngineType.MSSQLLocal:
@@ -79,7 +79,8 @@ namespace ALF.MSSQL
         /// </summary>
         public static DataView GetSqlDataView(string sql, ref string errorMessage, int timeout = 30, DataBaseEngineType? dataBaseType = null)
         {
-            var table = new DataTable();
+            // The table belongs to a data set, so that DataSetTransferToList can map its rows.
+            var table = new DataSet().Tables.Add();
             errorMessage = "";
             try
             {

@@ -8,7 +8,7 @@ using System.Windows;
 using System.Windows.Forms;
 using ALF.MSSQL;
 using ALF.OFFICE;
-using ALF.EDU.EduTools;
+using Jaltavia.OfficeLibrary;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using System.ComponentModel.Design;
@@ -254,7 +254,7 @@ namespace EduClientDataTool.Classes
                     // The nationwide total comes first, followed by one entry per province for the
                     // record year.
                     executeSqlList.Add(GetSythesizeSql("全国", "", "", "360", template.templateNo, template.templateName, template.executeSqlString, createPartString, findPartString));
-                    var provinceList = DataDB.code_getRegionTreeNodeList(1, "", "", "", "", 0, Int32.Parse(Tools.recordYear)).ToList();
+                    var provinceList = EduTools.DataDB.code_getRegionTreeNodeList(1, "", "", "", "", 0, Int32.Parse(Tools.recordYear)).ToList();
                     foreach (var item in provinceList)
                     {
                         executeSqlList.Add(GetSythesizeSql(item.node1, "", "", item.nodeNo.Remove(2), template.templateNo, template.templateName, template.executeSqlString, createPartString, findPartString));

@@ -4,6 +4,7 @@ namespace EduClientDataTool.Classes
     /// One query with its create and drop statements. The results go to the sheet named by
     /// SheetName.
     /// </summary>
+    [System.Xml.Serialization.XmlType("AssisstSqlInfo")]
     public class SqlInfo
     {
         /// <summary>
@@ -51,11 +52,13 @@ namespace EduClientDataTool.Classes
             get { return _sqlString; }
             set { _sqlString = value; }
         }
+        [System.Xml.Serialization.XmlElement("CreateSqlString")]
         public string createSqlString
         {
             get { return _createString; }
             set { _createString = value; }
         }
+        [System.Xml.Serialization.XmlElement("DropSqlString")]
         public string dropSqlString
         {
             get { return _dropSqlString;}

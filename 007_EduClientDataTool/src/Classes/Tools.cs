@@ -10,7 +10,7 @@ using ALF;
 using EduClientDataTool.Windows;
 using ALF.EDU;
 using ALF.OFFICE;
-using EduClientDataTool.EduData;
+using Jaltavia.OfficeLibrary;
 
 namespace EduClientDataTool.Classes
 {
@@ -215,7 +215,7 @@ namespace EduClientDataTool.Classes
             // selectPart and wherePart go into the query as written, so wherePart must begin with
             // its own "and". Only the first value is parsed, so the query should yield a single
             // numeric value.
-            List<string> tempList = ALF.MSSQL.Tools.GetSqlListString(String.Format("select distinct {0} from {1}.dbo.excelTemplateCell where templateNo='{2}' {3}", selectPart, eduDataName, EscapeSqlLiteral(templateNo), wherePart), out errorMessage,36000);
+            List<string> tempList = ALF.MSSQL.Tools.GetSqlListString(String.Format("select distinct {0} from {1}.dbo.excelTemplateCell where templateNo='{2}' {3}", selectPart, eduDataName, EscapeSqlLiteral(templateNo), wherePart), ref errorMessage,36000);
             return int.Parse(tempList[0]);
         }
         public static void CreateSythesizeTmpTable(string templateNo, string templateName, string templateCategory, string templateGroup)

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using EduClientDataTool.View;
 using System.Data.SqlClient;
 using System.Media;
 using System.Windows.Media.Effects;
@@ -63,7 +62,7 @@ namespace EduClientDataTool.Classes
             string nodeAGroupByPart = "";
             string nodeBGroupByPart = "";
             string nodeCGroupByPart = "";
-            wherePartString = ALF.MSSQL.CreateSqlTools.ReplaceString(templateGroup, wherePartString);
+            wherePartString = CreateSqlTools.ReplaceString(templateGroup, wherePartString);
 
             if (nodeLevel == 1)//所选择节点为省
             {

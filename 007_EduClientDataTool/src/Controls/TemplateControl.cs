@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using ALF.EDU.DataModel;
 using System.Collections.Generic;
 using EduClientDataTool.Classes;
+using Jaltavia.OfficeLibrary;
 using System.Linq;
 
 namespace EduClientDataTool.Controls
@@ -89,8 +90,8 @@ namespace EduClientDataTool.Controls
             string message="";
             // Single quotes in the group and type values are doubled. stringGroup is always one of
             // two constants.
-            templatedataGrid.ItemsSource =ALF.MSSQL.Tools.GetSqlDataView(String.Format(@"select * from {0}.dbo.excelTemplateTable where (templateGroup='{1}' or templateGroup='{2}')
-                                                    and templateNo not in ('GZ2','GZ3') and templateType='{3}' and templateOwner='' and templateBusinessType<>'组合'", Tools.eduDataName, templateGroup.Replace("'", "''"), stringGroup, templateType.Replace("'", "''")),ref message, 3600);
+            templatedataGrid.ItemsSource = ALF.MSSQL.Tools.DataSetTransferToList(new excelTemplateTable(), ALF.MSSQL.Tools.GetSqlDataView(String.Format(@"select * from {0}.dbo.excelTemplateTable where (templateGroup='{1}' or templateGroup='{2}')
+                                                    and templateNo not in ('GZ2','GZ3') and templateType='{3}' and templateOwner='' and templateBusinessType<>'组合'", Tools.eduDataName, templateGroup.Replace("'", "''"), stringGroup, templateType.Replace("'", "''")),ref message, 3600).Table.DataSet);
             if (message!="")
             {
                 MessageBox.Show(message);

@@ -6,6 +6,8 @@ using System.Windows.Controls;
 using System.IO;
 using System.Threading;
 using EduClientDataTool.Classes;
+using excelTemplateTable = Jaltavia.OfficeLibrary.excelTemplateTable;
+using Tools = EduClientDataTool.Classes.Tools;
 using ALF.OFFICE;
 using ALF.EDU;
 using ALF.EDU.DataModel;

@@ -7,6 +7,8 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using System.Data.SqlClient;
 using EduClientDataTool.Classes;
+using excelTemplateTable = Jaltavia.OfficeLibrary.excelTemplateTable;
+using Tools = EduClientDataTool.Classes.Tools;
 using ALF.OFFICE;
 using System.Windows.Threading;
 using System.IO;
@@ -159,7 +161,7 @@ namespace EduClientDataTool.Windows
                 }
                 else
                 {
-                    excelInfoDestination.RowStart = Tools.GetDownloadRowStart(excelTemplateTableList[i].templateNo, "max(row)", "") - 1 + Tools.recordRowStarArg[i] + Tools.recordRowStarArg[i]; ;
+                    excelInfoDestination.RowStart = Tools.GetDownloadRowStart(excelTemplateTableList[i].templateNo, "max(row)", "") - 1 + Tools.recordRowStarArg[i];
                 }
                 
                 excelInfoDestination.ColumnStart = 1;

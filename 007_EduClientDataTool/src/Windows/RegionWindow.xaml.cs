@@ -35,7 +35,7 @@ namespace EduClientDataTool.Windows
             // This holds regionB values whose rows have an empty regionC but a filled regionD. It
             // is static and is reloaded on each load with a 3600 timeout. The error output is not
             // inspected.
-            _noReginoCCityList=Tools.GetSqlListString(string.Format(@"select distinct regionB from {0}.dbo.codeRegionD where regionC='' and regionD<>''",CommonTools.eduDataName),out error,3600);
+            _noReginoCCityList=Tools.GetSqlListString(string.Format(@"select distinct regionB from {0}.dbo.codeRegionD where regionC='' and regionD<>''",CommonTools.eduDataName),ref error,3600);
             this.DataContext = CommonTools.eduTaskInfo;
             // The all-regions button is shown only when the top-level query returns exactly 31
             // rows.

@@ -51,7 +51,7 @@ namespace EduClientDataTool.Windows
             //先清除列表
             this.sameDataGrid.ItemsSource = null;
             //重载 数据
-            this.sameDataGrid.ItemsSource = MIBELIX.MSSQL.Tools.GetSqlDataView(Classes.FindDataTools.GetSameCheckSql(), out exceptMessage);
+            this.sameDataGrid.ItemsSource = ALF.MSSQL.Tools.GetSqlDataView(Classes.FindDataTools.GetSameCheckSql(), ref exceptMessage);
             // An empty message means the query ran. Any other text is shown instead of the
             // duplicate check.
             if (exceptMessage != "")
@@ -114,7 +114,7 @@ namespace EduClientDataTool.Windows
             else
             {
                 //导出
-                exceptMessage = MIBELIX.MSSQL.Tools.ExportCSV(sql, sf.FileName);
+                exceptMessage = ALF.MSSQL.Tools.ExportCSV(sql, sf.FileName);
                 // ExportCSV returns empty text when it succeeds. The overlay is hidden only in
                 // that case.
                 if (exceptMessage != "")

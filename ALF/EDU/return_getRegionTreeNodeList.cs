@@ -3,11 +3,8 @@ using System.Data.Linq.Mapping;
 using System.Data;
 using System.Linq.Expressions;
 using System.Data.SqlClient;
-using ALF;
-using ALF.Reflection;
-using System.Windows;
 
-namespace EduClient2016
+namespace ALF.EDU.DataModel
 {
     /// <summary>
     /// Row shape for a region tree. No primary key is declared, so LINQ to SQL treats it as
