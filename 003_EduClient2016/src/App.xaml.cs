@@ -68,7 +68,7 @@ namespace EduClient2016
                         MessageBox.Show("缺少配置文件");
                         return;
                     }
-                    List<sysConfig> ConfigList = (List<sysConfig>)WindowsTools.XmlDeseerializer(typeof(List<sysConfig>), currentPathConfig, out errmsg, null);
+                    List<sysConfig> ConfigList = (List<sysConfig>)WindowsTools.XmlDeseerializer(typeof(List<sysConfig>), currentPathConfig, ref errmsg, null);
                     string connIP;
                     string connPW;
                     // Single throws when an item is absent or listed twice. Any exception here

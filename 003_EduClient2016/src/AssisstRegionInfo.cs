@@ -1,4 +1,4 @@
-using Jaltavia.Control;
+using ALF.EDU.DataModel;
 
 namespace EduClient2016
 {

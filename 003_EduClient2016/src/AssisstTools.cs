@@ -189,7 +189,7 @@ namespace EduClient2016
             }
             else if (templateCategory == "表格表")
             {
-                List<string> columnTagList = ALF.MSSQL.Tools.GetSqlListString(string.Format("select distinct columnTag from {0}..excelTemplateCell where templateNo='{1}' and showBackgroundColor in('FFFFFF', '8DB4E3')", EduClientTools.EduDataDBName, EscapeSqlLiteral(templateNo)), out returnString, 3600);
+                List<string> columnTagList = ALF.MSSQL.Tools.GetSqlListString(string.Format("select distinct columnTag from {0}..excelTemplateCell where templateNo='{1}' and showBackgroundColor in('FFFFFF', '8DB4E3')", EduClientTools.EduDataDBName, EscapeSqlLiteral(templateNo)), ref returnString, 3600);
                 List<string> columnTagListDrop;
                 returnString = "";
                 sqlString = string.Empty;
@@ -316,8 +316,8 @@ namespace EduClient2016
         /// </summary>
         public static void CreateSythesizeTmpTable(List<excelTemplateTable> excelTableList)
         {
-            string returnString;
-            List<string> tableNameList = ALF.MSSQL.Tools.GetSqlListString(string.Format("select distinct 表名 from {0}..表信息", EduClientTools.EduCacheDBName), out returnString, 3600);
+            string returnString = "";
+            List<string> tableNameList = ALF.MSSQL.Tools.GetSqlListString(string.Format("select distinct 表名 from {0}..表信息", EduClientTools.EduCacheDBName), ref returnString, 3600);
             foreach (excelTemplateTable item in excelTableList)
             {
                 if (!tableNameList.Contains(string.Format("{0}_tmp", item.templateName)))
@@ -399,7 +399,7 @@ namespace EduClient2016
             {
                 sqlString = string.Format("select distinct {0} from {1}.dbo.excelTemplateCell where templateNo='{2}' {3}", "row", EduClientTools.EduDataDBName, EscapeSqlLiteral(templateNo), " and showBackgroundColor in('FFFFFF', '8DB4E3')");
             }
-            var sqlResultList = ALF.MSSQL.Tools.GetSqlListString(sqlString, out sqlString, 3600);
+            var sqlResultList = ALF.MSSQL.Tools.GetSqlListString(sqlString, ref sqlString, 3600);
             if (isFormTable)
             {
                 rowCount = sqlResultList.Count;
@@ -411,15 +411,15 @@ namespace EduClient2016
         // 更新分组条件配置表
         public static void UpdateSpecialList()
         {
-            string sqlString;
+            string sqlString = "";
             // The first list unions regionA+regionB from codeRegionB where isImmediacy=1 with the
             // same keys from codeRegionD where regionC is empty. The second holds regionA+regionC
             // from codeRegionC where regionB is empty. GetSql compares node1+node2 against both
             // lists.
             string getsqlString = string.Format("select distinct regionA+{0} from {1}.dbo.codeRegion{2} where {3}", "regionB", EduClientTools.EduDataDBName, "B", "isImmediacy=1 union ") + string.Format("select distinct regionA+{0} from {1}.dbo.codeRegion{2} where {3}", "regionB", EduClientTools.EduDataDBName, "D", "regionB<>'' and regionC=''");
-            NoRegionCAndImmediaReiongBList = ALF.MSSQL.Tools.GetSqlListString(getsqlString, out sqlString, 3600);
+            NoRegionCAndImmediaReiongBList = ALF.MSSQL.Tools.GetSqlListString(getsqlString, ref sqlString, 3600);
             getsqlString = string.Format("select distinct regionA+{0} from {1}.dbo.codeRegion{2} where {3}", "regionC", EduClientTools.EduDataDBName, "C", "regionB='' and regionC<>''");
-            _noRegionBCountryList = ALF.MSSQL.Tools.GetSqlListString(getsqlString, out sqlString, 3600);
+            _noRegionBCountryList = ALF.MSSQL.Tools.GetSqlListString(getsqlString, ref sqlString, 3600);
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace EduClient2016
         /// <returns>成功：OK。失败：错误信息</returns>
         public static string SaveNormalDataToExcel(List<AssisstRegionInfo> assisstRegionInfoList, excelTemplateTable excelTemplateTable, string type, string destinationPath, string analysisType, int appType)
         {
-            string sqlString;
+            string sqlString = "";
             int initRowStar, rowCount, colStar;
             string sqlDateString = GetSql(assisstRegionInfoList, excelTemplateTable, type, appType);
             string wherePartString = "";
@@ -504,7 +504,7 @@ namespace EduClient2016
                 // For floating-row tables, the row count is the number of distinct DID values in
                 // the selected regions' data, not a count of template rows.
                 GetRowStartAndRowCount(excelTemplateTable.templateNo, out initRowStar, out rowCount, false);
-                rowCount = ALF.MSSQL.Tools.GetSqlListString(string.Format("select distinct DID from {0}..{1}_R where {2}", EduClientTools.EduDataDBName, excelTemplateTable.templateNo, wherePartString), out sqlString, 3600).Count;
+                rowCount = ALF.MSSQL.Tools.GetSqlListString(string.Format("select distinct DID from {0}..{1}_R where {2}", EduClientTools.EduDataDBName, excelTemplateTable.templateNo, wherePartString), ref sqlString, 3600).Count;
             }
             // Puts the start one row before the template's first data row; for example, first row
             // 6 gives RowStart 5.
@@ -517,7 +517,7 @@ namespace EduClient2016
             sqlString = ExcelTools.ExportLargeSqlToExcel(type != "综表" ? sqlDateString : string.Format(createSqlString, EduClientTools.EduCacheDBName, excelTemplateTable.templateName, executeSqlWherePartString, rowTag), saveExcelInfo, ALF.MSSQL.Tools.DataBaseType);
             if (type == "基表学校")
             {
-                int totalRowCount = int.Parse(ALF.MSSQL.Tools.GetSqlListString(string.Format("select count(1) from {0}..{1}_R where {2}", EduClientTools.EduDataDBName, excelTemplateTable.templateNo, wherePartString), out sqlString, 3600)[0]);
+                int totalRowCount = int.Parse(ALF.MSSQL.Tools.GetSqlListString(string.Format("select count(1) from {0}..{1}_R where {2}", EduClientTools.EduDataDBName, excelTemplateTable.templateNo, wherePartString), ref sqlString, 3600)[0]);
                 // A count of 1 stands in for 0 so the division below cannot throw
                 // DivideByZeroException.
                 if (rowCount == 0)
@@ -539,7 +539,7 @@ namespace EduClient2016
                     foreach (AssisstRegionInfo assisstRegionInfo in assisstRegionInfoList)
                     {
                         // Matches statisticsRegionA, B and C exactly, empty parts included.
-                        List<string> sqlReturnList = ALF.MSSQL.Tools.GetSqlListString(string.Format(" select count(1) from {0}.dbo.{1}_R where statisticsRegionA='{2}' and statisticsRegionB='{3}' and statisticsRegionC='{4}'", EduClientTools.EduDataDBName, excelTemplateTable.templateNo, EscapeSqlLiteral(assisstRegionInfo.RegionNodeList.node1), EscapeSqlLiteral(assisstRegionInfo.RegionNodeList.node2), EscapeSqlLiteral(assisstRegionInfo.RegionNodeList.node3)), out sqlString, 3600);
+                        List<string> sqlReturnList = ALF.MSSQL.Tools.GetSqlListString(string.Format(" select count(1) from {0}.dbo.{1}_R where statisticsRegionA='{2}' and statisticsRegionB='{3}' and statisticsRegionC='{4}'", EduClientTools.EduDataDBName, excelTemplateTable.templateNo, EscapeSqlLiteral(assisstRegionInfo.RegionNodeList.node1), EscapeSqlLiteral(assisstRegionInfo.RegionNodeList.node2), EscapeSqlLiteral(assisstRegionInfo.RegionNodeList.node3)), ref sqlString, 3600);
                         if (sqlString != "")
                         {
                             return sqlString;
@@ -551,7 +551,7 @@ namespace EduClient2016
                     }
                     if (insertSqlString != "")
                     {
-                        List<string> sqlReturnList = ALF.MSSQL.Tools.GetSqlListString(string.Format(" select count(1) from {0}.dbo.{1}_R where {2}", EduClientTools.EduDataDBName, excelTemplateTable.templateNo, wherePartString), out sqlString, 3600);
+                        List<string> sqlReturnList = ALF.MSSQL.Tools.GetSqlListString(string.Format(" select count(1) from {0}.dbo.{1}_R where {2}", EduClientTools.EduDataDBName, excelTemplateTable.templateNo, wherePartString), ref sqlString, 3600);
                         if (sqlString != "")
                         {
                             return sqlString;
@@ -582,7 +582,7 @@ namespace EduClient2016
                 {
                     foreach (AssisstRegionInfo assisstRegionInfo in assisstRegionInfoList)
                     {
-                        List<string> sqlReturnList = ALF.MSSQL.Tools.GetSqlListString(string.Format(" select count(1) from {0}.dbo.{1}_tmp where {2}", EduClientTools.EduCacheDBName, excelTemplateTable.templateName, executeSqlWherePartString), out sqlString, 3600);
+                        List<string> sqlReturnList = ALF.MSSQL.Tools.GetSqlListString(string.Format(" select count(1) from {0}.dbo.{1}_tmp where {2}", EduClientTools.EduCacheDBName, excelTemplateTable.templateName, executeSqlWherePartString), ref sqlString, 3600);
                         if (sqlString != "")
                         {
                             return sqlString;
@@ -594,7 +594,7 @@ namespace EduClient2016
                     }
                     if (insertSqlString != "")
                     {
-                        List<string> sqlReturnList = ALF.MSSQL.Tools.GetSqlListString(string.Format(" select count(1) from {0}.dbo.{1}_tmp where {2}", EduClientTools.EduCacheDBName, excelTemplateTable.templateName, executeSqlWherePartString), out sqlString, 3600);
+                        List<string> sqlReturnList = ALF.MSSQL.Tools.GetSqlListString(string.Format(" select count(1) from {0}.dbo.{1}_tmp where {2}", EduClientTools.EduCacheDBName, excelTemplateTable.templateName, executeSqlWherePartString), ref sqlString, 3600);
                         if (sqlString != "")
                         {
                             return sqlString;
@@ -673,7 +673,7 @@ namespace EduClient2016
         /// </summary>
         public static List<AssisstSqlInfo> GetSuperDataSqlInfoList(List<AssisstRegionInfo> assisstRegionInoList, string attrib)
         {
-            string sqlString;
+            string sqlString = "";
             string wherePartString = "";
             List<AssisstSqlInfo> outList = new List<AssisstSqlInfo>();
             foreach (AssisstRegionInfo assisstRegionInfo in assisstRegionInoList)
@@ -682,7 +682,7 @@ namespace EduClient2016
             }
             wherePartString = wherePartString.Remove(0, 1);
             var list =
-                ALF.SYSTEM.WindowsTools.XmlDeseerializer(typeof(List<AssisstSqlInfo>), string.Format("{0}\\Run{1}\\ReportControl\\SuperDataSqlConfigFile.xml", Environment.CurrentDirectory, EduClientTools.OperateYear), out sqlString) as List<AssisstSqlInfo>;
+                ALF.SYSTEM.WindowsTools.XmlDeseerializer(typeof(List<AssisstSqlInfo>), string.Format("{0}\\Run{1}\\ReportControl\\SuperDataSqlConfigFile.xml", Environment.CurrentDirectory, EduClientTools.OperateYear), ref sqlString) as List<AssisstSqlInfo>;
             if (list == null) return null;
             foreach (AssisstSqlInfo assisstSqlInfo in list)
             {

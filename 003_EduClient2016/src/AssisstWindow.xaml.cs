@@ -3,18 +3,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Controls;
-using ALF.OFFICE.Word;
-using ALF.OFFICE.Excel;
 using System.Windows.Forms;
 using System.Windows;
 using ALF;
 using ALF.MSSQL;
-using ALF.OFFICE.Office2007;
 using ALF.SYSTEM;
 using ALF.OFFICE;
-using ALF.Windows;
 using Jaltavia.MsOffice;
 using EduClient2016.Control;
+using ALF.EDU.DataModel;
 
 namespace EduClient2016
 {
@@ -50,7 +47,7 @@ namespace EduClient2016
                             @"select distinct regionB from {0}.dbo.codeRegionD where regionC='' and regionD<>''",
                             EduClientTools
                                 .EduDataDBName),
-                    out sError, 3600);
+                    ref sError, 3600);
             RefreshTemplateTypeComboBox();
             // Matches the defaults: "基表" is the prefix of _templateGroup's initial value, and
             // "基础教育" is the combo's first item.

@@ -4,6 +4,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Data.SqlClient;
+using ALF.EDU.DataModel;
 
 namespace EduClient2016
 {

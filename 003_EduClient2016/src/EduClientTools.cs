@@ -178,7 +178,7 @@ namespace EduClient2016
         {
             get
             {
-                return ExcelFormat == OfficeVersion.Office2003 ? msOfficeFileFormat.Excel2003 : msOfficeFileFormat.Excel2007;
+                return ExcelFormat == OfficeVersion.Office2003 ? msOfficeFileFormat.office2003 : msOfficeFileFormat.office2007;
             }
         }
 

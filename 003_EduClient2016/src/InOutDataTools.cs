@@ -27,7 +27,7 @@ namespace EduClient2016
         {
             get
             {
-                EduClientDataDataContext dataDB = EduClientTools.DataDB;
+                dataDBDataContext dataDB = EduClientTools.DataDB;
                 return double.Parse((from p in dataDB.sysConfig
                                       where p.itemName == "编码数据版本"
                                       select p).ToList<sysConfig>()[0].itemValue);
@@ -67,7 +67,7 @@ namespace EduClient2016
             {
                 return _bcpResult;
             }
-            if (updateFile.configFileType == ConfigFileType.XmlExcelFastConfig)
+            if (updateFile.configFileType == ConfigFileType.Excel)
             {
                 return InputDataToAccess(updateFile);
             }
@@ -91,7 +91,7 @@ namespace EduClient2016
             {
                 Directory.CreateDirectory(savePath);
             }
-            if (config.configFileType == ConfigFileType.OleDbMulti)
+            if (config.configFileType == ConfigFileType.DBF)
             {
                 str = CreateDBFSqlString(tableName);
                 if (str == "")
@@ -182,7 +182,7 @@ namespace EduClient2016
                     templateNo = instance.templateNo,
                     templateNoDisplay = instance.templateNoDisplay,
                     organizationNo = instance.organizationNo,
-                    updateTime = new DateTime?(DateTime.Now)
+                    updateTime = DateTime.Now
                 });
                 WindowsTools.XmlSerialize(list, string.Format("{0}{1}\\instanceTable{2}", config.savePath, config.configFileType, ".eduData"), ref str2);
             }

@@ -85,7 +85,7 @@ namespace EduClient2016
                     savePath = dlg.SelectedPath,
                     schoolAttrib = dutyScopeComboBox.SelectedItem.ToString(),
                     outputOrganizationType = "机构",
-                    configFileType = formatComboBox.SelectedItem.ToString() == "DBF" ? ConfigFileType.DBF : ConfigFileType.DATA,
+                    configFileType = formatComboBox.SelectedItem.ToString() == "DBF" ? ConfigFileType.DBF : ConfigFileType.Data,
                 };
 
                 // The completion message starts with the chosen format name, so a DBF export

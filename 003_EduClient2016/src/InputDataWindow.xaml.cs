@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using EduClient2016.Exchange;
 using System.IO;
 using ALF;
 using EduClient2016.Control;

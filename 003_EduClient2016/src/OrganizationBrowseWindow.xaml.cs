@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using ALF.MSSQL;
-using Jaltavia.DataGridColumn;
 using ALF;
 using EduClient2016.Control;
 

@@ -123,7 +123,7 @@ namespace EduClient2016
             if (EduClientTools.IsLoadFromAccess)
             {
                 config.configFileFormat = ALF.SYSTEM.DataModel.ConfigFileFormat.MSOFFICE;
-                config.configFileType = ALF.SYSTEM.DataModel.ConfigFileType.EXCEL;
+                config.configFileType = ALF.SYSTEM.DataModel.ConfigFileType.Excel;
 
                 detil.OutputDataAccess(config, EduClientMiniTool.TemplateAndInstances.Where(p => p.templateType == this.dutyScopeComboBox.SelectedItem.ToString()).ToList());
             }

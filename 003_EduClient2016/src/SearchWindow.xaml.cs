@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using EduClientTools;
+using static EduClient2016.EduClientTools;
 using EduClient2016.Control;
 using System.Windows.Forms;
 namespace EduClient2016

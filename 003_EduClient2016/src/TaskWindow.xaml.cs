@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using EduClient2016.Control;
 using System.Collections.Generic;
 using ALF;
-using VirtualSchool.DataBaseDefination;
 
 namespace EduClient2016
 {

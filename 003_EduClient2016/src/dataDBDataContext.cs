@@ -8,6 +8,7 @@ namespace EduClient2016
 	using System.Reflection;
 	using System.Linq.Expressions;
 	using System;
+	using ALF.EDU.DataModel;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="eduData2016DB")]
 	public partial class dataDBDataContext : System.Data.Linq.DataContext

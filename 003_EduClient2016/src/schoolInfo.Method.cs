@@ -7,7 +7,6 @@ using System.Data;
 using System.Linq.Expressions;
 using System.Data.SqlClient;
 using ALF;
-using ALF.Reflection;
 using System.Windows;
 
 namespace EduClient2016

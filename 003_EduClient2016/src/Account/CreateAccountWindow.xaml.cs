@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using ALF.EDU.DataModel;
 
 namespace EduClient2016.Account
 {

@@ -22,10 +22,10 @@ namespace EduClient2016.Account
             // an OfficeVersion.
             excelComboBox.ItemsSource = new List<OfficeVersion>
             {
-                OfficeVersion.Exce2007,
-                OfficeVersion.Exce2010,
-                OfficeVersion.Exce2013,
-                OfficeVersion.Exce2003
+                OfficeVersion.Office2007,
+                OfficeVersion.Office2010,
+                OfficeVersion.Office2013,
+                OfficeVersion.Office2003
             };
             LoadConfig();
             // Shows the main window again, which the opener hid before showing this window.

@@ -1,4 +1,4 @@
-using EduClientTools;
+using static EduClient2016.EduClientTools;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,6 +9,7 @@ using System.Windows.Documents;
 using EduClient2016.Control;
 using System.Data.SqlClient;
 using System.Data;
+using ALF.EDU.DataModel;
 
 namespace EduClient2016.Analysis
 {

@@ -1,5 +1,4 @@
 using ALF.MSSQL;
-using EduClient2016.Reports;
 using System.Windows;
 using System.Windows.Controls;
 using System.Data.SqlClient;

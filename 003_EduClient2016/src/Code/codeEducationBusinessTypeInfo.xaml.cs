@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using EduClient;
 
 namespace EduClient2016.Code
 {

@@ -8,6 +8,8 @@ using ALF.MSSQL;
 using ALF.OFFICE;
 using ALF.OFFICE.DataModel;
 using EduClient2016.Properties;
+using ALF.EDU.DataModel;
+using Tools = ALF.MSSQL.Tools;
 
 namespace EduClient2016.Control
 {
@@ -94,7 +96,7 @@ namespace EduClient2016.Control
         public void SaveNormalDataToExcel(return_getRegionTreeNodeList regionNodeList, excelTemplateTable excelTemplateTable,
             string sql, string type, string destinationPath, int appType)
         {
-            string result;
+            string result = "";
             var regionString = AssisstTools.GetRegionString(regionNodeList.node1, regionNodeList.node2, regionNodeList.node3,
                regionNodeList.nodeLevel, appType);
             int rowStart;
@@ -121,7 +123,7 @@ namespace EduClient2016.Control
                 recordNumPerSheet =
                     Tools.GetSqlListString(
                             string.Format("select distinct DID from {0}..{1}_R where {2}", EduClientTools.EduDataDBName,
-                                excelTemplateTable.templateNo, regionString), out result, 3600).Count();
+                                excelTemplateTable.templateNo, regionString), ref result, 3600).Count();
             }
             var replaceWherePart = "";
             // Only appType 0 and 1 rewrite the region condition to the "r" prefix. Any other value
@@ -150,7 +152,7 @@ namespace EduClient2016.Control
             {
                 var count = int.Parse(Tools.GetSqlListString(
                      string.Format("select count(1) from {0}..{1}_R where {2}", EduClientTools.EduDataDBName,
-                         excelTemplateTable.templateNo, regionString), out result, 3600)[0]); 
+                         excelTemplateTable.templateNo, regionString), ref result, 3600)[0]); 
                     
                 recordNumPerSheet = count / recordNumPerSheet;
             }

@@ -13,6 +13,7 @@ using Jaltavia.MsOffice;
 using Jaltavia.OfficeLibrary;
 using ALF.OFFICE;
 using System.Windows.Threading;
+using Tools = ALF.MSSQL.Tools;
 
 namespace EduClient2016.Control
 {
@@ -526,7 +527,7 @@ namespace EduClient2016.Control
         {
             string templateTypeString=".xlsx";
             // Excel 2003 uses .xls templates and output. Every other setting uses .xlsx.
-            if(EduClientTools.ExcelFormat==OfficeVersion.Excel2003)
+            if(EduClientTools.ExcelFormat==OfficeVersion.Office2003)
             {
                 templateTypeString = ".xls";
             }

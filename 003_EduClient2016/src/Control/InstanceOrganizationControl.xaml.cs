@@ -10,7 +10,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using EduClient2016.Dialog;
-using EduData2013DB;
 using System.Data.Linq;
 using System.Linq.Expressions;
 using ALF.MSSQL;
@@ -215,10 +214,10 @@ namespace EduClient2016.Control
         /// <returns></returns>
         private List<string> GetSanYaGatherRegionCNoList()
         {
-            string strMsg;
+            string strMsg = "";
             // This queries the database on every list load.
             List<string> gatherRegionCNoList = Tools.GetSqlListString(@"select gatherOrganizationNo from eduData2016DB..gatherEntity 
-                                                          where gatherRegionA='海南省' and gatherRegionB='三亚市' and gatherOrganizationLevel=3", out strMsg);
+                                                          where gatherRegionA='海南省' and gatherRegionB='三亚市' and gatherOrganizationLevel=3", ref strMsg);
             // Any non-empty message counts as failure. An empty list is returned, so no district
             // is excluded and loading continues.
             if (strMsg != "")

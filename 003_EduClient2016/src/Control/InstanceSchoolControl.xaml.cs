@@ -6,7 +6,6 @@ using System.Windows.Documents;
 using System;
 using System.Windows.Controls;
 using System.Linq;
-using EduData2013DB;
 using System.Data.Linq;
 using System.Linq.Expressions;
 

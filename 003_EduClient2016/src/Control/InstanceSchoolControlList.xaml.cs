@@ -1,8 +1,5 @@
 using ALF.OFFICE;
-using ALF.OFFICE.Word;
 using EduClient2016.Dialog;
-using EduClient2016.Report;
-using EduClient2016.Tools;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,6 +7,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Data.Linq;
 using ALF.MSSQL;
+using ALF.EDU.DataModel;
 namespace EduClient2016.Control
 {
     /// <summary>

@@ -7,11 +7,10 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using ALF.OFFICE;
 using EduClient2016;
-using TelsaFen.EduModel;
-using TelsaFen.EduModel.CommonQuery;
-using TelsaFen.EduModel.Stand;
 using EduClient2016.Dialog;
 using ALF.MSSQL;
+using ALF.EDU.DataModel;
+using Tools = ALF.MSSQL.Tools;
 
 namespace EduClient2016.Control
 {
@@ -21,7 +20,7 @@ namespace EduClient2016.Control
     public partial class SchoolListControl : UserControl
     {
         private List<schoolBusinessRelation> _otherSchoolList;//其它附设班学校信息
-        private EduClient2016.WcfDataService.return_getRegionTreeNodeList _regionTreeNode;  //采集端数据管理用检索条件区域节点
+        private return_getRegionTreeNodeList _regionTreeNode;  //采集端数据管理用检索条件区域节点
         private List<schoolBusinessRelation> _schoolList;  //采集端数据管理用检索条件对应查询结果
         private List<schoolBusinessRelation> _selectItems; //选中项
 
@@ -233,9 +232,9 @@ namespace EduClient2016.Control
         #endregion
 
 
-        public void LoadSchool(EduClient2016.WcfDataService.return_getRegionTreeNodeList regionTreeNode, string analysisType)
+        public void LoadSchool(return_getRegionTreeNodeList regionTreeNode, string analysisType)
         {
-            _regionTreeNode = regionTreeNode as EduClient2016.WcfDataService.return_getRegionTreeNodeList;
+            _regionTreeNode = regionTreeNode as return_getRegionTreeNodeList;
             _analysisType = analysisType;
             LoadSchoolBusinessListByPath();
         }

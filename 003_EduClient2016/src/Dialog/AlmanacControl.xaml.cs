@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using ALF.EDU.DataModel;
 
 namespace EduClient2016.Dialog
 {
@@ -252,7 +253,7 @@ namespace EduClient2016.Dialog
             // A scope must be selected, or ToString throws.
             string dutyScope = templateControl.dutyScopeComboBox.SelectedItem.ToString();
             string ending = ".xlsx";
-            if (EduClientTools.ExcelFormat == OfficeVersion.office2003)
+            if (EduClientTools.ExcelFormat == OfficeVersion.Office2003)
             {
                 ending = ".xls";
             }

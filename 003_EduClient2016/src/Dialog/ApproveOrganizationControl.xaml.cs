@@ -176,7 +176,7 @@ namespace EduClient2016.Dialog
                 savePath = dialog.SelectedPath,
                 schoolAttrib = dutyScopeComboBox.SelectedItem.ToString(),
                 outputOrganizationType = "机构",
-                configFileType = ALF.SYSTEM.DataModel.ConfigFileType.机构
+                configFileType = ALF.SYSTEM.DataModel.ConfigFileType.OutputOrg
             };
             var control = EduClientTools.OpenBatchSaveControl("上报机构数据");
             // Only the current user's own organization code (regionA to regionE joined) is

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 
 using System.Data.SqlClient;
 using System.Data;
-using ALF.SYSTEM.ConfigFile;
 using ALF.SYSTEM.DataModel;
 
 
@@ -80,13 +79,13 @@ namespace EduClient2016.Dialog
         #region 图片
         private void approveImage_Loaded(object sender, RoutedEventArgs e)
         {
-            EduClient2016.Control.ImageButton image = sender as EduClient2016.Control.ImageButton;
+            EduClient2016.ImageButton image = sender as EduClient2016.ImageButton;
 
             if (image != null)
             {
                 // Tag is bound to description. A null description picks ApprovalPass, and any
                 // other value picks ApprovalReject.
-                image.image = image.Tag == null ? EduClient2016.Control.imageButtonType.ApprovalPass : EduClient2016.Control.imageButtonType.ApprovalReject;
+                image.image = image.Tag == null ? EduClient2016.imageButtonType.ApprovalPass : EduClient2016.imageButtonType.ApprovalReject;
             }
         }
         #endregion
@@ -276,7 +275,7 @@ namespace EduClient2016.Dialog
 
             if (EduClientTools.IsLoadFromAccess)
             {
-                outputConfig.configFileFormat = ConfigFileFormat.MICROSOFT;
+                outputConfig.configFileFormat = ConfigFileFormat.MSOFFICE;
                 outputConfig.configFileType = ConfigFileType.Excel;
                 // In Access mode, output is limited to template instances whose templateType
                 // equals the scope text.

@@ -317,7 +317,7 @@ AND ( CASE WHEN isLastYearCancel=-1 THEN {{2}} ELSE islastyearcancel END)={{2}}"
             if (!CustomCheck()) return;
 
             //文本校验技术类型是否匹配
-            bool flag = ExcelTools.CheckDataType(WorksheetControl.worksheet, EduClientTools.ConnectionString, ref errorMassage, EduClientTools.IsLoadFromAccess);
+            bool flag = ExcelTools.CheckDataType(WorksheetControl.worksheet, EduClientTools.ConnectionString, out errorMassage, EduClientTools.IsLoadFromAccess);
             if (flag)
             {
 
@@ -327,7 +327,7 @@ AND ( CASE WHEN isLastYearCancel=-1 THEN {{2}} ELSE islastyearcancel END)={{2}}"
                 if (EduClientTools.IsLoadFromAccess) conString = AccessTools.ConnString;
 
 
-                bool result = ExcelTools.SaveData(conString, Worksheet, ref yesString, ref noString, EduClientTools.IsLoadFromAccess);
+                bool result = ExcelTools.SaveData(conString, Worksheet, out yesString, out noString, EduClientTools.IsLoadFromAccess);
                 if (result)
                 {
                     WorksheetControl.clearError();

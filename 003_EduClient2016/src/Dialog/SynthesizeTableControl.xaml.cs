@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using ALF.EDU.DataModel;
 
 namespace EduClient2016.Dialog
 {

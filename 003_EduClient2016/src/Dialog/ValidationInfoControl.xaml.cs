@@ -113,7 +113,7 @@ namespace EduClient2016.Dialog
 					{
 						if (checkType == "error")
 						{
-							string res;
+							string res = "";
 							if (EduClientTools.IsLoadFromAccess)
 							{
 							   var schoolBusiness = EduClientMiniTool.SchoolBusinessRelations.Single(p=>p.businessID.ToString() == regionAd );
@@ -122,7 +122,7 @@ namespace EduClient2016.Dialog
 							else
 							{
 							 var findStr = string.Format("select templateNo from excelTemplateTable where templateOwner != '' and templateNo='{0}'", templateNo);
-    if (Tools.GetSqlListString(findStr, out res,3600).Count == 0)
+    if (Tools.GetSqlListString(findStr, ref res,3600).Count == 0)
     {
         res = InsertCheckInfoSql(templateNo, regionAd, appType);
     }
@@ -297,7 +297,7 @@ namespace EduClient2016.Dialog
 			_command.ExecuteNonQuery();
 				var tableName = "";
 				var findStr = string.Format("select templateNo from excelTemplateTable where templateOwner != '' and templateNo='{0}'", templateNo);
-				if (Tools.GetSqlListString(findStr, out tableName, 3600).Count == 0)
+				if (Tools.GetSqlListString(findStr, ref tableName, 3600).Count == 0)
 				{
 					Tools.ExecSql(string.Format("drop procedure {0}", checkProduceName), 36000);	
 				}
@@ -713,14 +713,14 @@ namespace EduClient2016.Dialog
 	                             		{"dataName", EduClientTools.EduDataDBName + ".dbo."}
 	                             	};
 				sql = string.Format("select count(1) from {0}表信息 where 表名 = 'tmp'", EduClientTools.EduDataDBName + "..");
-				var getTmp = Tools.GetSqlListString(sql, out res, 3600)[0];
+				var getTmp = Tools.GetSqlListString(sql, ref res, 3600)[0];
 				if (getTmp != "0")
 				{
 					sql = string.Format("drop table {0}tmp", EduClientTools.EduDataDBName + "..");
 					Tools.ExecSql(sql, 36000);
 				}
 				sql = string.Format("select count(1) from {0}表信息 where 表名 = 'tmp112'", EduClientTools.EduDataDBName + "..");
-				var getTmp112 = Tools.GetSqlListString(sql, out res, 3600)[0];
+				var getTmp112 = Tools.GetSqlListString(sql, ref res, 3600)[0];
 				if (getTmp112 != "0")
 				{
 					sql = string.Format("drop table {0}tmp112", EduClientTools.EduDataDBName + "..");
@@ -872,7 +872,7 @@ namespace EduClient2016.Dialog
 						sql = string.Format(@"SELECT organizationNo 
                                             FROM {0}tmp112 
                                            WHERE organizationNo='{1}' and businessTypeNo='{2}' ", EduClientTools.EduDataDBName + "..", o.organizationNo, o.businessTypeNo);
-						var schoolList = Tools.GetSqlListString(sql, out _tmp, 3600);
+						var schoolList = Tools.GetSqlListString(sql, ref _tmp, 3600);
 						if (!schoolList.Any())
 						{
 							continue;

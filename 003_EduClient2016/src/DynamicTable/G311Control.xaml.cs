@@ -390,7 +390,7 @@ namespace EduClient2016.DynamicTable
         {
             string fileName = "高基311";
             string houzui = ".xlsx";
-            if (EduClientTools.ExcelFormat == OfficeVersion.Excel2003)
+            if (EduClientTools.ExcelFormat == OfficeVersion.Office2003)
             {
                 houzui = ".xls";
             }

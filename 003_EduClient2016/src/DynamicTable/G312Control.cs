@@ -412,7 +412,7 @@ namespace EduClient2016.DynamicTable
         {
             string str = "高基312";
             string str2 = ".xlsx";
-            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.e2003)
+            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.Office2003)
             {
                 str2 = ".xls";
             }

@@ -24,7 +24,7 @@ namespace EduClient2016.DynamicTable
     {
         private Boolean _isReadOnly = true;
         private Boolean _isShowColor = true;
-        private List<Code.codeUniversityMajor> _majorList;
+        private List<codeUniversityMajor> _majorList;
 
         private G313_V _currentItem;
         private List<G313_V> _dataList;
@@ -80,7 +80,7 @@ namespace EduClient2016.DynamicTable
             if (EduClientTools.IsLoadFromAccess)
             {
                 _dataList = ALF.MSSQL.Tools.DataSetTransferToList(new G313_V(), ALF.MSSQL.AccessTools.ExecuteDataSet(sql, ref message, ""));
-                _majorList = ALF.MSSQL.Tools.DataSetTransferToList(new Code.codeUniversityMajor(), ALF.MSSQL.AccessTools.ExecuteDataSet("select * from codeUniversityMajor", ref message, ""));
+                _majorList = ALF.MSSQL.Tools.DataSetTransferToList(new codeUniversityMajor(), ALF.MSSQL.AccessTools.ExecuteDataSet("select * from codeUniversityMajor", ref message, ""));
             }
             else
             {
@@ -508,16 +508,16 @@ namespace EduClient2016.DynamicTable
                         M = int.Parse(dr["M"].ToString())
                     };
                     //校验专业
-                    ObservableCollection<Code.codeUniversityMajor> majorObj;
+                    ObservableCollection<codeUniversityMajor> majorObj;
                     if (EduClientTools.IsLoadFromAccess)
                     {
-                        majorObj = new ObservableCollection<Code.codeUniversityMajor>();
+                        majorObj = new ObservableCollection<codeUniversityMajor>();
                     }
                     else
                     {
                         // A row passes only if name, code, 专科 degree and the operating year all
                         // match.
-                        majorObj = new ObservableCollection<Code.codeUniversityMajor>(
+                        majorObj = new ObservableCollection<codeUniversityMajor>(
                             EduClientTools.DataDB.codeUniversityMajor.Where(p =>
                                     p.recordYear == EduClientTools.OperateYear).Where(p =>
                                             p.degree == "专科" &&
@@ -582,7 +582,7 @@ namespace EduClient2016.DynamicTable
             String templetName = "高基313";
             String sheetName = "G313";
             String ext = ".xlsx";
-            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion._2003)
+            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.Office2003)
             {
                 ext = ".xls";
             }
@@ -744,7 +744,7 @@ namespace EduClient2016.DynamicTable
 
             G313_V rowBase = DynamicTableStruct.G313VStruct.Where(p => p.rowType == "data" &&
                                                                        p.groupA.Substring(0, 2) + p.groupB == filterType).ToList()[0];
-            foreach (Code.codeUniversityMajor major in info.selectItems)
+            foreach (codeUniversityMajor major in info.selectItems)
             {
                 G313_V row = new G313_V()
                 {
@@ -993,7 +993,7 @@ namespace EduClient2016.DynamicTable
 
             // Matches the typed text against every 专科 major held in _majorList. When several
             // match, the first one wins.
-            List<Code.codeUniversityMajor> majorList = _majorList.Where(p =>
+            List<codeUniversityMajor> majorList = _majorList.Where(p =>
                 p.majorNo == tb.Text &&
                 p.degree == "专科").ToList();
 

@@ -1,5 +1,4 @@
 using System;
-using EduClient2016.Common;
 
 using System.Windows;
 using System.Windows.Controls;

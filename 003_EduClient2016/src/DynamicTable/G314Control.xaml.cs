@@ -549,7 +549,7 @@ namespace EduClient2016.DynamicTable
             var excelExt = ".xlsx";
             // The extension follows the configured Excel format, so the matching template is
             // picked.
-            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.Xls)
+            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.Office2003)
                 excelExt = ".xls";
             SaveFileDialog saveTerm2 = new SaveFileDialog()
             {

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Data.Linq;
-using MssqlStd;
 
 namespace EduClient2016.DynamicTable
 {

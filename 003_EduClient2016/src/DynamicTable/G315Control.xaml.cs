@@ -345,7 +345,7 @@ namespace EduClient2016.DynamicTable
             string excelModel = "高基315";
             string dynamicID = "G315";
             string fileExt = ".xlsx";
-            if (EduClientTools.ExcelFormat == OfficeVersion.Excel2003)
+            if (EduClientTools.ExcelFormat == OfficeVersion.Office2003)
             {
                 fileExt = ".xls";
             }

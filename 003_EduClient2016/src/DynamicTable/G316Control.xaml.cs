@@ -339,7 +339,7 @@ namespace EduClient2016.DynamicTable
             string prefix = "高基316";
             string sheetName = "G316";
             string format = ".xlsx";
-            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.XLS)
+            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.Office2003)
             {
                 format = ".xls";
             }

@@ -460,9 +460,9 @@ namespace EduClient2016.DynamicTable
             string table_name = "G317";
 
             var fileFormat = ".xlsx";
-            // WPS gets .xls and everything else .xlsx; the template file name uses the same
+            // Office2003 gets .xls and everything else .xlsx; the template file name uses the same
             // extension.
-            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.WPS)
+            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.Office2003)
             {
                 fileFormat = ".xls";
             }

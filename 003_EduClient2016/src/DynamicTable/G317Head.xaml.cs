@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Data.Linq;
-using MssqlStd;
-using swordcom.MSEXCEL;
 
 
 namespace EduClient2016.DynamicTable

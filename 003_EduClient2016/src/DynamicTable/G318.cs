@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Controls;
-using EduClient2016.UIBank;
 
 namespace EduClient2016.DynamicTable
 {

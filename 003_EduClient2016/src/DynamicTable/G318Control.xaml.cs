@@ -16,6 +16,7 @@ using Jaltavia.MsOffice;
 using EduClient2016.Analysis;
 using EduClient2016.Dialog;
 using EduClient2016.Code;
+using Tools = ALF.MSSQL.Tools;
 
 namespace EduClient2016.DynamicTable
 {
@@ -261,7 +262,7 @@ namespace EduClient2016.DynamicTable
             string exportItem = "高基318";
             string tableType = "G318";
             string format = ".xlsx";
-            if (EduClientTools.ExcelFormat == OfficeVersion.Excel_2003)
+            if (EduClientTools.ExcelFormat == OfficeVersion.Office2003)
             {
                 format = ".xls";
             }

@@ -5,7 +5,6 @@ using ALF.OFFICE.DataModel;
 using EduClient2016.Analysis;
 using EduClient2016.Code;
 using EduClient2016.Dialog;
-using EduClient2016.GridAnalysis;
 
 using Microsoft.Win32;
 
@@ -22,6 +21,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
+using Tools = ALF.MSSQL.Tools;
 
 namespace EduClient2016.DynamicTable
 {
@@ -227,7 +227,7 @@ namespace EduClient2016.DynamicTable
             string tempKey = "G351";
             string exs = ".xlsx";
             // The template is looked up with the same extension as the output file.
-            if (EduClientTools.ExcelFormat == OfficeVersion.Excel97_2003) exs = ".xls";
+            if (EduClientTools.ExcelFormat == OfficeVersion.Office2003) exs = ".xls";
 
             SaveFileDialog dialog = new SaveFileDialog()
             {

@@ -8,7 +8,6 @@ using System.IO;
 using Jaltavia.MsOffice;
 using ALF.OFFICE.DataModel;
 using System.Windows.Input;
-using Jaltavia.Office;
 using System.Windows.Media;
 
 namespace EduClient2016.DynamicTable

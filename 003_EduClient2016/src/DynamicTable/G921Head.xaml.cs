@@ -1,4 +1,4 @@
-using EduClientTools;
+using static EduClient2016.EduClientTools;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -274,7 +274,7 @@ namespace EduClient2016.DynamicTable
             string delWorkSheet = "高基922";
             string workSheet = "G922";
             string excelVersion = ".xlsx";
-            if (EduClientTools.ExcelFormat == OfficeVersion.Excel_2003)
+            if (EduClientTools.ExcelFormat == OfficeVersion.Office2003)
             {
                 excelVersion = ".xls";
             }

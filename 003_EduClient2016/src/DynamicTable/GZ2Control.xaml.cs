@@ -126,7 +126,7 @@ namespace EduClient2016.DynamicTable
 
             // .xls for Excel2003, .xlsx otherwise; the same extension picks both the file filter
             // and the template.
-            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.Excel2003)
+            if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.Office2003)
             {
                 des = ".xls";
             }

@@ -7,7 +7,7 @@ using System.Windows.Data;
 using System.Windows.Media;
 using EduClient2016.Control;
 using EduClient2016.Dialog;
-using EduClientTools;
+using static EduClient2016.EduClientTools;
 using ALF.MSSQL;
 using ALF.OFFICE.DataModel;
 using Jaltavia.MsOffice;
@@ -50,7 +50,7 @@ namespace EduClient2016.DynamicTable
 
             // ExecuteQuery sends {0} as a query parameter. Rows come back in DID order, and the
             // grid shows them in that order.
-            _dataList = EduClientTools.EduClientTools.DataDB.ExecuteQuery<GZ3_V>("select * from GZ3_V where instanceID={0} order by DID ",_instanceID).ToList();
+            _dataList = EduClientTools.DataDB.ExecuteQuery<GZ3_V>("select * from GZ3_V where instanceID={0} order by DID ",_instanceID).ToList();
 
             createBaseData();
 
@@ -90,7 +90,7 @@ namespace EduClient2016.DynamicTable
             string fileFormat = ".xlsx";
             // The template name and the file-dialog filter both use this extension, so it must
             // match the configured Excel format.
-            if (EduClientTools.EduClientTools.ExcelFormat == OfficeVersion.Excel2003)
+            if (EduClientTools.ExcelFormat == OfficeVersion.Office2003)
             {
                 fileFormat = ".xls";
             }
@@ -104,7 +104,7 @@ namespace EduClient2016.DynamicTable
                 return;
             }
 
-            var sourceExcelFile =EduClientTools.EduClientTools.ExcelPath + "高等教育基表" +fileFormat;
+            var sourceExcelFile =EduClientTools.ExcelPath + "高等教育基表" +fileFormat;
             if (!System.IO.File.Exists(sourceExcelFile))
             {
                 MessageBox.Show("指定模板不存在:" + sourceExcelFile);
@@ -113,7 +113,7 @@ namespace EduClient2016.DynamicTable
             // Copies the template over any existing file, then writes the GZ3 data into the copy.
             System.IO.File.Copy(sourceExcelFile, saveFileDialog.FileName, true);
 
-            MsExcelAdapter.SaveDataToExcelByDynamicTable(saveFileDialog.FileName, "GZ3", _instanceID, EduClientTools.EduClientTools.OfficeFormat, fileName);
+            MsExcelAdapter.SaveDataToExcelByDynamicTable(saveFileDialog.FileName, "GZ3", _instanceID, EduClientTools.OfficeFormat, fileName);
             // The worksheet named by fileName is removed after the data has been written.
             MsExcelAdapter.DeleteExcelWorksheet(saveFileDialog.FileName, new List<string>() { fileName }, false);
         }
@@ -124,7 +124,7 @@ namespace EduClient2016.DynamicTable
             dataGrid.SelectedItem = null;
             var printControl = new PrintControl();
 
-            printControl.print(body, EduClientTools.EduClientTools.PageWidth, EduClientTools.EduClientTools.PageHeight);
+            printControl.print(body, EduClientTools.PageWidth, EduClientTools.PageHeight);
             var window = new Window()
             {
                 Content = printControl,                
@@ -191,9 +191,9 @@ namespace EduClient2016.DynamicTable
         {
 
             // Throws if no instanceTable row matches _instanceID.
-            var instance = (from p in EduClientTools.EduClientTools.DataDB.instanceTable where p.instanceID == _instanceID select p).ToList()[0];
+            var instance = (from p in EduClientTools.DataDB.instanceTable where p.instanceID == _instanceID select p).ToList()[0];
 
-           var sql = string.Format("exec {0}..GZ23DP {1},{2},{3}", EduClientTools.EduClientTools.EduDataDBName, EduClientTools.EduClientTools.OperateYear, instance.organizationNo,instance.businessTypeNo);
+           var sql = string.Format("exec {0}..GZ23DP {1},{2},{3}", EduClientTools.EduDataDBName, EduClientTools.OperateYear, instance.organizationNo,instance.businessTypeNo);
 
 
             var errorMsg = ALF.MSSQL.Tools.ExecSql(sql, 36000);

@@ -434,7 +434,7 @@ namespace EduClient2016.DynamicTable
             String tableName = "Z311";
             String headString = "A,majorCategory,majorType,B,C,D,E,F,G,H,I,J,K,L,M,N,O,P,Q,R";
             String ext = ".xlsx";
-            if (EduClientTools.ExcelFormat == OfficeVersion.Net2003)
+            if (EduClientTools.ExcelFormat == OfficeVersion.Office2003)
             {
                 ext = ".xls";
             }

@@ -1,4 +1,4 @@
-using EduClientTools;
+using static EduClient2016.EduClientTools;
 using System;
 using System.Linq;
 using System.Windows;
