@@ -358,8 +358,8 @@ namespace EduClient2016
         /// <param name="appType"></param>
         /// <param name="path"></param>
         /// <returns></returns>
-        public static string GetLoadDataSql(TemplateAndInstance table, excelTemplateTable synTable,
-            string region, int? appType, string path)
+        public static string GetLoadDataSql(TemplateAndInstance table, excelTemplateTable synTable = null,
+            string region = null, int? appType = null, string path = null)
         {
             if (table == null)
             {
@@ -793,7 +793,7 @@ namespace EduClient2016
             }
         }
 
-        public static string OpenSaveExcelDialog(TemplateAndInstance templateAndInstance, string region, string schoolAttrib)
+        public static string OpenSaveExcelDialog(TemplateAndInstance templateAndInstance, string region = null, string schoolAttrib = null)
         {
             var saveDialog = new Microsoft.Win32.SaveFileDialog();
             string extension = ".xlsx";

@@ -46,8 +46,8 @@ namespace EduClient2016
             var schoolBusinessRelation = schoolBusinessDataGrid.SelectedItem as schoolBusinessRelation;
             // With no row selected, no window opens.
             if(schoolBusinessRelation==null) return;
-            // The school's records are found by matching its organizationNo to schoolNo.
-            var list = DataDB.StudentInfo.Where(p => p.schoolNo == schoolBusinessRelation.organizationNo).ToList();
+            // The school's business relations are found by its organizationNo.
+            var list = DataDB.schoolBusinessRelation.Where(p => p.organizationNo == schoolBusinessRelation.organizationNo).ToList();
 
             var tempControl = new SchoolOfficeControl();
             tempControl.LoadTemplate(list);

@@ -267,7 +267,7 @@ namespace EduClient2016.Control
                 return;
             }
             BatchSaveControl bsc = EduClientTools.OpenBatchSaveControl("导出学校报表");
-            Thread thread = new Thread(delegate() { bsc.MultiSheetSaveExcel(this._selectedList, savePath, isSaveEmptyInstanceTable: false); });
+            Thread thread = new Thread(delegate() { bsc.MultiSheetSaveExcel(this._selectedList, savePath, isPrint: false); });
             thread.Start();
         }
 

@@ -296,7 +296,7 @@ namespace EduClient2016.Dialog
             // order.
             List<excelTemplateTable> excelTableList = templateControl.templateDataGrid.SelectedItems.Cast<object>().OfType<excelTemplateTable>().Where(tmp => tmp.templateNoDisplay.Contains("分项") == false).ToList();
 
-            MySaveControl mySaveControl = EduClientTools.OpenBatchSaveControl("导出年鉴");
+            BatchSaveControl mySaveControl = EduClientTools.OpenBatchSaveControl("导出年鉴");
             mySaveControl.MultiSheetSaveExcelForSynthesize(resultFileName, excelTableList, fileMark, treeView.appType);
 
         }

@@ -16,6 +16,7 @@ using System.IO;
 using EduClient2016.Control;
 namespace EduClient2016.Dialog
 {
+    using excelTemplateCell = Jaltavia.OfficeLibrary.excelTemplateCell;
 
     public partial class ExcelTableControl : UserControl
     {
@@ -165,7 +166,7 @@ namespace EduClient2016.Dialog
 
             // Values are checked right after loading, so errors in saved data show up on open and
             // after every save or refresh.
-            WorksheetControl.setValues(result.ToList());
+            WorksheetControl.setValues(result.ToList(), false);
             //加载后需检查是否填写正确
             List<errorMassage> errorMassage;
             if (!customCheck_F(WorksheetControl.worksheet, out errorMassage))
@@ -564,7 +565,7 @@ AND ( CASE WHEN isLastYearCancel=-1 THEN {{2}} ELSE islastyearcancel END)={{2}}"
                 // are not stored until Save.
                 if (!result.Value) return;
                 ObservableCollection<cell> cells = MsExcelAdapter.LoadDataFromExcel(fileDialog.FileName, _templateAndInstance.templateName, Worksheet, EduClientTools.OfficeFormat);
-                WorksheetControl.setValues(cells.ToList());
+                WorksheetControl.setValues(cells.ToList(), true);
             }
         }
     }

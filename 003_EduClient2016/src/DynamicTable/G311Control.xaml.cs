@@ -469,7 +469,7 @@ namespace EduClient2016.DynamicTable
                     //这些行才有数据
                     string insertSql = string.Format("INSERT INTO G311 (rowID,recordYear,instanceID,groupA,DID,isTeacher,A,B,C,D,E,F,G,H,I,J,L,M,N,O,P) " +
                           "VALUES('{{{0}}}','{1}','{{{2}}}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}','{20}') \r\n"
-                          , Guid.NewGuid(), EduClientTools.OperateYear, _instanceID, toSqlText(row.groupA), row.DID, row.isTeacher, toSqlText(row.A), toSqlText(row.B), toSqlText(row.C), toSqlText(row.D), row.E
+                          , Guid.NewGuid(), EduClientTools.OperateYear, _instanceID, toSqlText(row.groupA), row.DID, row.isTeacher, row.A, toSqlText(row.B), toSqlText(row.C), toSqlText(row.D), row.E
                           , row.F, row.G, row.H, row.I, row.J, row.L, row.M, row.N, row.O, row.P);
                     if (EduClientTools.IsLoadFromAccess)
                     {

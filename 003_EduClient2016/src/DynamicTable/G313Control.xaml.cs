@@ -678,7 +678,7 @@ namespace EduClient2016.DynamicTable
                                             sqlText(row.groupB),
                                             row.isTeacher,
                                             row.DID,
-                                            sqlText(row.A),
+                                            row.A,
                                             sqlText(row.B),
                                             sqlText(row.C),
                                             sqlText(row.D),

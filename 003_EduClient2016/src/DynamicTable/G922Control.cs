@@ -348,7 +348,7 @@ namespace EduClient2016.DynamicTable
             {
                 if (p.DID == 2 || p.DID == 4 || p.DID == 7 || p.DID == 9 || p.DID == 11 || p.DID == 13)
                 {
-                    string sql = string.Format(insertSQL, Guid.NewGuid(), EduClientTools.OperateYear, _instanceID, sqlText(p.GroupA), p.DID, sqlText(p.A), sqlText(p.B), sqlText(p.C), sqlText(p.D), sqlText(p.E));
+                    string sql = string.Format(insertSQL, Guid.NewGuid(), EduClientTools.OperateYear, _instanceID, sqlText(p.GroupA), p.DID, p.A, sqlText(p.B), sqlText(p.C), sqlText(p.D), p.E);
                     if (EduClientTools.IsLoadFromAccess)
                     {
                         AccessTools.ExecuteNonQuery(sql, out ErrInfo);
