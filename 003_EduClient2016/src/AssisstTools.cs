@@ -361,12 +361,12 @@ namespace EduClient2016
             {
                 regionString = string.Format("gatherRegionA ='{0}' and gatherRegionB ='{1}' and gatherRegionC='{2}'", regionA, regionB, regionC);
             }
-            // appType 0 renames the gatherRegion columns to statisticRegion. appType 2 renames
+            // appType 0 renames the gatherRegion columns to statisticsRegion. appType 2 renames
             // them to regionA..regionC, the cache table names; for example, "gatherRegionA='x'"
             // becomes "regionA='x'". Other types keep gatherRegion.
             if (appType == 0)
             {
-                return regionString.Replace("gatherR", "statisticR");
+                return regionString.Replace("gatherR", "statisticsR");
             }
             else if (appType == 2)
             {

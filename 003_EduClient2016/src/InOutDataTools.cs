@@ -72,7 +72,7 @@ namespace EduClient2016
                 return InputDataToAccess(updateFile);
             }
             string inputDataString = string.Format("{0}.dbo.{1}", EduClientTools.EduDataDBName, QuoteIdentifier(info.Name.Split(new char[] { '.' })[0]));
-            CommandString = string.Format("\"{0}\" IN \"{1}\"  -n  -b 100000000  -S {2} ", inputDataString, info.FullName, EduClientTools.CurrentServerName);
+            CommandString = string.Format("\"{0}\" IN \"{1}\"  -N  -b 100000000  -S {2} ", inputDataString, info.FullName, EduClientTools.CurrentServerName);
             ExecBcp();
             if (IsBcpHasError(info.Length))
             {

@@ -96,6 +96,9 @@ namespace EduClient2016
                 case "机构浏览":
                     frame = new OrganizationBrowseWindow();
                     break;
+                case "机构列表":
+                    new BrowseWindow().Show();
+                    return;
                 case "数据分析":
                     frame = new ReportWindow();
                     break;

@@ -161,6 +161,16 @@ namespace EduClient2016.Account
             EduClientTools.OpenBatchSaveControl("导入代码").InputCode(list);
         }
 
+        private void testButton_Click(object sender, RoutedEventArgs e)
+        {
+            new TestWindow().Show();
+        }
+
+        private void dataBrowseButton_Click(object sender, RoutedEventArgs e)
+        {
+            new DataBrowseWindow().Show();
+        }
+
         private void schoolInfoButton_Click(object sender, RoutedEventArgs e)
         {
             // The first SELECT supplies the header row through UNION ALL, so every data column

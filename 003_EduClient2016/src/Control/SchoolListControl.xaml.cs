@@ -313,7 +313,7 @@ namespace EduClient2016.Control
                             .ToList();
 
                         _otherSchoolList = EduClientTools.DataDB.schoolBusinessRelation
-                            .Where(p => p.regionA + p.regionB == path  && p.schoolAttrib == DutyScope)
+                            .Where(p => p.regionA + p.regionB == path  && p.schoolAttrib != DutyScope)
                             .ToList();
                     }
                     //区划为乡县
