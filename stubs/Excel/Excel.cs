@@ -337,14 +337,23 @@ namespace Microsoft.Office.Interop.Excel
                     yield return _sheet.GetOrCreate(r - 1, c - 1);
         }
 
-        /// <summary>Gives each cell of the range a copy of its style changed by change.</summary>
+        /// <summary>
+        /// Gives each cell of the range a copy of its style changed by change. Cells that shared a
+        /// style share its copy, so a large range does not run past the workbook's style limit.
+        /// </summary>
         internal void Restyle(Action<ICellStyle> change)
         {
+            var copies = new Dictionary<short, ICellStyle>();
             foreach (var cell in EachCell())
             {
-                var style = _sheet.Workbook.CreateCellStyle();
-                style.CloneStyleFrom(cell.CellStyle);
-                change(style);
+                ICellStyle style;
+                if (!copies.TryGetValue(cell.CellStyle.Index, out style))
+                {
+                    style = _sheet.Workbook.CreateCellStyle();
+                    style.CloneStyleFrom(cell.CellStyle);
+                    change(style);
+                    copies[cell.CellStyle.Index] = style;
+                }
                 cell.CellStyle = style;
             }
         }
