@@ -46,11 +46,11 @@ namespace EduClient2016.Account
             try
             {
                 var configs = _db.sysConfig.Where(p => p.itemName == "Excel格式").ToList();
-                // Creates the Excel format row with "2007" if it is absent, so the lookup further
+                // Creates the Excel format row with "Office2007" if it is absent, so the lookup further
                 // down finds a row.
                 if (configs.Count == 0)
                 {
-                    var config = new sysConfig() { rowID = Guid.NewGuid(), itemName = "Excel格式", itemValue = "2007" };
+                    var config = new sysConfig() { rowID = Guid.NewGuid(), itemName = "Excel格式", itemValue = "Office2007" };
                     _db.sysConfig.InsertOnSubmit(config);
                     _db.SubmitChanges();
                 }
