@@ -42,7 +42,7 @@ namespace EduClient.Tests
             Assert.Equal("", ExcelTools.SetCellBorder(new ExcelInfo { FilePath = destination, SheetName = "J311" }));
             // The header rows above RowStart, from column ColumnStart on, come from the source sheet.
             Assert.Equal("", ExcelTools.CopyExcelData(new ExcelInfo { FilePath = source, SheetName = "J311" },
-                new ExcelInfo { FilePath = destination, SheetName = "J311", RowStart = 2, ColumnStart = 2 }, 1));
+                new ExcelInfo { FilePath = destination, SheetName = "J311", RowStart = 2, ColumnStart = 2, RowsCount = 3 }, 2));
 
             var book = Read(destination);
             Assert.True(book.IsSheetHidden(2));
@@ -50,9 +50,15 @@ namespace EduClient.Tests
             var sheet = book.GetSheet("J311");
             Assert.Equal(BorderStyle.Thin, sheet.GetRow(2).GetCell(2).CellStyle.BorderRight);
             Assert.Equal(BorderStyle.Thin, sheet.GetRow(0).GetCell(0).CellStyle.BorderTop);
+            // Inside lines part every cell, not just the outline of the table.
+            Assert.Equal(BorderStyle.Thin, sheet.GetRow(1).GetCell(1).CellStyle.BorderRight);
+            Assert.Equal(BorderStyle.Thin, sheet.GetRow(1).GetCell(1).CellStyle.BorderTop);
             Assert.Equal("J31101", sheet.GetRow(0).GetCell(1).StringCellValue);
             Assert.Equal("J31100", sheet.GetRow(0).GetCell(0).StringCellValue);
-            Assert.Equal("J31121", sheet.GetRow(2).GetCell(1).StringCellValue);
+            // The second copy lands RowsCount rows below the first, where the destination is empty.
+            Assert.Equal("J31101", sheet.GetRow(3).GetCell(1).StringCellValue);
+            Assert.Equal("J31112", sheet.GetRow(4).GetCell(2).StringCellValue);
+            Assert.Null(sheet.GetRow(3).GetCell(0));
 
             Assert.NotEqual("", ExcelTools.SetCellBorder(new ExcelInfo { FilePath = destination, SheetName = "无此表" }));
         }

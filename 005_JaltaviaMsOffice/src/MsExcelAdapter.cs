@@ -188,7 +188,8 @@ namespace Jaltavia.MsOffice
                     }
                 }
                 xlBook.Close(Missing.Value, Missing.Value, Missing.Value);
-                Marshal.ReleaseComObject(xlBook);
+                if (Marshal.IsComObject(xlBook))
+                    Marshal.ReleaseComObject(xlBook);
                 xlBook = null;
             }
             catch (Exception ex)
@@ -201,14 +202,18 @@ namespace Jaltavia.MsOffice
             {
                 xlApp.Quit();
 
-                // Quit alone can leave the Excel process running while COM references exist. The
-                // process owning this instance's window is killed so none outlives the call.
-                IntPtr t = new IntPtr(xlApp.Hwnd);
-                int k = 0;
-                systemTools.GetWindowThreadProcessId(t, out k);
-                System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(k);
-                p.Kill();
-                Marshal.ReleaseComObject(xlApp);
+                // Only a COM object stands for an Excel process of its own; the stand-in has none.
+                if (Marshal.IsComObject(xlApp))
+                {
+                    // Quit alone can leave the Excel process running while COM references exist. The
+                    // process owning this instance's window is killed so none outlives the call.
+                    IntPtr t = new IntPtr(xlApp.Hwnd);
+                    int k = 0;
+                    systemTools.GetWindowThreadProcessId(t, out k);
+                    System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(k);
+                    p.Kill();
+                    Marshal.ReleaseComObject(xlApp);
+                }
                 xlApp = null;
                 GC.Collect();
             }
@@ -600,7 +605,8 @@ namespace Jaltavia.MsOffice
                 // after the save.
                 xlBook.Save();
                 xlBook.Close(Missing.Value, Missing.Value, Missing.Value);
-                Marshal.ReleaseComObject(xlBook);
+                if (Marshal.IsComObject(xlBook))
+                    Marshal.ReleaseComObject(xlBook);
                 xlBook = null;
                 result = true;
             }
@@ -613,15 +619,19 @@ namespace Jaltavia.MsOffice
             {
                 xlApp.Quit();
 
-                // Ends the Excel process owning this instance's window so it does not linger after
-                // Quit.
-                IntPtr t = new IntPtr(xlApp.Hwnd);
-                int k = 0;
-                systemTools.GetWindowThreadProcessId(t, out k);
-                System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(k);
-                p.Kill();
+                // Only a COM object stands for an Excel process of its own; the stand-in has none.
+                if (Marshal.IsComObject(xlApp))
+                {
+                    // Ends the Excel process owning this instance's window so it does not linger after
+                    // Quit.
+                    IntPtr t = new IntPtr(xlApp.Hwnd);
+                    int k = 0;
+                    systemTools.GetWindowThreadProcessId(t, out k);
+                    System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(k);
+                    p.Kill();
 
-                Marshal.ReleaseComObject(xlApp);
+                    Marshal.ReleaseComObject(xlApp);
+                }
                 xlApp = null;
                 GC.Collect();
             }
@@ -656,15 +666,19 @@ namespace Jaltavia.MsOffice
             {
                 xlApp.Quit();
 
-                // Ends the Excel process owning this instance's window so it does not linger after
-                // Quit.
-                IntPtr t = new IntPtr(xlApp.Hwnd);
-                int k = 0;
-                systemTools.GetWindowThreadProcessId(t, out k);
-                System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(k);
-                p.Kill();
+                // Only a COM object stands for an Excel process of its own; the stand-in has none.
+                if (Marshal.IsComObject(xlApp))
+                {
+                    // Ends the Excel process owning this instance's window so it does not linger after
+                    // Quit.
+                    IntPtr t = new IntPtr(xlApp.Hwnd);
+                    int k = 0;
+                    systemTools.GetWindowThreadProcessId(t, out k);
+                    System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(k);
+                    p.Kill();
 
-                Marshal.ReleaseComObject(xlApp);
+                    Marshal.ReleaseComObject(xlApp);
+                }
                 xlApp = null;
                 GC.Collect();
             }

@@ -82,7 +82,8 @@ namespace ALF.OFFICE
             return EditSheet(excelInfo, (book, sheet) =>
             {
                 var used = sheet.UsedRange;
-                foreach (var edge in new[] { XlBordersIndex.xlEdgeLeft, XlBordersIndex.xlEdgeTop, XlBordersIndex.xlEdgeRight, XlBordersIndex.xlEdgeBottom })
+                foreach (var edge in new[] { XlBordersIndex.xlEdgeLeft, XlBordersIndex.xlEdgeTop, XlBordersIndex.xlEdgeRight, XlBordersIndex.xlEdgeBottom,
+                    XlBordersIndex.xlInsideVertical, XlBordersIndex.xlInsideHorizontal })
                 {
                     used.Borders.Item[edge].LineStyle = 1;
                 }

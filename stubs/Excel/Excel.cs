@@ -6,19 +6,20 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public enum XlFileFormat { xlCSV = 6, xlHtml = 44, xlWorkbookNormal = -4143, xlOpenXMLWorkbook = 51 }
+    public enum XlFileFormat { xlCSV = 6, xlHtml = 44 }
 
     public enum XlCellType { xlCellTypeLastCell = 11 }
 
-    public enum XlBordersIndex { xlEdgeLeft = 7, xlEdgeTop = 8, xlEdgeBottom = 9, xlEdgeRight = 10 }
+    public enum XlBordersIndex { xlEdgeLeft = 7, xlEdgeTop = 8, xlEdgeBottom = 9, xlEdgeRight = 10, xlInsideVertical = 11, xlInsideHorizontal = 12 }
 
-    public enum XlSheetVisibility { xlSheetVisible = -1, xlSheetHidden = 0, xlSheetVeryHidden = 2 }
+    public enum XlSheetVisibility { xlSheetHidden = 0 }
 
     public class Application
     {
@@ -31,7 +32,7 @@ namespace Microsoft.Office.Interop.Excel
         public void Quit() { Workbooks.Close(); }
     }
 
-    public class Workbooks : IEnumerable
+    public class Workbooks
     {
         private readonly List<Workbook> _books = new List<Workbook>();
 
@@ -48,9 +49,7 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>1-based, as in Excel.</summary>
         public Workbook this[object index] { get { return _books[Convert.ToInt32(index) - 1]; } }
-        public int Count { get { return _books.Count; } }
         public void Close() { _books.Clear(); }
-        public IEnumerator GetEnumerator() { return _books.GetEnumerator(); }
     }
 
     public class Workbook
@@ -88,8 +87,6 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         public Sheets Worksheets { get; private set; }
-        public Sheets Sheets { get { return Worksheets; } }
-        public string FullName { get { return _fileName; } }
 
         public void Save()
         {
@@ -146,19 +143,14 @@ namespace Microsoft.Office.Interop.Excel
             set { _book.Book.SetSheetName(_book.Book.GetSheetIndex(Sheet), value); }
         }
 
+        /// <summary>Hides the sheet (xlSheetHidden is the one value that the parts set).</summary>
         public XlSheetVisibility Visible
         {
-            get
-            {
-                var index = _book.Book.GetSheetIndex(Sheet);
-                return _book.Book.IsSheetVeryHidden(index) ? XlSheetVisibility.xlSheetVeryHidden
-                    : _book.Book.IsSheetHidden(index) ? XlSheetVisibility.xlSheetHidden : XlSheetVisibility.xlSheetVisible;
-            }
             set
             {
                 var book = _book.Book;
                 var index = book.GetSheetIndex(Sheet);
-                if (value != XlSheetVisibility.xlSheetVisible && book.ActiveSheetIndex == index)
+                if (book.ActiveSheetIndex == index)
                 {
                     // Excel keeps a visible sheet active: the next visible one takes over.
                     var visible = Enumerable.Range(0, book.NumberOfSheets).First(p => p != index && !book.IsSheetHidden(p) && !book.IsSheetVeryHidden(p));
@@ -166,15 +158,14 @@ namespace Microsoft.Office.Interop.Excel
                     book.SetSelectedTab(visible);
                     Sheet.IsSelected = false;
                 }
-                book.SetSheetHidden(index, value == XlSheetVisibility.xlSheetVisible ? SheetState.Visible
-                    : value == XlSheetVisibility.xlSheetHidden ? SheetState.Hidden : SheetState.VeryHidden);
+                book.SetSheetHidden(index, SheetState.Hidden);
             }
         }
 
         /// <summary>All cells; index with [row, column], both 1-based.</summary>
         public Range Cells { get { return new Range(Sheet, 1, 1, 1048576, 16384); } }
 
-        /// <summary>The cells of the sheet from A1 to its last used cell.</summary>
+        /// <summary>The cells of the sheet from its first to its last used cell.</summary>
         public Range UsedRange { get { return Excel.Range.Used(Sheet); } }
 
         /// <summary>An A1 reference such as "B3" or "A1:C4".</summary>
@@ -206,13 +197,18 @@ namespace Microsoft.Office.Interop.Excel
 
         internal static Range Used(ISheet sheet)
         {
-            var lastColumn = 1;
+            int firstRow = 0, lastRow = 0, firstColumn = int.MaxValue, lastColumn = 0;
             for (var r = sheet.FirstRowNum; r <= sheet.LastRowNum; r++)
             {
                 var row = sheet.GetRow(r);
-                if (row != null && row.LastCellNum > lastColumn) lastColumn = row.LastCellNum;
+                if (row == null || row.FirstCellNum < 0) continue;
+                if (firstRow == 0) firstRow = r + 1;
+                lastRow = r + 1;
+                firstColumn = Math.Min(firstColumn, row.FirstCellNum + 1);
+                lastColumn = Math.Max(lastColumn, row.LastCellNum);
             }
-            return new Range(sheet, 1, 1, Math.Max(sheet.LastRowNum + 1, 1), lastColumn);
+            // An empty sheet's used range is A1, as in Excel.
+            return lastRow == 0 ? new Range(sheet, 1, 1, 1, 1) : new Range(sheet, firstRow, firstColumn, lastRow, lastColumn);
         }
 
         public int Row { get; private set; }
@@ -338,13 +334,14 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Gives each cell of the range a copy of its style changed by change. Cells that shared a
-        /// style share its copy, so a large range does not run past the workbook's style limit.
+        /// Gives each cell of the range at (row, column) for which select holds a copy of its style
+        /// changed by change. Cells that shared a style share its copy, so a large range does not
+        /// run past the workbook's style limit.
         /// </summary>
-        internal void Restyle(Action<ICellStyle> change)
+        internal void Restyle(Func<int, int, bool> select, Action<ICellStyle> change)
         {
             var copies = new Dictionary<short, ICellStyle>();
-            foreach (var cell in EachCell())
+            foreach (var cell in EachCell().Where(p => select(p.RowIndex + 1, p.ColumnIndex + 1)))
             {
                 ICellStyle style;
                 if (!copies.TryGetValue(cell.CellStyle.Index, out style))
@@ -370,13 +367,17 @@ namespace Microsoft.Office.Interop.Excel
         private readonly ICellStyle _style;
         internal Interior(ICellStyle style) { _style = style; }
 
-        /// <summary>Excel's colour number (red + green * 256 + blue * 65536); white without a fill.</summary>
+        /// <summary>
+        /// Excel's colour number (red + green * 256 + blue * 65536) of the fill as shown, a theme
+        /// colour's tint applied; white without a fill.
+        /// </summary>
         public double Color
         {
             get
             {
-                var color = _style.FillPattern == FillPattern.NoFill ? null : _style.FillForegroundColorColor as IColor;
-                var rgb = color == null ? null : ((ExtendedColor)color).RGB;
+                var color = _style.FillPattern == FillPattern.NoFill ? null : _style.FillForegroundColorColor;
+                var extended = color as ExtendedColor;
+                var rgb = extended != null ? extended.RGBWithTint ?? extended.RGB : color is HSSFColor ? ((HSSFColor)color).GetTriplet() : null;
                 return rgb == null ? 16777215 : rgb[0] + rgb[1] * 256 + rgb[2] * 65536;
             }
         }
@@ -404,7 +405,10 @@ namespace Microsoft.Office.Interop.Excel
         public Border this[XlBordersIndex index] { get { return new Border(_range, index); } }
     }
 
-    /// <summary>One edge of the cells of a range: LineStyle 1 is a continuous line, -4142 none.</summary>
+    /// <summary>
+    /// One border of a range: an edge of its outline or the lines inside it. LineStyle is Excel's
+    /// code: 1 a continuous line, -4115 dashes, -4118 dots, -4119 double, -4142 none.
+    /// </summary>
     public class Border
     {
         private readonly Range _range;
@@ -415,10 +419,39 @@ namespace Microsoft.Office.Interop.Excel
         {
             get
             {
-                var cell = _range.EachCell().First();
-                return Edge(cell.CellStyle) == BorderStyle.None ? -4142 : 1;
+                switch (Edge(_range.EachCell().First().CellStyle))
+                {
+                    case BorderStyle.None: return -4142;
+                    case BorderStyle.Dashed: case BorderStyle.MediumDashed: return -4115;
+                    case BorderStyle.Dotted: return -4118;
+                    case BorderStyle.Double: return -4119;
+                    case BorderStyle.DashDot: case BorderStyle.MediumDashDot: return 4;
+                    case BorderStyle.DashDotDot: case BorderStyle.MediumDashDotDot: return 5;
+                    case BorderStyle.SlantedDashDot: return 13;
+                    default: return 1;
+                }
             }
-            set { _range.Restyle(style => SetEdge(style, value == -4142 ? BorderStyle.None : BorderStyle.Thin)); }
+            set
+            {
+                var border = value == -4142 ? BorderStyle.None : BorderStyle.Thin;
+                var range = _range;
+                switch (_index)
+                {
+                    case XlBordersIndex.xlEdgeLeft: range.Restyle((r, c) => c == range.Column, style => style.BorderLeft = border); break;
+                    case XlBordersIndex.xlEdgeTop: range.Restyle((r, c) => r == range.Row, style => style.BorderTop = border); break;
+                    case XlBordersIndex.xlEdgeRight: range.Restyle((r, c) => c == range.LastColumn, style => style.BorderRight = border); break;
+                    case XlBordersIndex.xlEdgeBottom: range.Restyle((r, c) => r == range.LastRow, style => style.BorderBottom = border); break;
+                    // An inside line is drawn on both cells that it parts.
+                    case XlBordersIndex.xlInsideVertical:
+                        range.Restyle((r, c) => c < range.LastColumn, style => style.BorderRight = border);
+                        range.Restyle((r, c) => c > range.Column, style => style.BorderLeft = border);
+                        break;
+                    case XlBordersIndex.xlInsideHorizontal:
+                        range.Restyle((r, c) => r < range.LastRow, style => style.BorderBottom = border);
+                        range.Restyle((r, c) => r > range.Row, style => style.BorderTop = border);
+                        break;
+                }
+            }
         }
 
         private BorderStyle Edge(ICellStyle style)
@@ -429,17 +462,6 @@ namespace Microsoft.Office.Interop.Excel
                 case XlBordersIndex.xlEdgeTop: return style.BorderTop;
                 case XlBordersIndex.xlEdgeRight: return style.BorderRight;
                 default: return style.BorderBottom;
-            }
-        }
-
-        private void SetEdge(ICellStyle style, BorderStyle border)
-        {
-            switch (_index)
-            {
-                case XlBordersIndex.xlEdgeLeft: style.BorderLeft = border; break;
-                case XlBordersIndex.xlEdgeTop: style.BorderTop = border; break;
-                case XlBordersIndex.xlEdgeRight: style.BorderRight = border; break;
-                default: style.BorderBottom = border; break;
             }
         }
     }
