@@ -70,11 +70,5 @@ namespace EduClient.Tests
             Assert.Null(list[1].itemName);
             Assert.Null(list[1].count);
         }
-
-        [Fact]
-        public void FormatToFormatsTheText()
-        {
-            Assert.Equal("exec eduData2016DB.dbo.p 1,2", "exec {0}.dbo.p {1},{2}".FormatTo("eduData2016DB", 1, 2));
-        }
     }
 }

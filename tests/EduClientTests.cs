@@ -119,7 +119,8 @@ namespace EduClient.Tests
             }
 
             List<UpdateFile> files;
-            using (var stream = File.OpenRead(Path.Combine(folder, "dataConfig.GBK")))
+            // An export's manifest is the one file that the receivers' pattern finds.
+            using (var stream = File.OpenRead(Directory.GetFiles(folder, "*.input").Single()))
             {
                 files = (List<UpdateFile>)new XmlSerializer(typeof(List<UpdateFile>)).Deserialize(stream);
             }

@@ -542,10 +542,27 @@ namespace EduClient2016
                 IEnumerable<FileInfo> files = GetFiles(info);
                 List<UpdateFile> list = (from item in files select new UpdateFile { fileName = item.Name, configFileType = outputConfig.configFileType, fileSize = (int)item.Length, recordYear = EduClientTools.OperateYear, ver = EduClientTools.IsLoadFromAccess ? 0.0 : CodeVer, describe = supplyInfo, schoolAttrib = outputConfig.schoolAttrib }).ToList<UpdateFile>();
                 XmlSerializer serializer = new XmlSerializer(list.GetType());
-                FileStream stream = new FileStream(string.Format("{0}\\dataConfig.{1}", outputConfig.savePath, outputConfig.configFileFormat), FileMode.Create);
+                FileStream stream = new FileStream(string.Format("{0}\\dataConfig.{1}", outputConfig.savePath, ManifestExtension(outputConfig.configFileFormat)), FileMode.Create);
                 serializer.Serialize(stream, list);
                 stream.Flush();
                 stream.Close();
+            }
+        }
+
+        /// <summary>
+        /// The manifest's extension, the one that its receiver opens (ReceiveControl,
+        /// BatchSaveControl): a report is "up", an export "input", and the Access-mode ones "upMini"
+        /// and "inputMini".
+        /// </summary>
+        private static string ManifestExtension(ConfigFileFormat format)
+        {
+            switch (format)
+            {
+                case ConfigFileFormat.GCFN: case ConfigFileFormat.UTF8: return "up";
+                case ConfigFileFormat.GBK: case ConfigFileFormat.UNCompress: return "input";
+                case ConfigFileFormat.MICROSOFT: return "upMini";
+                case ConfigFileFormat.MSOFFICE: return "inputMini";
+                default: return format.ToString();
             }
         }
 

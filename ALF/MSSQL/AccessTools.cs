@@ -107,8 +107,9 @@ namespace ALF.MSSQL
         }
 
         /// <summary>
-        /// Writes the rows of sql, schema included, to directory\tableName+extension (DataSet XML),
-        /// the form ImportDataFromXml reads; returns "" or the error text.
+        /// Writes the rows of sql to directory\tableName+extension (DataSet XML) and their schema
+        /// to the same name + "Schema", the pair that ImportDataFromXml reads; returns "" or the
+        /// error text.
         /// </summary>
         public static string ExportDataToXml(string sql, string directory, string extension, string tableName)
         {
@@ -121,7 +122,9 @@ namespace ALF.MSSQL
             try
             {
                 Directory.CreateDirectory(directory);
-                dataSet.WriteXml(Path.Combine(directory, tableName + extension), XmlWriteMode.WriteSchema);
+                var fileName = Path.Combine(directory, tableName + extension);
+                dataSet.WriteXmlSchema(fileName + "Schema");
+                dataSet.WriteXml(fileName);
                 return "";
             }
             catch (Exception ex)
@@ -131,15 +134,16 @@ namespace ALF.MSSQL
         }
 
         /// <summary>
-        /// Appends the rows of a DataSet XML file to the Access table tableName; returns "" or the
-        /// error text.
+        /// Appends the rows of a DataSet XML file, read with its schema file (fileName + "Schema"), to
+        /// the Access table tableName; returns "" or the error text.
         /// </summary>
         public static string ImportDataFromXml(string tableName, string fileName)
         {
             try
             {
                 var source = new DataSet();
-                source.ReadXml(fileName, XmlReadMode.ReadSchema);
+                source.ReadXmlSchema(fileName + "Schema");
+                source.ReadXml(fileName);
                 using (var conn = new OleDbConnection(ConnString))
                 using (var adapter = new OleDbDataAdapter(string.Format("select * from [{0}]", tableName.Replace("]", "]]")), conn))
                 using (var builder = new OleDbCommandBuilder(adapter) { QuotePrefix = "[", QuoteSuffix = "]" })

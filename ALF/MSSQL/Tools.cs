@@ -130,15 +130,16 @@ namespace ALF.MSSQL
         }
 
         /// <summary>
-        /// Appends the rows of an XML file written by DataSet.WriteXml (schema included) to the
-        /// table of that name; returns "" or the error text.
+        /// Appends the rows of an XML file written by DataSet.WriteXml, read with its schema file
+        /// (fileName + "Schema"), to the table of that name; returns "" or the error text.
         /// </summary>
         public static string ImportDataFromXml(string tableName, string fileName)
         {
             try
             {
                 var dataSet = new DataSet();
-                dataSet.ReadXml(fileName, XmlReadMode.ReadSchema);
+                dataSet.ReadXmlSchema(fileName + "Schema");
+                dataSet.ReadXml(fileName);
                 using (var conn = new SqlConnection(ConnectionString(DataBaseType)))
                 using (var bulkCopy = new SqlBulkCopy(conn) { DestinationTableName = tableName, BulkCopyTimeout = 0 })
                 {

@@ -23,6 +23,7 @@ namespace ALF.SYSTEM.DataModel
     {
         GCFN,
         MSOFFICE,
+        MICROSOFT,
         UTF8,
         GBK,
         Csv,

@@ -275,7 +275,7 @@ namespace EduClient2016.Dialog
 
             if (EduClientTools.IsLoadFromAccess)
             {
-                outputConfig.configFileFormat = ConfigFileFormat.MSOFFICE;
+                outputConfig.configFileFormat = ConfigFileFormat.MICROSOFT;
                 outputConfig.configFileType = ConfigFileType.Excel;
                 // In Access mode, output is limited to template instances whose templateType
                 // equals the scope text.
