@@ -52,18 +52,38 @@ namespace EduClient.Tests
         }
 
         [Fact]
-        public void TheOverviewSqlFileReadsAsTheToolsSqlList()
+        public void BothProgramsReadTheOverviewSqlWithTheHighEducationPairAndARegionList()
         {
             var file = Path.Combine(Path.GetDirectoryName(typeof(DataToolTests).Assembly.Location), "SuperDataSqlConfigFile.xml");
             var error = "";
             var list = (List<SqlInfo>)WindowsTools.XmlDeseerializer(typeof(List<SqlInfo>), file, ref error);
 
             Assert.Equal("", error);
-            // 基教 fills six sheets; 中职 and 高教 one each.
-            Assert.Equal(new[] { 6, 1, 1 }, new[] { "基教", "中职", "高教" }.Select(p => list.Count(q => q.SchoolAttrib == p)));
+            // 基教 fills six sheets, 中职 one; 高教 one from row 9 and, with drop SQL, its columns from 583 on.
+            Assert.Equal(new[] { 6, 1, 2 }, new[] { "基教", "中职", "高教" }.Select(p => list.Count(q => q.SchoolAttrib == p)));
             Assert.Equal("基教小学", list[1].SheetName);
-            Assert.Contains("{2}.dbo.", list[1].SqlString);
-            Assert.All(list, p => Assert.Equal("", p.dropSqlString));
+            Assert.Equal(new[] { "", "drop table {0}.dbo.staData" }, list.Where(p => p.SchoolAttrib == "高教").Select(p => p.dropSqlString));
+
+            // 003 reads the same file under Run<year>\ReportControl\ and passes every selected region in {1}.
+            var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var target = Path.Combine(folder, "Run" + EduClient2016.EduClientTools.OperateYear, "ReportControl");
+            Directory.CreateDirectory(target);
+            File.Copy(file, Path.Combine(target, "SuperDataSqlConfigFile.xml"));
+            var current = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = folder;
+            try
+            {
+                var regions = new[] { new[] { "江苏省", "南京市" }, new[] { "浙江省", "" } }.Select(p => new EduClient2016.AssisstRegionInfo
+                    { RegionNodeList = new return_getRegionTreeNodeList { node1 = p[0], node2 = p[1], node3 = "" } }).ToList();
+                var sql = EduClient2016.AssisstTools.GetSuperDataSqlInfoList(regions, "高教");
+                Assert.Equal(2, sql.Count);
+                Assert.Contains("regionA + regionB in ('江苏省南京市','浙江省')", sql[0].SqlString);
+                Assert.Equal("drop table " + EduClient2016.EduClientTools.EduDataDBName + ".dbo.staData", sql[1].DropSqlString);
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = current;
+            }
         }
     }
 }

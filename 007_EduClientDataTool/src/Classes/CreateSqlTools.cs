@@ -470,7 +470,7 @@ namespace EduClientDataTool.Classes
             // order: templateNo, DID, headType, A, then the template columns from
             // createPartString. INSERT ... EXECUTE fails otherwise.
             string createTmpTable_Sql = String.Format(" create table #{0}_tmp (templateNo nvarchar(50),DID int,headType nvarchar(50),A int{1})", templateName, createPartString);
-            string selectData_Sql = String.Format(" insert into #{0}_tmp execute eduData2015DB.dbo.{1} {2}", templateName, templateNo, exec_1301_Sql);
+            string selectData_Sql = String.Format(" insert into #{0}_tmp execute {3}.dbo.{1} {2}", templateName, templateNo, exec_1301_Sql, Tools.eduDataName);
             // The cache table receives node1, node2, node3 and regionNo ahead of the template
             // columns. templateNo, DID, headType and A from the temp table are not copied.
             string intoMultiTable_Sql = String.Format(" insert into {0}.dbo.{1}_tmp select '{2}','{3}','{4}','{5}'{6} from #{1}_tmp", Tools.eduCacheName, templateName, EscapeSqlValue(node1), EscapeSqlValue(node2), EscapeSqlValue(node3), EscapeSqlValue(regionNo), findPartString);

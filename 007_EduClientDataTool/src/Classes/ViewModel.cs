@@ -124,7 +124,7 @@ namespace EduClientDataTool.Classes
             {
                 return "发生错误";
             }
-            var countyEduList = ALF.MSSQL.Tools.GetSqlListString("SELECT templateNo FROM [eduData2016DB].[dbo].[excelTemplateTable] where templateGroup ='县基'", ref tmpStr);
+            var countyEduList = ALF.MSSQL.Tools.GetSqlListString(string.Format("SELECT templateNo FROM [{0}].[dbo].[excelTemplateTable] where templateGroup ='县基'", Tools.eduDataName), ref tmpStr);
             var tempList = ALF.MSSQL.Tools.GetSqlListString(string.Format("select templateNo from eduData{0}DB.dbo.excelTemplateTable where templateCategory ='浮动行表' and templateNo not in ('GZ2','GZ3')", Tools.recordYear), ref tmpStr);
             foreach (string templateStr in templateNoList)
             {
