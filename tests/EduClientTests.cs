@@ -134,6 +134,29 @@ namespace EduClient.Tests
         }
 
         [Fact]
+        public void DynamicTableRowsCarryWhatTheControlsReadAndEachLoadGetsItsOwn()
+        {
+            Func<object, string, object> get = (row, name) => row.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase).GetValue(row, null);
+            foreach (var table in typeof(EduClient2016.DynamicTable.DynamicTableStruct).GetProperties(BindingFlags.Public | BindingFlags.Static))
+            {
+                var rows = ((System.Collections.IEnumerable)table.GetValue(null, null)).Cast<object>().ToList();
+                foreach (var row in rows)
+                {
+                    var isData = (string)get(row, "rowType") == "data";
+                    // keyDown reads D.Length; the save checks refuse rows without B, and read E of data rows.
+                    Assert.Equal("", get(row, "D"));
+                    Assert.True(isData || !string.IsNullOrEmpty((string)get(row, "B")), table.Name + " DID " + get(row, "DID"));
+                    Assert.True(!isData || get(row, "E") != null, table.Name + " DID " + get(row, "DID"));
+                    // The area tables parse C: a title row's code is a multiple of 100, a data row's is not.
+                    var code = (string)get(row, "C");
+                    Assert.True(code == null || int.Parse(code) % 100 == 0 != isData, table.Name + " DID " + get(row, "DID"));
+                }
+                Assert.NotSame(rows[0], ((System.Collections.IEnumerable)table.GetValue(null, null)).Cast<object>().First());
+            }
+            Assert.Contains(EduClient2016.DynamicTable.DynamicTableStruct.G318VStruct, p => p.groupB == "学术型学位博士其中：女");
+        }
+
+        [Fact]
         public void RegionFiltersNameTheColumnsOfTheTreeType()
         {
             Assert.Equal("gatherRegionA='江苏省'", AssisstTools.GetRegionString("江苏省", "", "", 1, 1));

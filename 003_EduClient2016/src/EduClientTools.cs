@@ -370,11 +370,11 @@ namespace EduClient2016
 
                 return execSql + sSql;
             }
-            // This branch writes the data-check note and then falls through to the query below.
-            // The note goes next to the output file: path "D:\out\J112.xlsx" and organization
-            // "123" give "D:\out\123数据核查结果说明及建议.txt". The path must contain a backslash, or
-            // Substring throws.
-            if (table.templateName.Contains("基112续表1"))
+            // With an output path (an export), this branch writes the data-check note and then falls
+            // through to the query below; opening the sheet passes none. The note goes next to the
+            // output file: path "D:\out\J112.xlsx" and organization "123" give
+            // "D:\out\123数据核查结果说明及建议.txt". The path must contain a backslash, or Substring throws.
+            if (path != null && table.templateName.Contains("基112续表1"))
             {
                 string txtFile = string.Format(@"{0}\{1}数据核查结果说明及建议.txt",
                     path.Substring(0, path.LastIndexOf(@"\", StringComparison.Ordinal)), table.organizationNo);

@@ -17,7 +17,7 @@ namespace EduClient2016
         [Column(DbType = "NVarChar(50) NOT NULL", CanBeNull = false)]
         public string schoolTypeNo { get; set; }
         [Column(DbType = "NVarChar(50) NOT NULL", CanBeNull = false)]
-        public string schoolTypeName { get; set; }
+        public string schoolType { get; set; }
         [Column(DbType = "NVarChar(50) NOT NULL", CanBeNull = false)]
         public string schoolTypeGroup { get; set; }
         [Column(DbType = "NVarChar(50) NOT NULL", CanBeNull = false)]
@@ -32,7 +32,7 @@ namespace EduClient2016
         [Column(DbType = "NVarChar(50) NOT NULL", CanBeNull = false)]
         public string studentSourceTypeNo { get; set; }
         [Column(DbType = "NVarChar(50) NOT NULL", CanBeNull = false)]
-        public string studentSourceTypeName { get; set; }
+        public string studentSourceType { get; set; }
     }
 
     [Table(Name = "dbo.codeTeachType")]
@@ -43,7 +43,7 @@ namespace EduClient2016
         [Column(DbType = "NVarChar(50) NOT NULL", CanBeNull = false)]
         public string teachTypeNo { get; set; }
         [Column(DbType = "NVarChar(50) NOT NULL", CanBeNull = false)]
-        public string teachTypeName { get; set; }
+        public string teachType { get; set; }
     }
 
     [Table(Name = "dbo.codeUniversityType")]
@@ -54,7 +54,7 @@ namespace EduClient2016
         [Column(DbType = "NVarChar(50) NOT NULL", CanBeNull = false)]
         public string universityTypeNo { get; set; }
         [Column(DbType = "NVarChar(50) NOT NULL", CanBeNull = false)]
-        public string universityTypeName { get; set; }
+        public string universityType { get; set; }
     }
 
     /// <summary>
