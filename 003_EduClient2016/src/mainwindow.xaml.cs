@@ -180,7 +180,7 @@ namespace EduClient2016
         {
             if (!serviceStarted()) return;
             Hide();
-            var setWindow = new Window {Content = new EduClient2016.Analysis.baseTableAnalysisControl()};
+            var setWindow = new Window {Content = new EduClient2016.Analysis.AnalysisControl()};
             setWindow.ShowDialog();
             // Shown again once the modal analysis window returns.
             Show();

@@ -355,6 +355,15 @@ namespace EduClient2016.Control
                 sv.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
                 OrganizationInfoControl oc = new OrganizationInfoControl();
                 oc.IsReadonly = this.isReadonly;
+                // The node's number is the organisation's; as the other callers do, a failed load
+                // counts as missing code data and opens no window.
+                try
+                { oc.Load(selectItem.nodeNo, EduClientTools.CurrentUser.dutyScope); }
+                catch
+                {
+                    MessageBox.Show("未查询到数据,请导入代码文件");
+                    return;
+                }
                 sv.Content = oc;
 
                 Window wd = new Window();
