@@ -179,6 +179,12 @@ namespace EduClient2016
         private void setButton_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             if (!serviceStarted()) return;
+            EduClientTools.CurrentUser = userListBox.SelectedItem as powerUser;
+            if (EduClientTools.CurrentUser == null)
+            {
+                MessageBox.Show("请选择一个要进入的账号");
+                return;
+            }
             Hide();
             var setWindow = new Window {Content = new EduClient2016.Analysis.AnalysisControl()};
             setWindow.ShowDialog();

@@ -334,25 +334,45 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Gives each cell of the range at (row, column) for which select holds a copy of its style
-        /// changed by change. Cells that shared a style share its copy, so a large range does not
-        /// run past the workbook's style limit.
+        /// Draws border on the edge of each cell of the range at (row, column) for which select
+        /// holds. A cell that has it keeps its style; the others take the style that differs from
+        /// theirs only by that edge: one made by an earlier call is found again (copies come after
+        /// their source), else a copy is made, shared by the cells of the same style, so repeated
+        /// calls do not run past the workbook's style limit.
         /// </summary>
-        internal void Restyle(Func<int, int, bool> select, Action<ICellStyle> change)
+        internal void Restyle(Func<int, int, bool> select, XlBordersIndex edge, BorderStyle border)
         {
+            var book = _sheet.Workbook;
             var copies = new Dictionary<short, ICellStyle>();
-            foreach (var cell in EachCell().Where(p => select(p.RowIndex + 1, p.ColumnIndex + 1)))
+            foreach (var cell in EachCell().Where(p => select(p.RowIndex + 1, p.ColumnIndex + 1) && Border.Edge(p.CellStyle, edge) != border))
             {
+                var source = cell.CellStyle;
                 ICellStyle style;
-                if (!copies.TryGetValue(cell.CellStyle.Index, out style))
+                if (!copies.TryGetValue(source.Index, out style))
                 {
-                    style = _sheet.Workbook.CreateCellStyle();
-                    style.CloneStyleFrom(cell.CellStyle);
-                    change(style);
-                    copies[cell.CellStyle.Index] = style;
+                    var key = Key(source, edge, border);
+                    style = Enumerable.Range(source.Index + 1, book.NumCellStyles - source.Index - 1).Select(i => book.GetCellStyleAt(i))
+                        .FirstOrDefault(p => Key(p, edge, Border.Edge(p, edge)) == key);
+                    if (style == null)
+                    {
+                        style = book.CreateCellStyle();
+                        style.CloneStyleFrom(source);
+                        Border.SetEdge(style, edge, border);
+                    }
+                    copies[source.Index] = style;
                 }
                 cell.CellStyle = style;
             }
+        }
+
+        /// <summary>What a cell shows of style, with border on edge.</summary>
+        private static string Key(ICellStyle style, XlBordersIndex edge, BorderStyle border)
+        {
+            var borders = new[] { style.BorderLeft, style.BorderTop, style.BorderBottom, style.BorderRight };
+            borders[edge - XlBordersIndex.xlEdgeLeft] = border;
+            return string.Join("|", new object[] { string.Join(",", borders), style.LeftBorderColor, style.TopBorderColor, style.BottomBorderColor,
+                style.RightBorderColor, style.Alignment, style.VerticalAlignment, style.DataFormat, style.FillPattern, new Interior(style).Color,
+                style.FillBackgroundColor, style.FontIndex, style.WrapText, style.Indention, style.Rotation, style.IsHidden, style.IsLocked, style.ShrinkToFit });
         }
     }
 
@@ -419,7 +439,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             get
             {
-                switch (Edge(_range.EachCell().First().CellStyle))
+                switch (Edge(_range.EachCell().First().CellStyle, _index))
                 {
                     case BorderStyle.None: return -4142;
                     case BorderStyle.Dashed: case BorderStyle.MediumDashed: return -4115;
@@ -437,31 +457,42 @@ namespace Microsoft.Office.Interop.Excel
                 var range = _range;
                 switch (_index)
                 {
-                    case XlBordersIndex.xlEdgeLeft: range.Restyle((r, c) => c == range.Column, style => style.BorderLeft = border); break;
-                    case XlBordersIndex.xlEdgeTop: range.Restyle((r, c) => r == range.Row, style => style.BorderTop = border); break;
-                    case XlBordersIndex.xlEdgeRight: range.Restyle((r, c) => c == range.LastColumn, style => style.BorderRight = border); break;
-                    case XlBordersIndex.xlEdgeBottom: range.Restyle((r, c) => r == range.LastRow, style => style.BorderBottom = border); break;
+                    case XlBordersIndex.xlEdgeLeft: range.Restyle((r, c) => c == range.Column, _index, border); break;
+                    case XlBordersIndex.xlEdgeTop: range.Restyle((r, c) => r == range.Row, _index, border); break;
+                    case XlBordersIndex.xlEdgeRight: range.Restyle((r, c) => c == range.LastColumn, _index, border); break;
+                    case XlBordersIndex.xlEdgeBottom: range.Restyle((r, c) => r == range.LastRow, _index, border); break;
                     // An inside line is drawn on both cells that it parts.
                     case XlBordersIndex.xlInsideVertical:
-                        range.Restyle((r, c) => c < range.LastColumn, style => style.BorderRight = border);
-                        range.Restyle((r, c) => c > range.Column, style => style.BorderLeft = border);
+                        range.Restyle((r, c) => c < range.LastColumn, XlBordersIndex.xlEdgeRight, border);
+                        range.Restyle((r, c) => c > range.Column, XlBordersIndex.xlEdgeLeft, border);
                         break;
                     case XlBordersIndex.xlInsideHorizontal:
-                        range.Restyle((r, c) => r < range.LastRow, style => style.BorderBottom = border);
-                        range.Restyle((r, c) => r > range.Row, style => style.BorderTop = border);
+                        range.Restyle((r, c) => r < range.LastRow, XlBordersIndex.xlEdgeBottom, border);
+                        range.Restyle((r, c) => r > range.Row, XlBordersIndex.xlEdgeTop, border);
                         break;
                 }
             }
         }
 
-        private BorderStyle Edge(ICellStyle style)
+        internal static BorderStyle Edge(ICellStyle style, XlBordersIndex edge)
         {
-            switch (_index)
+            switch (edge)
             {
                 case XlBordersIndex.xlEdgeLeft: return style.BorderLeft;
                 case XlBordersIndex.xlEdgeTop: return style.BorderTop;
                 case XlBordersIndex.xlEdgeRight: return style.BorderRight;
                 default: return style.BorderBottom;
+            }
+        }
+
+        internal static void SetEdge(ICellStyle style, XlBordersIndex edge, BorderStyle border)
+        {
+            switch (edge)
+            {
+                case XlBordersIndex.xlEdgeLeft: style.BorderLeft = border; break;
+                case XlBordersIndex.xlEdgeTop: style.BorderTop = border; break;
+                case XlBordersIndex.xlEdgeRight: style.BorderRight = border; break;
+                default: style.BorderBottom = border; break;
             }
         }
     }

@@ -15,11 +15,6 @@ namespace EduClient2016.Analysis
         public AnalysisControl()
         {
             InitializeComponent();
-            // The region tree reads the logged-in account; before a login there is none to load.
-            if (EduClientTools.CurrentUser != null)
-            {
-                baseTableControl.regionTreeControl.load(baseTableControl.regionTreeControl.appType, EduClientTools.OperateYear, false);
-            }
         }
 
         /// <summary>
