@@ -42,6 +42,8 @@ namespace EduClient.Tests
             Assert.Equal(1, new cell().column);
             Assert.Equal("Z", new cell { column = 26 }.columnTag);
             Assert.Equal("AB", new cell { column = 28 }.columnTag);
+            Assert.Equal(53, new cell { columnTag = "BA" }.column);
+            Assert.Equal("BA", new cell { column = 53 }.columnTag);
         }
     }
 }

@@ -1025,7 +1025,7 @@ namespace Jaltavia.OfficeLibrary
     {
         /// <summary>
         /// Maps between the letter tag and a 1-based column number. Only tags of one or two letters
-        /// are handled, which covers columns 1 to 52 ("A" to "AZ").
+        /// are handled, which covers columns 1 to 702 ("A" to "ZZ").
         /// </summary>
         public int column
         {
@@ -1043,9 +1043,8 @@ namespace Jaltavia.OfficeLibrary
                     }
                     else
                     {
-                        // Only the second letter is read, so any two-letter tag is treated as
-                        // starting with "A": "AB" gives 'B' (66) - 64 + 26 = 28.
-                        colum = Convert.ToChar(columnTag.ToUpper().ToCharArray()[1]) - 64 + 26;
+                        // Both letters are read: "AB" gives ('A' - 64) * 26 + ('B' - 64) = 28.
+                        colum = (Convert.ToChar(columnTag.ToUpper().ToCharArray()[0]) - 64) * 26 + Convert.ToChar(columnTag.ToUpper().ToCharArray()[1]) - 64;
                     }
                 }
                 Console.Write(colum + ",");
@@ -1053,15 +1052,15 @@ namespace Jaltavia.OfficeLibrary
             }
             set
             {
-                // Inverse of the getter: 3 becomes "C", and 28 becomes "A" + (char)(28 - 26 + 64)
-                // = "AB". Values from 1 to 52 round-trip with the getter.
+                // Inverse of the getter: 3 becomes "C", and 28 becomes "AB". Values from 1 to 702
+                // round-trip with the getter.
                 if (value <= 26)
                 {
                     columnTag = ((char)(value + 64)).ToString();
                 }
                 else
                 {
-                    columnTag = ("A" + ((char)(value - 26 + 64)).ToString());
+                    columnTag = (((char)((value - 1) / 26 + 64)).ToString() + ((char)((value - 1) % 26 + 65)).ToString());
                 }
 
                 Console.Write(columnTag + ",");
@@ -1142,8 +1141,7 @@ namespace Jaltavia.OfficeLibrary.Properties {
         /// </summary>
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=sqlhost.example;Initial Catalog=excelTemplateDB;Persist Security Info=True;Use" +
-            "r ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=sqlhost.example;Initial Catalog=excelTemplateDB;Integrated Security=True")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         public string excelTemplateDBConnectionString {
             get {
