@@ -125,6 +125,11 @@ namespace EduClient2016.Account
             var node = selectItem.Tag as return_getRegionTreeNodeList;
             // Only the first gatherEntity matching the node number is used.
             var table = EduClientTools.DataDB.gatherEntity.Where(p => p.gatherOrganizationNo == node.nodeNo).ToList();
+            if (table.Count == 0)
+            {
+                MessageBox.Show("请选择教育管理部门");
+                return;
+            }
 
             var pw = new powerUser
             {
