@@ -66,7 +66,7 @@ namespace EduClient2016.Account
 
                 // The structure version must equal the software version times 1000 in invariant
                 // text, e.g. 2.5 gives "2500".
-                if (dbVer.Text == (float.Parse(softVer.Text) * 1000).ToString(CultureInfo.InvariantCulture))
+                if (dbVer.Text == (float.Parse(softVer.Text, CultureInfo.InvariantCulture) * 1000).ToString(CultureInfo.InvariantCulture))
                 {
                     return;
                 }
@@ -211,15 +211,15 @@ namespace EduClient2016.Account
 		                            case when b.isNation =1 then '是' else '否' end as 是否独立设置民族校,
 		                            case when b.isThisYearAdd=1 then '是' else '否'  end as 是否本年新增,
 		                            case when b.isLastYearCancel=1 then '撤销' else '在用'  end as 是否上年撤销,
-		                            isnull(a.history,'') as 历史沿革,
-		                            isnull(a.academe,'') as 院系设置,
-		                            isnull(a.major,'') as 专业设置,
-		                            isnull(a.researchOrganization,'') as 国家级省部级研究机构设置,
-		                            isnull(a.publication,'') as 定期出版的专业刊物,
-		                            isnull(a.scholarship,'') as 设立奖学金情况,
-		                            isnull(a.industry,'') as 主要校办产业,
-		                            isnull(a.postDoctor,'') as 博士后科研流动站,
-		                            isnull(c.result,'') as 数据核查结果说明及建议			
+		                            char(34)+replace(isnull(a.history,''),char(34),char(34)+char(34))+char(34) as 历史沿革,
+		                            char(34)+replace(isnull(a.academe,''),char(34),char(34)+char(34))+char(34) as 院系设置,
+		                            char(34)+replace(isnull(a.major,''),char(34),char(34)+char(34))+char(34) as 专业设置,
+		                            char(34)+replace(isnull(a.researchOrganization,''),char(34),char(34)+char(34))+char(34) as 国家级省部级研究机构设置,
+		                            char(34)+replace(isnull(a.publication,''),char(34),char(34)+char(34))+char(34) as 定期出版的专业刊物,
+		                            char(34)+replace(isnull(a.scholarship,''),char(34),char(34)+char(34))+char(34) as 设立奖学金情况,
+		                            char(34)+replace(isnull(a.industry,''),char(34),char(34)+char(34))+char(34) as 主要校办产业,
+		                            char(34)+replace(isnull(a.postDoctor,''),char(34),char(34)+char(34))+char(34) as 博士后科研流动站,
+		                            char(34)+replace(isnull(c.result,''),char(34),char(34)+char(34))+char(34) as 数据核查结果说明及建议			
 		                            from
                               (SELECT * FROM {0}..[schoolPresentation]) as a
                               inner join
