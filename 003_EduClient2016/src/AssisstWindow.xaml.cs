@@ -35,6 +35,10 @@ namespace EduClient2016
         /// </summary>
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
+            if (regionGrid.Children.Contains(_regionTree))
+            {
+                return;
+            }
             AssisstTools.UpdateSpecialList();
             string sError = "";
             _regionTree.selectChange += new EventHandler(SelectionChange);
