@@ -154,7 +154,7 @@ namespace EduClient2016.Control
                      string.Format("select count(1) from {0}..{1}_R where {2}", EduClientTools.EduDataDBName,
                          excelTemplateTable.templateNo, regionString), ref result, 3600)[0]); 
                     
-                recordNumPerSheet = count / recordNumPerSheet;
+                recordNumPerSheet = recordNumPerSheet == 0 ? count : count / recordNumPerSheet;
             }
             else
             {
