@@ -679,6 +679,11 @@ namespace EduClient2016.Control
             // sysOrganizationTmp.D is loaded first, by exact file name. Single throws if it is
             // absent or duplicated.
             this.Dispatcher.Invoke(_input, updateFileList.Single(p => p.fileName == "sysOrganizationTmp.D"));
+            if (_bcpInfo != "")
+            {
+                ShowInfo("数据文件错误", _bcpInfo);
+                return;
+            }
             
             foreach (var item in updateFileList)
             {
