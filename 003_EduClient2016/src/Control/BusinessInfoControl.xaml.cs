@@ -198,6 +198,10 @@ namespace EduClient2016.Control
 
         private void printButton_click(object sender, EventArgs e)
         {
+            if (SchoolBusinessRelation == null)
+            {
+                return;
+            }
             var win = new Window { WindowState = WindowState.Maximized };
             var table = new T112
             {
