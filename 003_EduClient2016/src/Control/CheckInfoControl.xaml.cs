@@ -54,12 +54,22 @@ namespace EduClient2016.Control
                 updateSql = string.Format(updateSql, checkInfoText.Text, idString, EscapeSql(EduClientMiniTool.SchoolBusinessRelations[0].organizationName), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 string err;
                 AccessTools.ExecuteNonQuery(updateSql, out err);
+                if (!string.IsNullOrEmpty(err))
+                {
+                    MessageBox.Show(err);
+                    return;
+                }
             }
             else
             {
                 string updateSql = "update {0}..sysCheckInfoEx set checkContent='{1}',submitOrganizationName='{3}',updateTime='{4}' where rowid in ({2})";
                 updateSql = string.Format(updateSql, EduClientTools.EduDataDBName, checkInfoText.Text, idString, EscapeSql(EduClientTools.CurrentUser.organizationName), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                ALF.MSSQL.Tools.ExecSql(updateSql, 36000);
+                var err = ALF.MSSQL.Tools.ExecSql(updateSql, 36000);
+                if (!string.IsNullOrEmpty(err))
+                {
+                    MessageBox.Show(err);
+                    return;
+                }
             }
             #endregion
             if (Confirmed != null)
