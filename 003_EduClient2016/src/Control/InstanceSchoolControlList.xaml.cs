@@ -40,6 +40,7 @@ namespace EduClient2016.Control
                         }
                     }
                     this.ClearSelectItem();//清除上次的选项
+                    this._selectedList = null;
                 };  
         }
 
@@ -72,6 +73,7 @@ namespace EduClient2016.Control
         public void LoadTemplateTable(List<schoolBusinessRelation> list)
         {
             this.SelectItem = null;//清除选中项目
+            this._selectedList = null;
             this.title.Text = "列表";
             this.body.Items.Clear();//清除面板上的控件
             if (list == null)//如果列表为空，就显示系统提示界面
@@ -146,6 +148,7 @@ namespace EduClient2016.Control
                 }
                 if (isc.SelectItemList == null || isc.SelectItemList.Count == 0)
                 {
+                    this._selectedList = null;
                     return;
                 }
                 this._selectedList = isc.SelectItemList.OrderBy(p => p.templateNo).ToList();
