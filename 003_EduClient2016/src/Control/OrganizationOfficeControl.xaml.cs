@@ -59,6 +59,7 @@ namespace EduClient2016.Control
             // Always open with the pin panel expanded, the same state as the expand branch of
             // pushpinButton_MouseLeftButtonUp.
             pushpinColumnDefinition.Width = new GridLength(310);
+            pushpinPanel.Width = double.NaN;
             pushpinTextBlock.Visibility = Visibility.Collapsed;
             pushpinPanel.VerticalAlignment = System.Windows.VerticalAlignment.Top;
         }
@@ -70,6 +71,7 @@ namespace EduClient2016.Control
             if (pushpinColumnDefinition.Width.Value <= 25)
             {
                 pushpinColumnDefinition.Width = new GridLength(310);
+                pushpinPanel.Width = double.NaN;
                 pushpinTextBlock.Visibility = Visibility.Collapsed;
                 pushpinPanel.VerticalAlignment = System.Windows.VerticalAlignment.Top;
             }
@@ -134,9 +136,14 @@ namespace EduClient2016.Control
 
         private void sumDataButton_click(object sender, EventArgs e)
         {
-            // queryList[0] throws when there are no gather rows for this organization. The region
+            // With no gather rows for this organization nothing is generated. The region
             // code joins A, B and C from the first row only.
             var queryList = EduClientTools.DataDB.gatherEntity.Where(p => p.gatherOrganizationNo == _organizationNo).ToList();
+            if (queryList.Count == 0)
+            {
+                System.Windows.MessageBox.Show("未查询到数据");
+                return;
+            }
             string regionAD = string.Format("{0}{1}{2}", queryList[0].gatherRegionA, queryList[0].gatherRegionB, queryList[0].gatherRegionC);
             // Quotes are doubled because these values go inside SQL string literals. The year and
             // database name are inserted unquoted.
