@@ -387,9 +387,8 @@ namespace EduClient2016.Control
             // Cancel is the default button, so pressing Enter does not delete.
             if (MessageBox.Show("确认进行删除操作？", "提示", MessageBoxButton.OKCancel, MessageBoxImage.Warning, MessageBoxResult.Cancel) == MessageBoxResult.Cancel)
                 return;
-            // Only node1 to node3 form @regionAD. A level-4 or level-5 selection therefore sends
-            // the same value as its level-3 ancestor.
-            string rad = selectItem.node1 + selectItem.node2 + selectItem.node3;
+            // node1 to node5 form @regionAD, so only the selected node's region is cleared.
+            string rad = selectItem.node1 + selectItem.node2 + selectItem.node3 + selectItem.node4 + selectItem.node5;
             // Both text values go through sqlText because they are placed inside quoted T-SQL
             // literals.
             string cmd = string.Format("exec {0}.dbo.sys_clearOrganization_data @appType={1},@regionAD = '{2}',@schoolAttrib = '{3}'", EduClientTools.EduDataDBName, appType, sqlText(rad), sqlText(EduClientTools.CurrentUser.dutyScope));
