@@ -65,11 +65,11 @@ namespace EduClient2016.Control
                 SchoolDetail = _db.schoolDetail.Single(p => p.organizationNo == schoolNo);
                 SchoolEntity = _db.schoolEntity.Single(p => p.organizationNo == schoolNo);
 
-                // Any count other than exactly one (none, or duplicates) gets a fresh presentation
-                // row, so the Single below only runs when it cannot throw.
+                // Only when no row matches is a fresh presentation row created; otherwise the
+                // first matching row is used.
                 if (_db.schoolPresentation.Count(p =>
                         p.organizationNo == schoolNo && p.businessTypeNo == _schoolBusinessRelation.businessTypeNo)
-                    != 1)
+                    == 0)
                 {
                     _state = 1;
                     SchoolPresentation = new schoolPresentation
@@ -79,13 +79,13 @@ namespace EduClient2016.Control
                         recordYear = EduClientTools.OperateYear,
                         organizationID = "",
                         organizationNo = schoolNo,
-                        businessTypeNo = SchoolEntity.schoolTypeNo
+                        businessTypeNo = _schoolBusinessRelation.businessTypeNo
                     };
                 }
                 else
                 {
                     _state = 0;
-                    SchoolPresentation = _db.schoolPresentation.Single(p =>
+                    SchoolPresentation = _db.schoolPresentation.First(p =>
                         p.organizationNo == schoolNo &&
                         p.businessTypeNo == _schoolBusinessRelation.businessTypeNo);
                 }
