@@ -113,8 +113,8 @@ namespace EduClient2016.Control
             else
             {
                 // An empty instanceID means no instance is known yet. The first matching instance
-                // is used if one exists; otherwise one is created, and a failure message is only
-                // written to the console.
+                // is used if one exists; otherwise one is created, and on failure the message is
+                // shown and nothing is loaded.
                 if (templateAndInstance.instanceID == Guid.Empty)
                 {
                     var tempList = from p in EduClientTools.DataDB.instanceTable
@@ -130,7 +130,8 @@ namespace EduClient2016.Control
                         var msg = EduClientTools.CreateInstance(templateAndInstance);
                         if(msg != "初始化实例数据成功")
                         {
-                            Console.WriteLine(msg);
+                            MessageBox.Show(msg);
+                            return;
                         }
                     }
                     else { 
