@@ -11,13 +11,16 @@ namespace EduClient2016.Dialog
         private static List<BitmapSource> getBitmapPage(BitmapSource bitmap, Int32 pageWidth, Int32 pageHeight)
         {
             List<BitmapSource> listImage = new List<BitmapSource>();
-            // Slices the bitmap top to bottom into pageWidth by pageHeight crops at x = 0, so only
-            // the leftmost pageWidth columns are used. The caller pads the height so the last crop
+            // Slices the bitmap top to bottom, and each row left to right, into pageWidth by
+            // pageHeight crops. The caller pads the width and height so the last crop
             // stays inside the bitmap.
             for (int top = 0; top < bitmap.PixelHeight; top += pageHeight)
             {
-                CroppedBitmap page = new CroppedBitmap(bitmap, new Int32Rect(0, top, pageWidth, pageHeight));
-                listImage.Add(page);
+                for (int left = 0; left < bitmap.PixelWidth; left += pageWidth)
+                {
+                    CroppedBitmap page = new CroppedBitmap(bitmap, new Int32Rect(left, top, pageWidth, pageHeight));
+                    listImage.Add(page);
+                }
             }
             Console.Write("-");
             return listImage;
