@@ -183,7 +183,7 @@ order by schoolInfoTemplate.sequenceID
 
             // The delete and every insert go to the server as one batch inside a distributed
             // transaction.
-            var Sql = " BEGIN  DISTRIBUTED  TRANSACTION myTransaction    Begin  \r\n";
+            var Sql = " SET XACT_ABORT ON  BEGIN  DISTRIBUTED  TRANSACTION myTransaction    Begin  \r\n";
             Sql += deleteString + "\r\n";
             Sql = _listData.Aggregate(Sql, (current, item) => current + GetInsertSqlString(item));
 
@@ -278,7 +278,7 @@ order by schoolInfoTemplate.sequenceID
                         if (item.dataValue != null)
                         {
                             double number;
-                            var isNum = double.TryParse(item.dataValue.ToString(), out number);
+                            var isNum = double.TryParse(item.dataValue.ToString(), NumberStyles.Float, CultureInfo.CurrentCulture, out number);
                             if (isNum)
                             {
                                 // The value is parsed as a double and rejected if its invariant
@@ -302,7 +302,7 @@ order by schoolInfoTemplate.sequenceID
                         if (item.dataValue != null)
                         {
                             double number;
-                            var isNum = double.TryParse(item.dataValue.ToString(), out number);
+                            var isNum = double.TryParse(item.dataValue.ToString(), NumberStyles.Float, CultureInfo.CurrentCulture, out number);
                             if (isNum)
                             {
                                 // Negative values are rejected. Zero is allowed.
