@@ -17,9 +17,6 @@ namespace EduClient2016.Dialog
 
         public PrintDocument(Panel panel)
         {
-            // This counts every child, so it matches the page list only while every child of the
-            // panel is a Border.
-            _pageCount = panel.Children.Count;
             foreach (object item in panel.Children)
             {
                 Border border = item as Border;
@@ -28,6 +25,8 @@ namespace EduClient2016.Dialog
                     _listImage.Add(border.Child as StackPanel);
                 }
             }
+            // This counts only the Borders, so it matches the page list.
+            _pageCount = _listImage.Count;
         }
 
         public override bool IsPageCountValid
