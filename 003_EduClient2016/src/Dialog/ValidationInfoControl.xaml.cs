@@ -131,6 +131,7 @@ namespace EduClient2016.Dialog
 							if (res != "")
 							{
 								MessageBox.Show(res + "逻辑校验失败");
+								_task = null;
 								return;
 							}
 						}
@@ -627,7 +628,6 @@ namespace EduClient2016.Dialog
 						{
 							EduClientTools.ExecuteDeleteErrorDataSql(sqlArrary7[2], true, out _tmp);
 						}
-						AccessTools.ExecuteNonQuery("", out _tmp);
 						if (_tmp != "")
 						{
 							return "浮动行表专业信息填写错误校验信息插入失败" + _tmp;
