@@ -19,8 +19,8 @@ namespace EduClient2016.Dialog
         public ValidationListControl()
         {
             this.InitializeComponent();
-            // Load failures only go to the console; the control stays with whatever was assigned
-            // before the failure.
+            // Load failures are reported; the control keeps whatever was assigned before the
+            // failure, and any filter combo left without a selection falls back to "全部".
             try
             {
                 if (EduClientTools.IsLoadFromAccess)
@@ -64,7 +64,20 @@ namespace EduClient2016.Dialog
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                MessageBox.Show(e.Message, "错误");
+                EnsureSelection(statisticsComboBox);
+                EnsureSelection(templateComboBox);
+                EnsureSelection(businessTypeComboBox);
+                EnsureSelection(schoolComboBox);
+                EnsureSelection(isFilledComboBox);
             }
+        }
+
+        private static void EnsureSelection(ComboBox comboBox)
+        {
+            if (comboBox.SelectedItem != null) return;
+            comboBox.ItemsSource = new List<string> {"全部"};
+            comboBox.SelectedIndex = 0;
         }
        
         private void statisticsComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
