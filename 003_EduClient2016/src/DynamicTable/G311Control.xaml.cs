@@ -205,8 +205,8 @@ namespace EduClient2016.DynamicTable
         }
 
         /// <summary>
-        /// Always ensures the DID 1 row. For a route it adds that route's header and data row as a
-        /// pair (3/4, 5/6, 7/8) when the data row is missing, plus DID 2 once. An empty or "全部"
+        /// Always ensures the DID 1 row. For a route it adds that route's header (3, 5, 7) and data
+        /// row (4, 6, 8), each when it is missing, plus DID 2 once. An empty or "全部"
         /// type matches no case, so only DID 1 can be added.
         /// </summary>
         private void createBaseData(string type)
@@ -219,9 +219,12 @@ namespace EduClient2016.DynamicTable
             switch (type)
             {
                 case "高中起点专科":
-                    if (_dataList.Count(p => p.DID == 4) == 0)
+                    if (_dataList.All(p => p.DID != 3))
                     {
                         _dataList.Add(DynamicTableStruct.g311VStruct.Where(p => p.DID == 3).ToList()[0]);
+                    }
+                    if (_dataList.Count(p => p.DID == 4) == 0)
+                    {
                         _dataList.Add(DynamicTableStruct.g311VStruct.Where(p => p.DID == 4).ToList()[0]);
                     }
                     if (_dataList.Count(p => p.DID == 2) == 0)
@@ -230,9 +233,12 @@ namespace EduClient2016.DynamicTable
                     }
                     break;
                 case "对口招收中职生":
-                    if (_dataList.All(p => p.DID != 6))
+                    if (_dataList.All(p => p.DID != 5))
                     {
                         _dataList.Add(DynamicTableStruct.g311VStruct.Where(p => p.DID == 5).ToList()[0]);
+                    }
+                    if (_dataList.All(p => p.DID != 6))
+                    {
                         _dataList.Add(DynamicTableStruct.g311VStruct.Where(p => p.DID == 6).ToList()[0]);
                     }
                     if (_dataList.Count(p => p.DID == 2) == 0)
@@ -241,9 +247,12 @@ namespace EduClient2016.DynamicTable
                     }
                     break;
                 case "五年制高职转入":
-                    if (_dataList.Count(p => p.DID == 8) == 0)
+                    if (_dataList.All(p => p.DID != 7))
                     {
                         _dataList.Add(DynamicTableStruct.g311VStruct.Where(p => p.DID == 7).ToList()[0]);
+                    }
+                    if (_dataList.Count(p => p.DID == 8) == 0)
+                    {
                         _dataList.Add(DynamicTableStruct.g311VStruct.Where(p => p.DID == 8).ToList()[0]);
                     }
                     if (_dataList.Count(p => p.DID == 2) == 0)
