@@ -491,7 +491,8 @@ namespace EduClient2016.DynamicTable
                     //检查专业
                     if (EduClientTools.IsLoadFromAccess)
                     {
-                        majorList = null;
+                        majorList = _majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "本科" && p.majorName == ss.row.B
+                        && p.majorNo == ss.row.D).ToList();
                     }
                     else
                     {
