@@ -112,12 +112,16 @@ namespace EduClient2016.DynamicTable
             {
                 _dataList.Add(DynamicTableStruct.G315VStruct.Where(p => p.DID == 2).ToList()[0]);
             }
+            if (_dataList.Any(p => p.DID == 4) && _dataList.All(p => p.DID != 3))
+            {
+                _dataList.Add(DynamicTableStruct.G315VStruct.Where(p => p.DID == 3).ToList()[0]);
+            }
             switch (type)
             {
                 case "高中起点专科":
                     // DID 3 and DID 4 are added as a pair, and only when no DID 4 row exists yet.
                     // Repeated type switches therefore add no duplicates. With "" only DID 1 and 2
-                    // are ensured.
+                    // are ensured, plus DID 3 when DID 4 rows exist.
                     if (_dataList.All(p => p.DID != 4))
                     {
                         _dataList.Add(DynamicTableStruct.G315VStruct.Where(p => p.DID == 3).ToList()[0]);
@@ -293,7 +297,8 @@ namespace EduClient2016.DynamicTable
                     }
                     else
                     {
-                        majorlist = null;
+                        majorlist = _majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "专科"
+                                                                 && p.majorName == m.row.B && p.majorNo == m.row.D).ToList();
                     }
                     if (majorlist==null||majorlist.Count ==0)
                     {
@@ -604,8 +609,8 @@ namespace EduClient2016.DynamicTable
             {
                 var row = textBox.DataContext as G315_V;
                 // Keys pass through only when the row's six-character code ends in "99". Otherwise
-                // every key except Tab is marked handled. A null D is not guarded here.
-                if (row != null && row.D.Length == 6)
+                // every key except Tab is marked handled. A null D counts as not ending in "99".
+                if (row != null && row.D != null && row.D.Length == 6)
                 {
                     string d = row.D.Substring(4, 2);
                     if (d == "99")//无论如何无四位码编码的数据需要填报
