@@ -278,7 +278,11 @@ namespace EduClient2016.DynamicTable
 
                     List<codeUniversityMajor> temp;
                     if (EduClientTools.IsLoadFromAccess)
-                        temp = null;
+                        temp = _majorList.Where(p =>
+                                                p.recordYear == EduClientTools.OperateYear &&
+                                                p.degree == "本科" &&
+                                                p.majorName == majorRow.B &&
+                                                p.majorNo == majorRow.D).ToList();
                     else
                         temp = EduClientTools.DataDB.codeUniversityMajor.Where(p =>
                                                                                p.recordYear == EduClientTools.OperateYear &&
@@ -643,7 +647,7 @@ namespace EduClient2016.DynamicTable
             if (dataControl != null)
             {
                 var row = dataControl.DataContext as G316_V;
-                if (row != null && row.D.Length == 6)
+                if (row != null && row.D != null && row.D.Length == 6)
                 {
                     var majorSub = row.D.Substring(4, 2);
                     if (majorSub == "99")
