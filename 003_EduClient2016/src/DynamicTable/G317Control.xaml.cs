@@ -408,6 +408,17 @@ namespace EduClient2016.DynamicTable
                             mlist = EduClientTools.DataDB.codeUniversityMajor.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 1 && p.majorName == row.B && p.majorNo == row.D).ToList();
                         }
                     }
+                    else
+                    {
+                        if (filterType == "国家任务学术型学位硕士" || filterType == "委托培养学术型学位硕士" || filterType == "自筹经费学术型学位硕士")
+                        {
+                            mlist = _majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 2 && p.majorName == row.B && p.majorNo == row.D).ToList();
+                        }
+                        if (filterType == "国家任务专业学位硕士" || filterType == "委托培养专业学位硕士" || filterType == "自筹经费专业学位硕士")
+                        {
+                            mlist = _majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 1 && p.majorName == row.B && p.majorNo == row.D).ToList();
+                        }
+                    }
 
                     if (mlist == null || mlist.Count == 0)
                     {
@@ -786,7 +797,7 @@ namespace EduClient2016.DynamicTable
                     // Keys reach C only when D is six characters ending in "99" or "00", e.g.
                     // "081299". For every other code each key except Tab is swallowed, so C keeps
                     // the name filled in from D.
-                    if (tag.D.Length == 6)
+                    if (tag.D != null && tag.D.Length == 6)
                     {
                         var xx = tag.D.Substring(4, 2);
                         if (xx == "99" || xx == "00")
