@@ -357,10 +357,13 @@ namespace EduClient2016.DynamicTable
                     try 
                     {
                         conn.Open();
+                        SqlTransaction tran = conn.BeginTransaction();
                         SqlCommand cmd = conn.CreateCommand();
+                        cmd.Transaction = tran;
                         cmd.CommandText = query;
                         Console.WriteLine(cmd.CommandText);
                         cmd.ExecuteNonQuery();
+                        tran.Commit();
                         conn.Close();
                     }
                     catch (Exception ex)
@@ -722,6 +725,17 @@ namespace EduClient2016.DynamicTable
                         if (type == "国家任务专业学位博士" || type == "委托培养专业学位博士" || type == "自筹经费专业学位博士")
                         {
                             check = EduClientTools.DataDB.codeUniversityMajor.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 1 && p.majorName == data.B && p.majorNo == data.D).ToList();
+                        }
+                    }
+                    else
+                    {
+                        if (type == "国家任务学术型学位博士" || type == "委托培养学术型学位博士" || type == "自筹经费学术型学位博士")
+                        {
+                            check = this._majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 2 && p.majorName == data.B && p.majorNo == data.D).ToList();
+                        }
+                        if (type == "国家任务专业学位博士" || type == "委托培养专业学位博士" || type == "自筹经费专业学位博士")
+                        {
+                            check = this._majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 1 && p.majorName == data.B && p.majorNo == data.D).ToList();
                         }
                     }
 
