@@ -690,9 +690,20 @@ namespace EduClient2016.DynamicTable
                     };
                     List<codeUniversityMajor> mList = null;
                     var sss = typeComboBox.SelectedItem.ToString();
-                    // The lookup runs only against SQL Server. Under Access mList stays null and
-                    // every row is reported.
-                    if (!EduClientTools.IsLoadFromAccess)
+                    // The lookup runs against SQL Server, or against the loaded code list under
+                    // Access.
+                    if (EduClientTools.IsLoadFromAccess)
+                    {
+                        if (sss == "学术型学位硕士")
+                        {
+                            mList = _majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 2 && p.majorName == gItem.B && p.majorNo == gItem.D).ToList();
+                        }
+                        if (sss == "专业学位硕士")
+                        {
+                            mList = _majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 1 && p.majorName == gItem.B && p.majorNo == gItem.D).ToList();
+                        }
+                    }
+                    else
                     {
                         if (sss == "学术型学位硕士")
                         {
