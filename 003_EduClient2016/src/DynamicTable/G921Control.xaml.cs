@@ -413,19 +413,9 @@ namespace EduClient2016.DynamicTable
 
             String info;
 
-            if (EduClientTools.IsLoadFromAccess)
-            {
-                // On Access the delete runs on its own before any insert, and each insert is
-                // executed separately. Execution stops at the first statement that reports an
-                // error.
-                AccessTools.ExecuteNonQuery(String.Format("delete from G921 where instanceID={{{0}}} ", _instanceID), out info);
-
-                if (info != "")
-                {
-                    MessageBox.Show(info);
-                    return;
-                }
-            }
+            // On Access the delete and the inserts run as one batch in one transaction, so an
+            // error keeps the rows saved before.
+            List<String> accessSqlList = new List<String> { String.Format("delete from G921 where instanceID={{{0}}} ", _instanceID) };
 
             foreach (G921_V p in _dataList)
             {
@@ -438,15 +428,7 @@ namespace EduClient2016.DynamicTable
                                         p.DID, escapeSql(p.A), escapeSql(p.B), escapeSql(p.C), escapeSql(p.D), p.F, p.G, p.H, p.I, p.J);
 
                 if (EduClientTools.IsLoadFromAccess)
-                {
-                    AccessTools.ExecuteNonQuery(sql_, out info);
-
-                    if (info != "")
-                    {
-                        MessageBox.Show(info);
-                        return;
-                    }
-                }
+                    accessSqlList.Add(sql_);
                 else
                     sqls += sql_;
             }
@@ -459,9 +441,11 @@ namespace EduClient2016.DynamicTable
                     {
                         con.Open();
                         System.Data.SqlClient.SqlCommand cmd = con.CreateCommand();
+                        cmd.Transaction = con.BeginTransaction();
                         cmd.CommandText = sqls;
                         Console.WriteLine(cmd.CommandText);
                         cmd.ExecuteNonQuery();
+                        cmd.Transaction.Commit();
                         con.Close();
                     }
                     catch (Exception ex)
@@ -469,6 +453,16 @@ namespace EduClient2016.DynamicTable
                         MessageBox.Show(ex.Message);
                         return;
                     }
+                }
+            }
+            else
+            {
+                info = AccessTools.ExecBatchSql(accessSqlList);
+
+                if (info != "")
+                {
+                    MessageBox.Show(info);
+                    return;
                 }
             }
             MessageBox.Show("保存成功");
