@@ -89,7 +89,7 @@ namespace EduClient2016.DynamicTable
                 if ((this._rowID != value))
                 {
                     this._rowID = value;
-                    this.SendPropertyChanged("rowID");
+                    this.SendPropertyChanged("RowID");
                 }
             }
         }
@@ -104,7 +104,7 @@ namespace EduClient2016.DynamicTable
                 if ((this._recordYear != value))
                 {
                     this._recordYear = value;
-                    this.SendPropertyChanged("recordYear");
+                    this.SendPropertyChanged("RecordYear");
                 }
             }
         }
@@ -119,7 +119,7 @@ namespace EduClient2016.DynamicTable
                 if ((this._instanceID != value))
                 {
                     this._instanceID = value;
-                    this.SendPropertyChanged("instanceID");
+                    this.SendPropertyChanged("InstanceID");
                 }
             }
         }
@@ -137,7 +137,7 @@ namespace EduClient2016.DynamicTable
                 if ((this._groupA != value))
                 {
                     this._groupA = value;
-                    this.SendPropertyChanged("groupA");
+                    this.SendPropertyChanged("GroupA");
                 }
             }
         }
