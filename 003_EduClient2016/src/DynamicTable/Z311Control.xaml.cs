@@ -368,15 +368,19 @@ namespace EduClient2016.DynamicTable
 
                      List<codeProfessionMajor>  query = null;
 
-                     // Rows are matched against codeProfessionMajor only on the server path. On
-                     // the Access path query stays null, so every row is listed as an error and
-                     // nothing is imported.
+                     // Rows are matched against codeProfessionMajor, read from the server on the
+                     // server path and from the loaded majorList on the Access path.
                      if (!EduClientTools.IsLoadFromAccess)
                      {
                          query = (from p in EduClientTools.DataDB.codeProfessionMajor
                                   where p.recordYear == EduClientTools.OperateYear && p.majorName == item.B
                                   && p.majorNo == item.D
                                   select p).ToList();
+                     }
+                     else
+                     {
+                         query = this.majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.majorName == item.B
+                                  && p.majorNo == item.D).ToList();
                      }
                      
                      if (query == null || query.Count == 0)
@@ -512,9 +516,10 @@ namespace EduClient2016.DynamicTable
             // grid.
             String insertString = "INSERT INTO Z311 (rowID,recordYear,instanceID,groupA,DID,A,B,C,D,E,F,G,H,I,J,K,M,N,O,P,Q,R) " +
                                   "VALUES('{{{0}}}','{1}','{{{2}}}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}','{20}','{21}') " + newLine;
-            // On the server path, the delete and all inserts go into one batch that commits only
-            // when @@error is 0.
-            String allSql = " BEGIN " +
+            // On the server path, the delete and all inserts go into one batch. XACT_ABORT makes
+            // any failed statement roll back the whole transaction.
+            String allSql = " SET XACT_ABORT ON " + newLine +
+                            " BEGIN " +
                                 " DISTRIBUTED  TRANSACTION myTransaction " +
                               "   Begin  " + newLine;
 
@@ -595,6 +600,7 @@ namespace EduClient2016.DynamicTable
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return;
                     }
                 }
             }
