@@ -45,8 +45,8 @@ namespace EduClient2016
         public static string ReportType;
 
         /// <summary>
-        /// This is fixed at type initialization from the year at that time, and setting OperateYear
-        /// later does not change it. EduCacheDBName behaves the same way.
+        /// This is set at type initialization from the year at that time, and setting OperateYear
+        /// later updates it. EduCacheDBName behaves the same way.
         /// </summary>
         public static string EduDataDBName = string.Format("eduData{0}DB", OperateYear);
 
@@ -98,6 +98,8 @@ namespace EduClient2016
             set
             {
                 _operateYear = value;
+                EduDataDBName = string.Format("eduData{0}DB", _operateYear);
+                EduCacheDBName = string.Format("eduCache{0}DB", _operateYear);
                 // Dropping the shared context makes the next DataDB read open a new connection
                 // built from the current settings.
                 if (_dataDB != null)
