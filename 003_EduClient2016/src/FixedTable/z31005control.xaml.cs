@@ -72,7 +72,7 @@ namespace EduClient2016.FixedTable
                 };
                 // The form instance below reuses this same instanceID, which links the data row to
                 // its instance.
-                row0.instanceID = EduClientTools.CreateInstanceID(0, EduClientTools.OperateYear, organizationNo, "000", "J31013");
+                row0.instanceID = EduClientTools.CreateInstanceID(0, EduClientTools.OperateYear, organizationNo, "000", "Z31005");
                 db.Z31005.InsertOnSubmit(row0);
                 instanceTable row1 = new instanceTable()
                 {
