@@ -48,7 +48,7 @@ namespace EduClient2016
                                                       select p).ToList<TemplateAndInstance>();
                     if (list.Any<TemplateAndInstance>())
                     {
-                        CommandString = string.Format("Delete from {0} where instanceID={{{1}}}", updateFile.fileName.Split(new char[] { '.' })[0], list[0].instanceID);
+                        CommandString = string.Format("Delete from {0} where instanceID in ({1})", updateFile.fileName.Split(new char[] { '.' })[0], string.Join(",", list.Select(p => "{" + p.instanceID + "}").ToArray()));
                         AccessTools.ExecuteNonQuery(CommandString, out _bcpResult);
                     }
                     else
@@ -307,7 +307,8 @@ namespace EduClient2016
                     if (match == null)
                         match = p => (from q in list6 select q.businessTypeNo).Contains<string>(p.businessTypeNo);
                     schoolDetailBusinesss.RemoveAll(match);
-                    EduClientMiniTool.SchoolDetailBusinesss = list6;
+                    schoolDetailBusinesss.AddRange(list6);
+                    EduClientMiniTool.SchoolDetailBusinesss = schoolDetailBusinesss;
                     return "";
                 }
                 EduClientTools.DataDB.schoolDetailBusiness.InsertAllOnSubmit(list6);
@@ -335,6 +336,8 @@ namespace EduClient2016
             catch (Exception exception)
             {
                 Console.WriteLine(exception.Message);
+                EduClientTools.DataDB = null;
+                return exception.Message;
             }
             EduClientTools.DataDB = null;
             return "";
