@@ -104,6 +104,12 @@ namespace EduClient2016
                 return;
             }
 
+            if (!EduClientTools.IsLoadFromAccess && relationList.Count == 0)
+            {
+                MessageBox.Show("请选择学校");
+                return;
+            }
+
             var detil = EduClientTools.OpenBatchSaveControl("学校数据导出");
 
             OutputConfig config = new OutputConfig()
