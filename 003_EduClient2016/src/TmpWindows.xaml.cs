@@ -5,6 +5,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -42,9 +43,11 @@ namespace EduClient2016
             this.infoTextBlock.Text = "";
             var sqlText = this.sqlTextBox.Text;
             // Each listed spelling becomes "--违规脚本--", which starts a T-SQL line comment, so the
-            // rest of that line does not run. Matching is case-sensitive and literal, and every
-            // spelling except the first needs a trailing space. The edited text is written back to
-            // the box, and the box text is what runs.
+            // rest of that line does not run. Matching of the listed spellings is case-sensitive and
+            // literal, and every spelling except the first needs a trailing space; exec, execute,
+            // commit and rollback are matched as whole words in any case. The batch runs in a
+            // transaction that is always rolled back, so it cannot keep changes. The edited text is
+            // written back to the box, and the box text is what runs.
             sqlText = sqlText.Replace("update", "--违规脚本--");
             sqlText = sqlText.Replace("Update ", "--违规脚本--");
             sqlText = sqlText.Replace("UPDATE ", "--违规脚本--");
@@ -63,19 +66,26 @@ namespace EduClient2016
             sqlText = sqlText.Replace("DROP ", "--违规脚本--");
             sqlText = sqlText.Replace("Drop ", "--违规脚本--");
             sqlText = sqlText.Replace("drop ", "--违规脚本--");
+            sqlText = Regex.Replace(sqlText, @"\b(exec|execute|commit|rollback)\b", "--违规脚本--", RegexOptions.IgnoreCase);
             this.sqlTextBox.Text = sqlText;
             try
             {
                 using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(EduClientTools.ConnectionString))
                 {
                     connection.Open();
+                    var transaction = connection.BeginTransaction();
                     var command = connection.CreateCommand();
+                    command.Transaction = transaction;
                     command.CommandText = this.sqlTextBox.Text;
                     // Allows up to 300 seconds for long queries.
                     command.CommandTimeout = 300;
                     DataTable dt = new DataTable();
                     // Only the first result set fills the grid.
-                    dt.Load(command.ExecuteReader());
+                    using (var reader = command.ExecuteReader())
+                    {
+                        dt.Load(reader);
+                    }
+                    transaction.Rollback();
                     this.dataGrid.ItemsSource = dt.AsDataView();
                     connection.Close();
                     this.infoTextBlock.Text = "完成";
