@@ -128,7 +128,7 @@ namespace DBUninstaller
                 }
                 MessageBox.Show(@"点击“确定”开始备份数据，请耐心等待3--5分钟");
                 DeleteDBs(usingDBList, serviceName);
-                if (_allArgs[1]== @"code")
+                if (_allArgs[1]== @"code" && _filePath != "")
                 {
                     // _filePath is set by SetBakDB inside DeleteDBs, so this call must follow it.
                     RefreashEduCode(_filePath);
@@ -153,7 +153,7 @@ namespace DBUninstaller
                 if (!isRightVersion.StartsWith(@"Microsoft SQL Server 2008 R2"))
                 {
                     MessageBox.Show(@"没有安装SQL SERVER 2008, 请重新安装补丁包");
-                    Application.Exit();
+                    Environment.Exit(Environment.ExitCode);
                 }
             }
             return DBNameList.Where(DBTools.IsDBOpen).ToList();
