@@ -171,7 +171,7 @@ namespace Jaltavia.MsOffice
                 }
                 return this.value;
             }
-            return string.Format("'{0}'", this.value);
+            return string.Format("'{0}'", (this.value ?? "").Replace("\n", "?").Replace("\r", "?").Replace("'", "?").Replace(",", "?"));
         }
 
         public vfpFieldValue(vfpField vfpField)
