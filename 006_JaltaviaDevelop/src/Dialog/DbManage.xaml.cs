@@ -196,14 +196,14 @@ namespace Jaltavia.Develop.Dialog
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
-            // The database is re-attached under its .mdf file name, which can differ from dbName.
+            // The database is re-attached under its own dbName, from the folder of its .mdf file.
             // The log is taken as <name>_log.ldf in the same folder, whatever logPath was.
             foreach (var item in dbInfoList)
             {
                 var itemdb = item as dbInfo;
                 var dbFileInfo = new FileInfo(itemdb.dbPath);
-                var dbName = dbFileInfo.Name.Replace(".mdf", "");
-                var dbPath = dbFileInfo.DirectoryName + "\\" + dbName;
+                var dbName = itemdb.dbName;
+                var dbPath = dbFileInfo.DirectoryName + "\\" + dbFileInfo.Name.Replace(".mdf", "");
                 developTools.openDB(dbName, dbPath);
                 Console.WriteLine("{0}重新加载完成", itemdb.dbName);
             }
