@@ -90,11 +90,16 @@ namespace Jaltavia.Develop
             try
             {
                 serviceC.Start();
-                // WaitForStatus has no timeout here and blocks the calling UI thread until the
-                // service reaches Running.
-                serviceC.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Running);
+                // Polls and blocks the calling UI thread until the service reaches Running or
+                // falls back to Stopped.
+                serviceC.Refresh();
+                while (serviceC.Status != System.ServiceProcess.ServiceControllerStatus.Running && serviceC.Status != System.ServiceProcess.ServiceControllerStatus.Stopped)
+                {
+                    System.Threading.Thread.Sleep(250);
+                    serviceC.Refresh();
+                }
                 serverInfo.serverStatus = serviceC.Status;
-                serverInfo.runDescription = string.Format("服务已启动:{0}", DateTime.Now);
+                serverInfo.runDescription = serviceC.Status == System.ServiceProcess.ServiceControllerStatus.Running ? string.Format("服务已启动:{0}", DateTime.Now) : string.Format("服务无法启动:{0}", serviceC.Status);
 
             }
             catch (Exception e)
