@@ -315,6 +315,7 @@ namespace EduClientDataTool.Windows
                             catch (Exception ex)
                             {
                                 MessageBox.Show(String.Format("错误:\n{0}\n请关闭已打开Excel文件后重新进行导出", ex.Message), "错误"); //other processuse file causes exception: file canuse but other process use it
+                                progressWindow.CloseProgressWindow();
                                 return;
                             }
                             pathList.Add(destinationPath);
