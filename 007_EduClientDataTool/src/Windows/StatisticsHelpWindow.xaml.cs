@@ -23,7 +23,7 @@ namespace EduClientDataTool.Windows
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             //填充数据
-            this.sameDataGrid.ItemsSource = null;
+            this.Load();
         }
         /// <summary>
         /// 窗体关闭方法
@@ -115,11 +115,12 @@ namespace EduClientDataTool.Windows
             {
                 //导出
                 exceptMessage = ALF.MSSQL.Tools.ExportCSV(sql, sf.FileName);
-                // ExportCSV returns empty text when it succeeds. The overlay is hidden only in
-                // that case.
+                // ExportCSV returns empty text when it succeeds. The overlay is hidden in
+                // either case.
                 if (exceptMessage != "")
                 {
                     MessageBox.Show(exceptMessage);
+                    this.coverGrid.Visibility = System.Windows.Visibility.Hidden;
                 }
                 else
                 {
