@@ -58,7 +58,7 @@ namespace EduClient2016.DynamicTable
                 if ((this._rowID != value))
                 {
                     this._rowID = value;
-                    this.SendPropertyChanged("rowID");
+                    this.SendPropertyChanged("RowID");
                 }
             }
         }
@@ -74,7 +74,7 @@ namespace EduClient2016.DynamicTable
                 if ((this._recordYear != value))
                 {
                     this._recordYear = value;
-                    this.SendPropertyChanged("recordYear");
+                    this.SendPropertyChanged("RecordYear");
                 }
             }
         }
@@ -90,7 +90,7 @@ namespace EduClient2016.DynamicTable
                 if ((this._instanceID != value))
                 {
                     this._instanceID = value;
-                    this.SendPropertyChanged("instanceID");
+                    this.SendPropertyChanged("InstanceID");
                 }
             }
         }
@@ -106,7 +106,7 @@ namespace EduClient2016.DynamicTable
                 if ((this._groupA != value))
                 {
                     this._groupA = value;
-                    this.SendPropertyChanged("groupA");
+                    this.SendPropertyChanged("GroupA");
                 }
             }
         }
