@@ -522,8 +522,7 @@ for itemKey in
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=192.168.0.20\\sql2012;Initial Catalog=eduGZDB;User ID=sa;Password=" +
-            "YOUR_PASSWORD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=192.168.0.20\\sql2012;Initial Catalog=eduGZDB;Integrated Security=True")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         public string eduGZDBConnectionString {
             get {
