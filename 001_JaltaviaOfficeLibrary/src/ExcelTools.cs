@@ -264,7 +264,7 @@ namespace Jaltavia.OfficeLibrary
                 }
                 Console.WriteLine("保存:{0}", dr["instanceID"]);
                 dr.Close();
-                sqlString = " BEGIN  DISTRIBUTED  TRANSACTION myTransaction    Begin  ";
+                sqlString = " SET XACT_ABORT ON  BEGIN  DISTRIBUTED  TRANSACTION myTransaction    Begin  ";
                 foreach (var item in worksheet.templateCellCollection)
                 {
                     if (item.cellType != cellType.excelObject)
