@@ -348,6 +348,7 @@ namespace EduClientDataTool.Windows
                                     catch (Exception ex)
                                     {
                                         MessageBox.Show(String.Format("错误:\n{0}\n请关闭已打开Excel文件后重新进行导出", ex.Message),"错误");
+                                        progressWindow.CloseProgressWindow();
                                         return;
                                     }
                                     pathList.Add(destinationPath);
