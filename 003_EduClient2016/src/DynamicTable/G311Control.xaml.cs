@@ -455,20 +455,11 @@ namespace EduClient2016.DynamicTable
                 return;
             }
             // On SQL Server the delete and every insert are joined into one command text and run
-            // in a single ExecuteNonQuery. On Access the delete and each insert run one by one,
-            // and the first error returns with the earlier statements already applied.
+            // in a single ExecuteNonQuery, in one transaction. On Access the delete and the inserts
+            // run as one batch in one transaction, so an error keeps the rows saved before.
             string sql = string.Format("delete from G311 where instanceID='{0}' ", _instanceID)+"\r\n";
             string err;
-            if (EduClientTools.IsLoadFromAccess)
-            {
-                AccessTools.ExecuteNonQuery(
-                    string.Format("delete from G311 where instanceID={{{0}}} ", _instanceID), out err);
-                if (err != "")
-                {
-                    MessageBox.Show(err);
-                    return;
-                }
-            }
+            var accessSqlList = new List<string> { string.Format("delete from G311 where instanceID={{{0}}} ", _instanceID) };
             foreach (var row in _dataList)
             {
                 // Only rows with DID 2, 4, 6 and 8 are stored. Rows with DID 1, 3, 5 and 7 come
@@ -481,16 +472,18 @@ namespace EduClient2016.DynamicTable
                           , Guid.NewGuid(), EduClientTools.OperateYear, _instanceID, toSqlText(row.groupA), row.DID, row.isTeacher, row.A, toSqlText(row.B), toSqlText(row.C), toSqlText(row.D), row.E
                           , row.F, row.G, row.H, row.I, row.J, row.L, row.M, row.N, row.O, row.P);
                     if (EduClientTools.IsLoadFromAccess)
-                    {
-                        AccessTools.ExecuteNonQuery(insertSql, out err);
-                        if (err != "")
-                        {
-                            MessageBox.Show(err);
-                            return;
-                        }
-                    }
+                        accessSqlList.Add(insertSql);
                     else
                         sql += insertSql;
+                }
+            }
+            if (EduClientTools.IsLoadFromAccess)
+            {
+                err = AccessTools.ExecBatchSql(accessSqlList);
+                if (err != "")
+                {
+                    MessageBox.Show(err);
+                    return;
                 }
             }
             if(!EduClientTools.IsLoadFromAccess)
@@ -501,9 +494,11 @@ namespace EduClient2016.DynamicTable
                     {
                         sqlConn.Open();
                         var sqlComm=sqlConn.CreateCommand();
+                        sqlComm.Transaction = sqlConn.BeginTransaction();
                         sqlComm.CommandText = sql;
                         Console.WriteLine(sqlComm.CommandText);
                         sqlComm.ExecuteNonQuery();
+                        sqlComm.Transaction.Commit();
                         sqlConn.Close();
                     }
                     catch(Exception ee)

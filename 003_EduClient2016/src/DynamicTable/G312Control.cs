@@ -470,21 +470,13 @@ namespace EduClient2016.DynamicTable
             }
             else
             {
-                // The server path sends this delete and every insert as one batch in one command.
-                // The Access path runs the delete alone, then each insert separately, and stops at
-                // the first non-empty message.
+                // The server path sends this delete and every insert as one batch in one command,
+                // in one transaction. The Access path runs them as one batch in one transaction.
+                // Either way an error keeps the rows saved before.
                 string str2 = string.Format("delete from G312 where instanceID='{0}' ", this._instanceID) + "\r\n";
-                if (EduClientTools.IsLoadFromAccess)
-                {
-                    // Access takes the GUID in braces: {{{0}}} formats to "{guid}". The server
-                    // statement above quotes it instead.
-                    ALF.MSSQL.AccessTools.ExecuteNonQuery(string.Format("delete from G312 where instanceID={{{0}}} ", this._instanceID), out msg);
-                    if (msg != "")
-                    {
-                        MessageBox.Show(msg);
-                        return;
-                    }
-                }
+                // Access takes the GUID in braces: {{{0}}} formats to "{guid}". The server
+                // statement above quotes it instead.
+                List<string> accessSqlList = new List<string> { string.Format("delete from G312 where instanceID={{{0}}} ", this._instanceID) };
                 foreach (G312_V gv in this._dataList)
                 {
                     // Only DID 2, 4, 6 and 8 rows are written. DID 1, 3, 5 and 7 are never stored
@@ -494,17 +486,21 @@ namespace EduClient2016.DynamicTable
                         string str3 = string.Format("INSERT INTO G312 (rowID,recordYear,instanceID,groupA,DID,isTeacher,A,B,C,D,E,F,G,H,I,J,K,M,N,O,P,Q,R) VALUES('{{{0}}}','{1}','{{{2}}}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}','{20}','{21}','{22}') \r\n", new object[] { Guid.NewGuid(), EduClientTools.OperateYear, this._instanceID, gv.groupA, gv.DID, gv.isTeacher, gv.A, sqlText(gv.B), sqlText(gv.C), sqlText(gv.D), gv.E, gv.F, gv.G, gv.H, gv.I, gv.J, gv.K, gv.M, gv.N, gv.O, gv.P, gv.Q, gv.R });
                         if (EduClientTools.IsLoadFromAccess)
                         {
-                            ALF.MSSQL.AccessTools.ExecuteNonQuery(str3, out msg);
-                            if (msg != "")
-                            {
-                                MessageBox.Show(msg);
-                                return;
-                            }
+                            accessSqlList.Add(str3);
                         }
                         else
                         {
                             str2 = str2 + str3;
                         }
+                    }
+                }
+                if (EduClientTools.IsLoadFromAccess)
+                {
+                    msg = ALF.MSSQL.AccessTools.ExecBatchSql(accessSqlList);
+                    if (msg != "")
+                    {
+                        MessageBox.Show(msg);
+                        return;
                     }
                 }
                 if (!EduClientTools.IsLoadFromAccess)
@@ -515,9 +511,11 @@ namespace EduClient2016.DynamicTable
                         {
                             connection.Open();
                             SqlCommand command = connection.CreateCommand();
+                            command.Transaction = connection.BeginTransaction();
                             command.CommandText = str2;
                             Console.WriteLine(command.CommandText);
                             command.ExecuteNonQuery();
+                            command.Transaction.Commit();
                             connection.Close();
                         }
                         catch (Exception exception)

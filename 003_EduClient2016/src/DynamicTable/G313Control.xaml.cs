@@ -640,20 +640,11 @@ namespace EduClient2016.DynamicTable
             String enter = "\r\n";
             String insertSql = "INSERT INTO G313 (rowID,recordYear,instanceID,groupA,groupB,isTeacher,DID,A,B,C,D,E,F,G,I,J,K,L,M) " +
                                 "VALUES ('{{{0}}}','{1}','{{{2}}}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}')" + enter;
-            // On SQL Server this delete and all inserts are sent together as one command text.
-            // Access runs the delete and each insert as separate calls instead.
+            // On SQL Server this delete and all inserts are sent together as one command text, in
+            // one transaction. Access runs them as one batch in one transaction.
             String sql = String.Format("delete from G313 where instanceID='{0}' ", _instanceID) + enter;
-            if (EduClientTools.IsLoadFromAccess)
-            {
-                String message;
-                // Access takes the GUID as an unquoted brace literal.
-                ALF.MSSQL.AccessTools.ExecuteNonQuery(String.Format("delete from G313 where instanceID={{{0}}} ", _instanceID), out message);
-                if (message != "")
-                {
-                    MessageBox.Show(message);
-                    return;
-                }
-            }
+            // Access takes the GUID as an unquoted brace literal.
+            List<String> accessSqlList = new List<String> { String.Format("delete from G313 where instanceID={{{0}}} ", _instanceID) };
             foreach (G313_V row in _dataList)
             {
                 // Only data rows and the group rows 4, 10 and 16 are stored. Header and total rows
@@ -691,17 +682,18 @@ namespace EduClient2016.DynamicTable
                                             row.L,
                                             row.M);
                 if (EduClientTools.IsLoadFromAccess)
-                {
-                    String message;
-                    ALF.MSSQL.AccessTools.ExecuteNonQuery(lastSql, out message);
-                    if (message != "")
-                    {
-                        MessageBox.Show(message);
-                        return;
-                    }
-                }
+                    accessSqlList.Add(lastSql);
                 else
                     sql += lastSql;
+            }
+            if (EduClientTools.IsLoadFromAccess)
+            {
+                String message = ALF.MSSQL.AccessTools.ExecBatchSql(accessSqlList);
+                if (message != "")
+                {
+                    MessageBox.Show(message);
+                    return;
+                }
             }
             if (!EduClientTools.IsLoadFromAccess)
             {
@@ -711,9 +703,11 @@ namespace EduClient2016.DynamicTable
                     {
                         dbCon.Open();
                         SqlCommand dbCom = dbCon.CreateCommand();
+                        dbCom.Transaction = dbCon.BeginTransaction();
                         dbCom.CommandText = sql;
                         Console.WriteLine(dbCom.CommandText);
                         dbCom.ExecuteNonQuery();
+                        dbCom.Transaction.Commit();
                         dbCon.Close();
                     }
                     catch (Exception ee)

@@ -611,20 +611,11 @@ namespace EduClient2016.DynamicTable
             var bre = "\r\n";
             string isqlF = "INSERT INTO G314 (rowID,recordYear,instanceID,groupA,groupB,isTeacher,DID,A,B,C,D,E,F,G,H,J,K,L,M,N,O,P) VALUES ('{{{0}}}','{1}','{{{2}}}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}','{20}','{21}')" + bre;
             // For SQL Server the delete goes first and every insert is appended after it, so one
-            // command text replaces all rows of this instance in a single ExecuteNonQuery.
+            // command text replaces all rows of this instance in a single ExecuteNonQuery, in one
+            // transaction. Access runs the delete and the per-row inserts as one batch in one
+            // transaction.
             string ssql = string.Format("delete from G314 where instanceID='{0}'", _instanceID) + bre;
-            if (EduClientTools.IsLoadFromAccess)
-            {
-                string errInfo;
-                // Access runs each statement separately, so the delete must run before the per-row
-                // inserts below.
-                AccessTools.ExecuteNonQuery(string.Format("delete from G314 where instanceID={{{0}}} ", _instanceID), out errInfo);
-                if (errInfo != "")
-                {
-                    MessageBox.Show(errInfo);
-                    return;
-                }
-            }
+            var accessSqlList = new List<string> { string.Format("delete from G314 where instanceID={{{0}}} ", _instanceID) };
             foreach (G314_V item in this._dataList)
             {
                 // Only the data rows (6, 8, 12, 14, 18, 20) and the editable subtotal rows 4, 10
@@ -637,20 +628,21 @@ namespace EduClient2016.DynamicTable
                                                                                      item.J, item.K, item.L, item.M, item.N, item.O, item.P);
 
                     if (EduClientTools.IsLoadFromAccess)
-                    {
-                        string errInfo;
-                        AccessTools.ExecuteNonQuery(sql, out errInfo);
-                        if (errInfo != "")
-                        {
-                            MessageBox.Show(errInfo);
-                            return;
-                        }
-                    }
+                        accessSqlList.Add(sql);
                     else
                         ssql = ssql + sql;
                 }
             }
 
+            if (EduClientTools.IsLoadFromAccess)
+            {
+                string errInfo = AccessTools.ExecBatchSql(accessSqlList);
+                if (errInfo != "")
+                {
+                    MessageBox.Show(errInfo);
+                    return;
+                }
+            }
             if (!EduClientTools.IsLoadFromAccess)
             {
                 using (SqlConnection conn = new SqlConnection(EduClientTools.ConnectionString))
@@ -659,9 +651,11 @@ namespace EduClient2016.DynamicTable
                     {
                         conn.Open();
                         SqlCommand cmd = conn.CreateCommand();
+                        cmd.Transaction = conn.BeginTransaction();
                         cmd.CommandText = ssql;
                         Console.WriteLine(cmd.CommandText);
                         cmd.ExecuteNonQuery();
+                        cmd.Transaction.Commit();
                         conn.Close();
                     }
                     catch (Exception ex)

@@ -405,19 +405,11 @@ namespace EduClient2016.DynamicTable
             string sql_insert = "INSERT INTO G315 (rowID,recordYear,instanceID,groupA,isTeacher,DID,A,B,C,D,E,F,G,H) " +
                 "VALUES ('{{{0}}}','{1}','{{{2}}}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}')" + Enter;
             // On SQL Server the delete and all inserts are joined into one batch and run by a
-            // single command. On Access the delete and each insert run one by one, and the loop
-            // stops at the first error.
+            // single command, in one transaction. On Access they run as one batch in one
+            // transaction.
             string sql = string.Format(@"delete from G315 where instanceID='{0}'", this._instanceID) + Enter;
             string err;
-            if (EduClientTools.IsLoadFromAccess)
-            {
-                AccessTools.ExecuteNonQuery(string.Format(@"delete from G315 where instanceID={{{0}}} ", this._instanceID),  out err);
-                if (err != "")
-                {
-                    MessageBox.Show(err);
-                    return; 
-                }
-            }
+            var accessSqlList = new List<string> { string.Format(@"delete from G315 where instanceID={{{0}}} ", this._instanceID) };
             foreach (G315_V row in this._dataList)
             {
                 // Only DID 2 and DID 4 rows are written. DID 1 and 3 rows are rebuilt from
@@ -430,16 +422,19 @@ namespace EduClient2016.DynamicTable
                        );
                     if (EduClientTools.IsLoadFromAccess)
                     {
-                        AccessTools.ExecuteNonQuery(s,  out err);
-                        if (err != "")
-                        {
-                            MessageBox.Show(err);
-                            return;
-                        }
-
+                        accessSqlList.Add(s);
                     }
                     else
                         sql += s;
+                }
+            }
+            if (EduClientTools.IsLoadFromAccess)
+            {
+                err = AccessTools.ExecBatchSql(accessSqlList);
+                if (err != "")
+                {
+                    MessageBox.Show(err);
+                    return;
                 }
             }
             if (!EduClientTools.IsLoadFromAccess)
@@ -450,9 +445,11 @@ namespace EduClient2016.DynamicTable
                     {
                         conn.Open();
                         SqlCommand cmd_delete = conn.CreateCommand();
+                        cmd_delete.Transaction = conn.BeginTransaction();
                         cmd_delete.CommandText = sql;
                         Console.WriteLine(cmd_delete.CommandText);
                         cmd_delete.ExecuteNonQuery();
+                        cmd_delete.Transaction.Commit();
                         conn.Close();
                     }
                     catch (Exception e1)

@@ -404,15 +404,8 @@ namespace EduClient2016.DynamicTable
 
             string errString;
 
-            if (EduClientTools.IsLoadFromAccess)
-            {
-                ALF.MSSQL.AccessTools.ExecuteNonQuery(string.Format("delete from G316 where instanceID={{{0}}} ", _instanceID), out errString);
-                if (errString != "")
-                {
-                    MessageBox.Show(errString);
-                    return;
-                }
-            }
+            // On Access the delete and the inserts run as one batch in one transaction.
+            var accessSqlList = new List<string> { string.Format("delete from G316 where instanceID={{{0}}} ", _instanceID) };
 
             foreach (G316_V item in _dataList)
             {
@@ -425,18 +418,20 @@ namespace EduClient2016.DynamicTable
                                             item.E, item.F, item.G, item.H, item.I);
 
                 if (EduClientTools.IsLoadFromAccess)
-                {
-                    ALF.MSSQL.AccessTools.ExecuteNonQuery(itemString, out errString);
-                    if (errString != "")
-                    {
-                        MessageBox.Show(errString);
-                        return;
-                    }
-                }
+                    accessSqlList.Add(itemString);
                 else
                     strSQL += itemString;
             }
 
+            if (EduClientTools.IsLoadFromAccess)
+            {
+                errString = ALF.MSSQL.AccessTools.ExecBatchSql(accessSqlList);
+                if (errString != "")
+                {
+                    MessageBox.Show(errString);
+                    return;
+                }
+            }
             if (!EduClientTools.IsLoadFromAccess)
             {
                 using (var conn = new System.Data.SqlClient.SqlConnection(EduClientTools.ConnectionString))
@@ -445,9 +440,11 @@ namespace EduClient2016.DynamicTable
                     {
                         conn.Open();
                         var cmd = conn.CreateCommand();
+                        cmd.Transaction = conn.BeginTransaction();
                         cmd.CommandText = strSQL;
                         Console.WriteLine(cmd.CommandText);
                         cmd.ExecuteNonQuery();
+                        cmd.Transaction.Commit();
                         conn.Close();
                     }
                     catch (Exception e3)

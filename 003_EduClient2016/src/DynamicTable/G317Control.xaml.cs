@@ -529,20 +529,11 @@ namespace EduClient2016.DynamicTable
             // because the instance's rows are deleted first. J is not in the column list.
             var sqlStr = "INSERT INTO G317 (rowID,recordYear,instanceID,groupA,groupB,DID,A,B,C,D,E,F,G,H,I,K,L,M,N,O,P) VALUES ('{{{0}}}','{1}','{{{2}}}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}','{20}')" + enter;
             // For SQL Server the delete and every insert are concatenated into this one text and
-            // sent by the single ExecuteNonQuery below.
+            // sent by the single ExecuteNonQuery below, in one transaction.
             var deleteStr = string.Format("delete from G317 where instanceID='{0}' ", _instanceID) + enter;
             string error = null;
-            if (EduClientTools.IsLoadFromAccess)
-            {
-                // Access runs the delete and each insert as separate statements and stops at the
-                // first error message.
-                AccessTools.ExecuteNonQuery(string.Format("delete from G317 where instanceID={{{0}}} ", _instanceID), out error);
-                if (error != "")
-                {
-                    MessageBox.Show(error);
-                    return;
-                }
-            }
+            // Access runs the delete and the inserts as one batch in one transaction.
+            var accessSqlList = new List<string> { string.Format("delete from G317 where instanceID={{{0}}} ", _instanceID) };
 
             foreach (var item in _dataList)
             {
@@ -552,15 +543,17 @@ namespace EduClient2016.DynamicTable
                 {
                     var s = string.Format(sqlStr, Guid.NewGuid(), EduClientTools.OperateYear, this._instanceID, sqlText(item.groupA), sqlText(item.groupB), item.DID, sqlText(item.A), sqlText(item.B), sqlText(item.C), sqlText(item.D), item.E, item.F, item.G, item.H, item.I, item.K, item.L, item.M, item.N, item.O, item.P);
                     if (EduClientTools.IsLoadFromAccess)
-                    {
-                        AccessTools.ExecuteNonQuery(s, out error);
-                        if (error != "")
-                        {
-                            MessageBox.Show(error);
-                            return;
-                        }
-                    }
+                        accessSqlList.Add(s);
                     else deleteStr += s;
+                }
+            }
+            if (EduClientTools.IsLoadFromAccess)
+            {
+                error = AccessTools.ExecBatchSql(accessSqlList);
+                if (error != "")
+                {
+                    MessageBox.Show(error);
+                    return;
                 }
             }
             if (!EduClientTools.IsLoadFromAccess)
@@ -573,10 +566,12 @@ namespace EduClient2016.DynamicTable
                         conn.Open();
 
                         SqlCommand cmd = conn.CreateCommand();
+                        cmd.Transaction = conn.BeginTransaction();
                         cmd.CommandText = deleteStr;
 
                         Console.WriteLine(cmd.CommandText);
                         cmd.ExecuteNonQuery();
+                        cmd.Transaction.Commit();
                         conn.Close();
 
                     }

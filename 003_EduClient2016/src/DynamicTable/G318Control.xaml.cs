@@ -321,15 +321,8 @@ namespace EduClient2016.DynamicTable
             string query = string.Format("delete from G318 where instanceID='{0}' ", this._instanceID) + br;
 
             string error;
-            if (EduClientTools.IsLoadFromAccess)
-            { 
-                AccessTools.ExecuteNonQuery(string.Format("delete from G318 where instanceID={{{0}}} ", this._instanceID),out error);
-                if (error != "")
-                {
-                    MessageBox.Show(error);
-                    return;
-                }
-            }
+            // On Access the delete and the inserts run as one batch in one transaction.
+            List<string> accessSqlList = new List<string> { string.Format("delete from G318 where instanceID={{{0}}} ", this._instanceID) };
            
             foreach (var temp in this._dataList)
             {
@@ -338,18 +331,20 @@ namespace EduClient2016.DynamicTable
                     string queryPlus = string.Format(sql, Guid.NewGuid(), EduClientTools.OperateYear, this._instanceID, escapeSql(temp.groupA), escapeSql(temp.groupB), temp.DID, escapeSql(Convert.ToString(temp.A)), escapeSql(temp.B), escapeSql(temp.C), escapeSql(temp.D), temp.E, temp.F, temp.G, temp.H, temp.I, temp.K, temp.L, temp.M, temp.N, temp.O, temp.P);
 
                     if (EduClientTools.IsLoadFromAccess)
-                    {
-                        AccessTools.ExecuteNonQuery(queryPlus, out error);
-                        if (error != "")
-                        {
-                            MessageBox.Show(error);
-                            return;
-                        }
-                    }
+                        accessSqlList.Add(queryPlus);
                     else query += queryPlus;                
                 }
             }
 
+            if (EduClientTools.IsLoadFromAccess)
+            {
+                error = AccessTools.ExecBatchSql(accessSqlList);
+                if (error != "")
+                {
+                    MessageBox.Show(error);
+                    return;
+                }
+            }
             if (!EduClientTools.IsLoadFromAccess)
             {
                 using (SqlConnection conn = new SqlConnection(EduClientTools.ConnectionString))

@@ -288,21 +288,12 @@ namespace EduClient2016.DynamicTable
             // escapeSql; numeric columns are formatted directly.
             var sqlItem = "INSERT INTO G351 (rowID,recordYear,instanceID,groupA,DID,A,B,C,D,E,F,G,I,J,K) VALUES('{{{0}}}','{1}','{{{2}}}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}') " + spaceString;
             // For SQL Server the delete and all inserts are joined into one batch and sent in a
-            // single command below.
+            // single command below, in one transaction.
             string sql = string.Format("delete from G351 where instanceID='{0}' ", _instanceID) + spaceString;
             string result = "";
-            if (EduClientTools.IsLoadFromAccess)
-            {
-                // For Access the delete runs at once and each insert runs on its own. An error
-                // message stops the loop after the delete and any earlier inserts have already
-                // run.
-                AccessTools.ExecuteNonQuery(string.Format("delete from G351 where instanceID={{{0}}} ", _instanceID), out result);
-                if (result != "")
-                {
-                    MessageBox.Show(result);
-                    return;
-                }
-            }
+            // For Access the delete and the inserts run as one batch in one transaction, so an
+            // error keeps the rows saved before.
+            var accessSqlList = new List<string> { string.Format("delete from G351 where instanceID={{{0}}} ", _instanceID) };
             foreach (var item in _dataList)
             {
                 // Only rows with DID 4, 5, 7 and 8 are written. Rows 1, 2, 3 and 6 are rebuilt
@@ -313,17 +304,21 @@ namespace EduClient2016.DynamicTable
                     var itemSql = string.Format(sqlItem, Guid.NewGuid(), EduClientTools.OperateYear, _instanceID, escapeSql(item.groupA), item.DID, item.A, escapeSql(item.B), escapeSql(item.C), escapeSql(item.D), item.E, item.F, item.G, item.I, item.J, item.K);
                     if (EduClientTools.IsLoadFromAccess)
                     {
-                        AccessTools.ExecuteNonQuery(itemSql, out result);
-                        if (result != "")
-                        {
-                            MessageBox.Show(result);
-                            return;
-                        }
+                        accessSqlList.Add(itemSql);
                     }
                     else
                     {
                         sql += itemSql;
                     }
+                }
+            }
+            if (EduClientTools.IsLoadFromAccess)
+            {
+                result = AccessTools.ExecBatchSql(accessSqlList);
+                if (result != "")
+                {
+                    MessageBox.Show(result);
+                    return;
                 }
             }
             if (!EduClientTools.IsLoadFromAccess)
@@ -334,9 +329,11 @@ namespace EduClient2016.DynamicTable
                     {
                         myConn.Open();
                         var mCmdDel = myConn.CreateCommand();
+                        mCmdDel.Transaction = myConn.BeginTransaction();
                         mCmdDel.CommandText = sql;
                         Console.WriteLine(mCmdDel.CommandText);
                         mCmdDel.ExecuteNonQuery();
+                        mCmdDel.Transaction.Commit();
                         myConn.Close();
                     }
                     catch(Exception ee)

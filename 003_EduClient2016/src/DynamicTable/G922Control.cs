@@ -334,15 +334,8 @@ namespace EduClient2016.DynamicTable
             string ErrInfo;
 
             //Access数据库处理
-            if (EduClientTools.IsLoadFromAccess)
-            {
-                AccessTools.ExecuteNonQuery(string.Format("delete from G922 where instanceID={{{0}}} ", _instanceID), out ErrInfo);
-                if (ErrInfo != "")
-                {
-                    MessageBox.Show(ErrInfo);
-                    return;
-                }
-            }
+            // The delete and the inserts run as one batch in one transaction.
+            List<string> accessSqlList = new List<string> { string.Format("delete from G922 where instanceID={{{0}}} ", _instanceID) };
 
             foreach (var p in _dataList)
             {
@@ -350,15 +343,18 @@ namespace EduClient2016.DynamicTable
                 {
                     string sql = string.Format(insertSQL, Guid.NewGuid(), EduClientTools.OperateYear, _instanceID, sqlText(p.GroupA), p.DID, p.A, sqlText(p.B), sqlText(p.C), sqlText(p.D), p.E);
                     if (EduClientTools.IsLoadFromAccess)
-                    {
-                        AccessTools.ExecuteNonQuery(sql, out ErrInfo);
-                        if (ErrInfo != "")
-                        {
-                            MessageBox.Show(ErrInfo);
-                            return;
-                        }
-                    }
+                        accessSqlList.Add(sql);
                     else delSQL += sql;
+                }
+            }
+
+            if (EduClientTools.IsLoadFromAccess)
+            {
+                ErrInfo = AccessTools.ExecBatchSql(accessSqlList);
+                if (ErrInfo != "")
+                {
+                    MessageBox.Show(ErrInfo);
+                    return;
                 }
             }
 
@@ -372,9 +368,11 @@ namespace EduClient2016.DynamicTable
                     {
                         conn.Open();
                         SqlCommand cmd = conn.CreateCommand();
+                        cmd.Transaction = conn.BeginTransaction();
                         cmd.CommandText = delSQL;
                         Console.WriteLine(cmd.CommandText);
                         cmd.ExecuteNonQuery();
+                        cmd.Transaction.Commit();
                         conn.Close();
                     }
                     catch (Exception ex)

@@ -525,19 +525,9 @@ namespace EduClient2016.DynamicTable
 
             //删除原有数据
             allSql = allSql + String.Format("delete from z311 where instanceID='{0}' ", this.instanceID) + newLine;
-            // On the Access path, the delete runs at once and each insert runs on its own, with no
-            // transaction. An error stops the loop, and rows inserted before it stay written.
-            if (EduClientTools.IsLoadFromAccess)
-            {
-                String error;
-                ALF.MSSQL.AccessTools.ExecuteNonQuery(String.Format("delete from Z311 where instanceID={{{0}}} ", this.instanceID), out error);
-                if (error != "")
-                {
-                    MessageBox.Show(error);
-                    return;
-                }
-
-            }
+            // On the Access path, the delete and the inserts run as one batch in one transaction,
+            // so an error keeps the rows saved before.
+            List<String> accessSqlList = new List<String> { String.Format("delete from Z311 where instanceID={{{0}}} ", this.instanceID) };
 
             //插入新数据
             foreach (Z311_V z311 in this.dataList)
@@ -557,19 +547,23 @@ namespace EduClient2016.DynamicTable
 
                 if (EduClientTools.IsLoadFromAccess)
                 {
-                    String error;
-                    ALF.MSSQL.AccessTools.ExecuteNonQuery(sql, out error);
-                    if (error != "")
-                    {
-                        MessageBox.Show(error);
-                        return;
-                    }
+                    accessSqlList.Add(sql);
                 }
                 else
                 {
                     allSql = allSql + sql;
                 }
                 
+            }
+
+            if (EduClientTools.IsLoadFromAccess)
+            {
+                String error = ALF.MSSQL.AccessTools.ExecBatchSql(accessSqlList);
+                if (error != "")
+                {
+                    MessageBox.Show(error);
+                    return;
+                }
             }
 
 
