@@ -214,29 +214,19 @@ order by schoolInfoTemplate.sequenceID
         }
 
         /// <summary>
-        /// The delete and each insert run as separate statements. The first error message stops the
-        /// loop, and statements already run stay applied.
+        /// The delete and the inserts run as one batch in one transaction, so an error keeps the
+        /// values saved before.
         /// </summary>
         private void SaveToAccess()
         {
             AccessTools.FilePath = EduClientMiniTool.DataFilePath;
-            string errMsg;
-            AccessTools.ExecuteNonQuery(deleteString, out errMsg);
+            var sqlList = new List<string> { deleteString };
+            sqlList.AddRange(_listData.Select(GetInsertSqlString));
+            var errMsg = AccessTools.ExecBatchSql(sqlList);
             if (errMsg != "")
             {
                 MessageBox.Show(errMsg);
                 return;
-            }
-
-            foreach (var item in _listData)
-            {
-                var sql = GetInsertSqlString(item);
-                AccessTools.ExecuteNonQuery(sql, out errMsg);
-                if (errMsg != "")
-                {
-                    MessageBox.Show(errMsg);
-                    return;
-                }
             }
             MessageBox.Show("保存成功！");
         }
