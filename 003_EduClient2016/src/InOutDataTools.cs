@@ -30,7 +30,7 @@ namespace EduClient2016
                 dataDBDataContext dataDB = EduClientTools.DataDB;
                 return double.Parse((from p in dataDB.sysConfig
                                       where p.itemName == "编码数据版本"
-                                      select p).ToList<sysConfig>()[0].itemValue);
+                                      select p).ToList<sysConfig>()[0].itemValue, System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 
