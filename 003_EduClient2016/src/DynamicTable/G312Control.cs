@@ -353,7 +353,9 @@ namespace EduClient2016.DynamicTable
                     List<codeUniversityMajor> list3 = null;
                     if (EduClientTools.IsLoadFromAccess)
                     {
-                        list3 = null;
+                        list3 = (from p in this._majorList
+                                 where ((p.recordYear == EduClientTools.OperateYear) && (p.degree == "本科")) && ((p.majorName == row.B) && (p.majorNo == row.D))
+                                 select p).ToList<codeUniversityMajor>();
                     }
                     else
                     {

@@ -511,7 +511,12 @@ namespace EduClient2016.DynamicTable
                     ObservableCollection<codeUniversityMajor> majorObj;
                     if (EduClientTools.IsLoadFromAccess)
                     {
-                        majorObj = new ObservableCollection<codeUniversityMajor>();
+                        majorObj = new ObservableCollection<codeUniversityMajor>(
+                            _majorList.Where(p =>
+                                    p.recordYear == EduClientTools.OperateYear &&
+                                    p.degree == "专科" &&
+                                    p.majorName == spObj.B &&
+                                    p.majorNo == spObj.D));
                     }
                     else
                     {
