@@ -965,7 +965,7 @@ namespace EduClient2016.DynamicTable
                 {
                     // Keys pass only when D has six characters ending in 99. Example: "123499"
                     // gives Substring(4,2) "99". Otherwise every key but Tab is swallowed.
-                    if (item.D.Length == 6)
+                    if (item.D != null && item.D.Length == 6)
                     {
                         String dm = item.D.Substring(4, 2);
                         if (dm == "99")

@@ -840,7 +840,7 @@ namespace EduClient2016.DynamicTable
                 G314_V row = t.DataContext as G314_V;
                 // Keys are swallowed except Tab, unless D has six characters ending in "99". For
                 // example, "080999" allows free typing.
-                if (row != null && row.D.Length == 6)
+                if (row != null && row.D != null && row.D.Length == 6)
                 {
                     var codeNo = row.D.Substring(4, 2);
                     if (codeNo == "99")
