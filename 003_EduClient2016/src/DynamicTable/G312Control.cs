@@ -310,20 +310,20 @@ namespace EduClient2016.DynamicTable
                 G312_V template = (from p in DynamicTableStruct.G312VStruct
                                    where (p.rowType == "data") && (p.groupA == this.filterType)
                                    select p).ToList<G312_V>()[0];
-                List<G312_V> list2 = new List<G312_V>();
+                List<G312_V> importList = new List<G312_V>();
                 // Counter is incremented before use, so the first CSV record is reported as row 2,
                 // matching its line below the header.
-                int item = 1;
-                List<string> source = new List<string>();
+                int rowNumber = 1;
+                List<string> errorList = new List<string>();
                 foreach (DataRowView view in dataForDataGrid)
                 {
                     G312_V row = new G312_V();
-                    int num2 = 0;
+                    int isTeacher = 0;
                     if (view["isTeacher"].ToString() == "是")
                     {
-                        num2 = 1;
+                        isTeacher = 1;
                     }
-                    item++;
+                    rowNumber++;
                     row.A = template.A;
                     row.DID = template.DID;
                     row.groupA = template.groupA;
@@ -332,7 +332,7 @@ namespace EduClient2016.DynamicTable
                     // N and n are stripped from the code before it is matched against the major
                     // list.
                     row.D = view["D"].ToString().Replace("N", "").Replace("n", "");
-                    row.isTeacher = num2;
+                    row.isTeacher = isTeacher;
                     // int.Parse throws on empty or non-numeric cells. The catch then aborts the
                     // whole import, and no rows are added.
                     row.E = int.Parse(view["E"].ToString());
@@ -350,29 +350,29 @@ namespace EduClient2016.DynamicTable
                     row.P = int.Parse(view["P"].ToString());
                     row.Q = int.Parse(view["Q"].ToString());
                     row.R = int.Parse(view["R"].ToString());
-                    List<codeUniversityMajor> list3 = null;
+                    List<codeUniversityMajor> majorList = null;
                     if (EduClientTools.IsLoadFromAccess)
                     {
-                        list3 = (from p in this._majorList
+                        majorList = (from p in this._majorList
                                  where ((p.recordYear == EduClientTools.OperateYear) && (p.degree == "本科")) && ((p.majorName == row.B) && (p.majorNo == row.D))
                                  select p).ToList<codeUniversityMajor>();
                     }
                     else
                     {
-                        list3 = (from p in EduClientTools.DataDB.codeUniversityMajor
+                        majorList = (from p in EduClientTools.DataDB.codeUniversityMajor
                                  where ((p.recordYear == EduClientTools.OperateYear) && (p.degree == "本科")) && ((p.majorName == row.B) && (p.majorNo == row.D))
                                  select p).ToList<codeUniversityMajor>();
                     }
-                    if ((list3 == null) || (list3.Count == 0))
+                    if ((majorList == null) || (majorList.Count == 0))
                     {
-                        string str3 = string.Format("第[{0}]行,专业名称(B列):[{1}],专业代码(D列):[{2}]有错误", item, row.B, row.D);
-                        source.Add(str3);
+                        string error = string.Format("第[{0}]行,专业名称(B列):[{1}],专业代码(D列):[{2}]有错误", rowNumber, row.B, row.D);
+                        errorList.Add(error);
                     }
-                    list2.Add(row);
+                    importList.Add(row);
                 }
                 // Import is all-or-nothing: rows are added only when no record produced an error.
                 // Otherwise the errors are listed in a window and nothing changes.
-                if (source.Count != 0)
+                if (errorList.Count != 0)
                 {
                     Window window = new Window();
                     TextBox box = new TextBox
@@ -380,17 +380,17 @@ namespace EduClient2016.DynamicTable
                         AcceptsReturn = true
                     };
                     window.Content = box;
-                    foreach (string str4 in source)
+                    foreach (string errorLine in errorList)
                     {
-                        box.Text = box.Text + str4 + "\r\n";
+                        box.Text = box.Text + errorLine + "\r\n";
                     }
                     window.ShowDialog();
                 }
                 else
                 {
-                    foreach (G312_V item2 in list2)
+                    foreach (G312_V importRow in importList)
                     {
-                        this._dataList.Add(item2);
+                        this._dataList.Add(importRow);
                     }
                     this.refreshShow();
                 }
@@ -412,32 +412,32 @@ namespace EduClient2016.DynamicTable
 
         private void saveExcelButton_click(object sender, EventArgs e)
         {
-            string str = "高基312";
-            string str2 = ".xlsx";
+            string fileName = "高基312";
+            string houzui = ".xlsx";
             if (EduClientTools.ExcelFormat == ALF.OFFICE.DataModel.OfficeVersion.Office2003)
             {
-                str2 = ".xls";
+                houzui = ".xls";
             }
             SaveFileDialog dialog = new SaveFileDialog
             {
-                Filter = "EXCEL |*" + str2,
-                FileName = str + " - " + this.infoTextBlock.Text.Replace("/", "-")
+                Filter = "EXCEL |*" + houzui,
+                FileName = fileName + " - " + this.infoTextBlock.Text.Replace("/", "-")
             };
             bool? nullable2 = dialog.ShowDialog();
             if (!nullable2.GetValueOrDefault())
             {
                 return;
             }
-            string path = EduClientTools.ExcelPath + "高等教育基表" + str2;
-            if (!System.IO.File.Exists(path))
+            string sourcefileName = EduClientTools.ExcelPath + "高等教育基表" + houzui;
+            if (!System.IO.File.Exists(sourcefileName))
             {
-                MessageBox.Show("指定模板不存在:" + path);
+                MessageBox.Show("指定模板不存在:" + sourcefileName);
                 return;
             }
             // The template overwrites any existing file at the chosen path before the data is
             // written into it.
-            System.IO.File.Copy(path, dialog.FileName, true);
-            Jaltavia.MsOffice.MsExcelAdapter.SaveDataToExcelByDynamicTable(dialog.FileName, "G312", this._instanceID, EduClientTools.OfficeFormat, str);
+            System.IO.File.Copy(sourcefileName, dialog.FileName, true);
+            Jaltavia.MsOffice.MsExcelAdapter.SaveDataToExcelByDynamicTable(dialog.FileName, "G312", this._instanceID, EduClientTools.OfficeFormat, fileName);
             Jaltavia.MsOffice.MsExcelAdapter.DeleteExcelWorksheet(dialog.FileName, new List<string> { "高基312" }, false);
         }
 
@@ -475,7 +475,7 @@ namespace EduClient2016.DynamicTable
                 // The server path sends this delete and every insert as one batch in one command,
                 // in one transaction. The Access path runs them as one batch in one transaction.
                 // Either way an error keeps the rows saved before.
-                string str2 = string.Format("delete from G312 where instanceID='{0}' ", this._instanceID) + "\r\n";
+                string sql = string.Format("delete from G312 where instanceID='{0}' ", this._instanceID) + "\r\n";
                 // Access takes the GUID in braces: {{{0}}} formats to "{guid}". The server
                 // statement above quotes it instead.
                 List<string> accessSqlList = new List<string> { string.Format("delete from G312 where instanceID={{{0}}} ", this._instanceID) };
@@ -485,14 +485,14 @@ namespace EduClient2016.DynamicTable
                     // by this method, and L is left out of the column list.
                     if ((((gv.DID == 4) || (gv.DID == 6)) || (gv.DID == 8)) || (gv.DID == 2))
                     {
-                        string str3 = string.Format("INSERT INTO G312 (rowID,recordYear,instanceID,groupA,DID,isTeacher,A,B,C,D,E,F,G,H,I,J,K,M,N,O,P,Q,R) VALUES('{{{0}}}','{1}','{{{2}}}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}','{20}','{21}','{22}') \r\n", new object[] { Guid.NewGuid(), EduClientTools.OperateYear, this._instanceID, gv.groupA, gv.DID, gv.isTeacher, gv.A, sqlText(gv.B), sqlText(gv.C), sqlText(gv.D), gv.E, gv.F, gv.G, gv.H, gv.I, gv.J, gv.K, gv.M, gv.N, gv.O, gv.P, gv.Q, gv.R });
+                        string insertSql = string.Format("INSERT INTO G312 (rowID,recordYear,instanceID,groupA,DID,isTeacher,A,B,C,D,E,F,G,H,I,J,K,M,N,O,P,Q,R) VALUES('{{{0}}}','{1}','{{{2}}}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}','{20}','{21}','{22}') \r\n", new object[] { Guid.NewGuid(), EduClientTools.OperateYear, this._instanceID, gv.groupA, gv.DID, gv.isTeacher, gv.A, sqlText(gv.B), sqlText(gv.C), sqlText(gv.D), gv.E, gv.F, gv.G, gv.H, gv.I, gv.J, gv.K, gv.M, gv.N, gv.O, gv.P, gv.Q, gv.R });
                         if (EduClientTools.IsLoadFromAccess)
                         {
-                            accessSqlList.Add(str3);
+                            accessSqlList.Add(insertSql);
                         }
                         else
                         {
-                            str2 = str2 + str3;
+                            sql = sql + insertSql;
                         }
                     }
                 }
@@ -514,7 +514,7 @@ namespace EduClient2016.DynamicTable
                             connection.Open();
                             SqlCommand command = connection.CreateCommand();
                             command.Transaction = connection.BeginTransaction();
-                            command.CommandText = str2;
+                            command.CommandText = sql;
                             Console.WriteLine(command.CommandText);
                             command.ExecuteNonQuery();
                             command.Transaction.Commit();
