@@ -36,19 +36,19 @@ namespace EduClient2016
 
         public static string InputData(UpdateFile updateFile)
         {
-            FileInfo info = new FileInfo(string.Format("{0}\\{1}\\{2}", updateFile.currentPath, updateFile.configFileType, updateFile.fileName));
+            FileInfo dataFile = new FileInfo(string.Format("{0}\\{1}\\{2}", updateFile.currentPath, updateFile.configFileType, updateFile.fileName));
             CreateClearString(updateFile.fileName.Split(new char[] { '.' })[0], updateFile.schoolAttrib);
             _bcpResult = "";
             if (EduClientTools.IsLoadFromAccess)
             {
                 if (!SysTables.Contains(updateFile.fileName.ToUpper()))
                 {
-                    List<TemplateAndInstance> list = (from p in EduClientMiniTool.TemplateAndInstances
+                    List<TemplateAndInstance> instances = (from p in EduClientMiniTool.TemplateAndInstances
                                                       where p.templateNo == updateFile.fileName.Split(new char[] { '.' })[0]
                                                       select p).ToList<TemplateAndInstance>();
-                    if (list.Any<TemplateAndInstance>())
+                    if (instances.Any<TemplateAndInstance>())
                     {
-                        CommandString = string.Format("Delete from {0} where instanceID in ({1})", updateFile.fileName.Split(new char[] { '.' })[0], string.Join(",", list.Select(p => "{" + p.instanceID + "}").ToArray()));
+                        CommandString = string.Format("Delete from {0} where instanceID in ({1})", updateFile.fileName.Split(new char[] { '.' })[0], string.Join(",", instances.Select(p => "{" + p.instanceID + "}").ToArray()));
                         AccessTools.ExecuteNonQuery(CommandString, out _bcpResult);
                     }
                     else
@@ -71,10 +71,10 @@ namespace EduClient2016
             {
                 return InputDataToAccess(updateFile);
             }
-            string inputDataString = string.Format("{0}.dbo.{1}", EduClientTools.EduDataDBName, QuoteIdentifier(info.Name.Split(new char[] { '.' })[0]));
-            CommandString = string.Format("\"{0}\" IN \"{1}\"  -N  -b 100000000  -S {2} ", inputDataString, info.FullName, EduClientTools.CurrentServerName);
+            string inputDataString = string.Format("{0}.dbo.{1}", EduClientTools.EduDataDBName, QuoteIdentifier(dataFile.Name.Split(new char[] { '.' })[0]));
+            CommandString = string.Format("\"{0}\" IN \"{1}\"  -N  -b 100000000  -S {2} ", inputDataString, dataFile.FullName, EduClientTools.CurrentServerName);
             ExecBcp();
-            if (IsBcpHasError(info.Length))
+            if (IsBcpHasError(dataFile.Length))
             {
                 return string.Format("！！！导入失败，请核实当前数据库链接和上报学校的数据库版本及软件版本。错误信息：\n{0}", _bcpResult);
             }
@@ -83,22 +83,22 @@ namespace EduClient2016
 
         public static void OutputData(OutputConfig config, string tableName)
         {
-            string str = CreateSqlString(tableName, config.schoolAttrib);
+            string selectString = CreateSqlString(tableName, config.schoolAttrib);
             Console.WriteLine("正在导出表{0}", tableName);
             string savePath = string.Format("{0}{1}\\", config.savePath, config.configFileType);
-            DirectoryInfo info = new DirectoryInfo(savePath);
-            if (!info.Exists)
+            DirectoryInfo saveDirectory = new DirectoryInfo(savePath);
+            if (!saveDirectory.Exists)
             {
                 Directory.CreateDirectory(savePath);
             }
             if (config.configFileType == ConfigFileType.DBF)
             {
-                str = CreateDBFSqlString(tableName);
-                if (str == "")
+                selectString = CreateDBFSqlString(tableName);
+                if (selectString == "")
                 {
                     return;
                 }
-                _bcpResult = vfpAdapter.outPutData(savePath, tableName, EduClientTools.ConnectionString, str);
+                _bcpResult = vfpAdapter.outPutData(savePath, tableName, EduClientTools.ConnectionString, selectString);
                 if (_bcpResult != "ok")
                 {
                     MessageBox.Show("DBF导出错误：" + _bcpResult);
@@ -106,7 +106,7 @@ namespace EduClient2016
             }
             else
             {
-                CommandString = string.Format("\"{0}\" queryout \"{1}\\{2}.D\"  -N  -b 100000000  -S  {3}", new object[] { str, savePath, tableName, EduClientTools.CurrentServerName });
+                CommandString = string.Format("\"{0}\" queryout \"{1}\\{2}.D\"  -N  -b 100000000  -S  {3}", new object[] { selectString, savePath, tableName, EduClientTools.CurrentServerName });
                 _bcpResult = ExecBcp();
             }
         }
@@ -114,35 +114,35 @@ namespace EduClient2016
         public static string ExecBcp()
         {
             Process process = new Process();
-            string str = "BCP.EXE";
-            int num = 0;
+            string bcpPath = "BCP.EXE";
+            int foundCount = 0;
             if (File.Exists(@"C:\Program Files\Microsoft SQL Server\100\Tools\Binn\BCP.EXE"))
             {
-                str = @"C:\Program Files\Microsoft SQL Server\100\Tools\Binn\BCP.EXE";
-                num++;
+                bcpPath = @"C:\Program Files\Microsoft SQL Server\100\Tools\Binn\BCP.EXE";
+                foundCount++;
             }
             if (File.Exists(@"C:\Program Files\Microsoft SQL Server\110\Tools\Binn\BCP.EXE"))
             {
-                str = @"C:\Program Files\Microsoft SQL Server\110\Tools\Binn\BCP.EXE";
-                num++;
+                bcpPath = @"C:\Program Files\Microsoft SQL Server\110\Tools\Binn\BCP.EXE";
+                foundCount++;
             }
             if (File.Exists(@"D:\Program Files\Microsoft SQL Server\100\Tools\Binn\BCP.EXE"))
             {
-                str = @"D:\Program Files\Microsoft SQL Server\100\Tools\Binn\BCP.EXE";
-                num++;
+                bcpPath = @"D:\Program Files\Microsoft SQL Server\100\Tools\Binn\BCP.EXE";
+                foundCount++;
             }
             if (File.Exists(@"D:\Program Files\Microsoft SQL Server\110\Tools\Binn\BCP.EXE"))
             {
-                str = @"D:\Program Files\Microsoft SQL Server\110\Tools\Binn\BCP.EXE";
-                num++;
+                bcpPath = @"D:\Program Files\Microsoft SQL Server\110\Tools\Binn\BCP.EXE";
+                foundCount++;
             }
-            if (num > 1)
+            if (foundCount > 1)
             {
-                str = "BCP.EXE";
+                bcpPath = "BCP.EXE";
                 Console.WriteLine("系统检测到多版本SQLServer,将尝试使用匹配版本完成操作");
             }
-            Console.WriteLine(str);
-            process.StartInfo.FileName = string.Format("{0}{1}{0}", "\"", str);
+            Console.WriteLine(bcpPath);
+            process.StartInfo.FileName = string.Format("{0}{1}{0}", "\"", bcpPath);
             process.StartInfo.Arguments = CommandString;
             process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             process.StartInfo.RedirectStandardInput = false;
@@ -167,11 +167,11 @@ namespace EduClient2016
 
         public static void OutputSpecialAccessData(List<TemplateAndInstance> templateAndInstances, OutputConfig config)
         {
-            string str2 = null;
-            List<instanceTable> list = new List<instanceTable>();
+            string errorMessage = null;
+            List<instanceTable> instances = new List<instanceTable>();
             foreach (TemplateAndInstance instance in templateAndInstances)
             {
-                list.Add(new instanceTable
+                instances.Add(new instanceTable
                 {
                     businessID = instance.businessID,
                     businessTypeNo = instance.businessTypeNo,
@@ -184,37 +184,37 @@ namespace EduClient2016
                     organizationNo = instance.organizationNo,
                     updateTime = DateTime.Now
                 });
-                WindowsTools.XmlSerialize(list, string.Format("{0}{1}\\instanceTable{2}", config.savePath, config.configFileType, ".eduData"), ref str2);
+                WindowsTools.XmlSerialize(instances, string.Format("{0}{1}\\instanceTable{2}", config.savePath, config.configFileType, ".eduData"), ref errorMessage);
             }
             string selectString = string.Format("select * from schoolInfo where organizationNo='{0}' and businessTypeNo='{1}'", (templateAndInstances[0].organizationNo ?? "").Replace("'", "''"), (templateAndInstances[0].businessTypeNo ?? "").Replace("'", "''"));
             string fullDirName = string.Format("{0}{1}\\", config.savePath, config.configFileType);
             AccessTools.ExportDataToXml(selectString, fullDirName, ".eduData", "schoolInfo");
 
-            string str4 = "";
-            foreach (TemplateAndInstance instance2 in templateAndInstances)
+            string idList = "";
+            foreach (TemplateAndInstance templateAndInstance in templateAndInstances)
             {
-                str4 = str4 + string.Format("{{{0}}},", instance2.instanceID);
+                idList = idList + string.Format("{{{0}}},", templateAndInstance.instanceID);
             }
             foreach (Guid guid in (from p in templateAndInstances select p.businessID).Distinct<Guid>())
             {
-                str4 = str4 + string.Format("{{{0}}},", guid);
+                idList = idList + string.Format("{{{0}}},", guid);
             }
-            str4 = str4.Substring(0, str4.Length - 1);
+            idList = idList.Substring(0, idList.Length - 1);
 
-            selectString = string.Format("select * from sysCheckInfoEx where instanceId in ({0})", str4);
+            selectString = string.Format("select * from sysCheckInfoEx where instanceId in ({0})", idList);
             fullDirName = string.Format("{0}{1}\\", config.savePath, config.configFileType);
             AccessTools.ExportDataToXml(selectString, fullDirName, ".eduData", "sysCheckInfoEx");
         }
 
         public static void OutputAccessData(List<TemplateAndInstance> templateAndInstances, OutputConfig config)
         {
-            string str = "";
+            string whereString = "";
             foreach (TemplateAndInstance instance in templateAndInstances)
             {
-                str = str + string.Format(" instanceId={{{0}}} or", instance.instanceID);
+                whereString = whereString + string.Format(" instanceId={{{0}}} or", instance.instanceID);
             }
-            str = str.Substring(0, str.Length - 2);
-            string selectString = string.Format("select * from {0} where {1}", templateAndInstances[0].templateNo, str);
+            whereString = whereString.Substring(0, whereString.Length - 2);
+            string selectString = string.Format("select * from {0} where {1}", templateAndInstances[0].templateNo, whereString);
             string fullDirName = string.Format("{0}{1}\\", config.savePath, config.configFileType);
             AccessTools.ExportDataToXml(selectString, fullDirName, ".eduData", templateAndInstances[0].templateNo);
         }
@@ -236,8 +236,8 @@ namespace EduClient2016
 
         private static string InputSysAccessData(UpdateFile updateFile)
         {
-            string str2 = null;
-            string str = string.Format("{0}\\{1}\\{2}", updateFile.currentPath, updateFile.configFileType, updateFile.fileName);
+            string errorMessage = null;
+            string filePath = string.Format("{0}\\{1}\\{2}", updateFile.currentPath, updateFile.configFileType, updateFile.fileName);
             if (updateFile.fileName.ToUpper() == "TEMPLATEANDINSTANCE.EDUDATA")
             {
                 return "";
@@ -248,8 +248,8 @@ namespace EduClient2016
                 {
                     return "";
                 }
-                List<sysInstanceTmp> list = (List<sysInstanceTmp>)WindowsTools.XmlDeseerializer(typeof(List<sysInstanceTmp>), str, ref str2, null);
-                EduClientTools.DataDB.sysInstanceTmp.InsertAllOnSubmit(list);
+                List<sysInstanceTmp> sysInstanceTmps = (List<sysInstanceTmp>)WindowsTools.XmlDeseerializer(typeof(List<sysInstanceTmp>), filePath, ref errorMessage, null);
+                EduClientTools.DataDB.sysInstanceTmp.InsertAllOnSubmit(sysInstanceTmps);
             }
             if (updateFile.fileName.ToUpper() == "INSTANCETABLE.EDUDATA")
             {
@@ -257,10 +257,10 @@ namespace EduClient2016
                 {
                     return "";
                 }
-                List<instanceTable> list2 = (List<instanceTable>)WindowsTools.XmlDeseerializer(typeof(List<instanceTable>), str, ref str2, null);
-                EduClientTools.DataDB.instanceTable.InsertAllOnSubmit(list2);
+                List<instanceTable> instances = (List<instanceTable>)WindowsTools.XmlDeseerializer(typeof(List<instanceTable>), filePath, ref errorMessage, null);
+                EduClientTools.DataDB.instanceTable.InsertAllOnSubmit(instances);
                 EduClientTools.DataDB.instanceTable.DeleteAllOnSubmit<instanceTable>(from p in EduClientTools.DataDB.instanceTable
-                                                                                     where (from q in list2 select q.instanceID).Contains<Guid>(p.instanceID)
+                                                                                     where (from q in instances select q.instanceID).Contains<Guid>(p.instanceID)
                                                                                      select p);
             }
             if (updateFile.fileName.ToUpper() == "SYSORGANIZATIONTMP.EDUDATA")
@@ -269,8 +269,8 @@ namespace EduClient2016
                 {
                     return "";
                 }
-                List<sysOrganizationTmp> list3 = (List<sysOrganizationTmp>)WindowsTools.XmlDeseerializer(typeof(List<sysOrganizationTmp>), str, ref str2, null);
-                EduClientTools.DataDB.sysOrganizationTmp.InsertAllOnSubmit(list3);
+                List<sysOrganizationTmp> organizations = (List<sysOrganizationTmp>)WindowsTools.XmlDeseerializer(typeof(List<sysOrganizationTmp>), filePath, ref errorMessage, null);
+                EduClientTools.DataDB.sysOrganizationTmp.InsertAllOnSubmit(organizations);
             }
             if (updateFile.fileName.ToUpper() == "SYSSCHOOLBUSINESSRELATION.EDUDATA")
             {
@@ -278,55 +278,55 @@ namespace EduClient2016
                 {
                     return "";
                 }
-                List<sysSchoolBusinessRelation> list4 = (List<sysSchoolBusinessRelation>)WindowsTools.XmlDeseerializer(typeof(List<sysSchoolBusinessRelation>), str, ref str2, null);
-                EduClientTools.DataDB.sysSchoolBusinessRelation.InsertAllOnSubmit(list4);
+                List<sysSchoolBusinessRelation> relations = (List<sysSchoolBusinessRelation>)WindowsTools.XmlDeseerializer(typeof(List<sysSchoolBusinessRelation>), filePath, ref errorMessage, null);
+                EduClientTools.DataDB.sysSchoolBusinessRelation.InsertAllOnSubmit(relations);
                 EduClientTools.DataDB.sysSchoolBusinessRelation.DeleteAllOnSubmit<sysSchoolBusinessRelation>(from p in EduClientTools.DataDB.sysSchoolBusinessRelation
-                                                                                                             where (from q in list4 select q.businessID).Contains<Guid>(p.businessID)
+                                                                                                             where (from q in relations select q.businessID).Contains<Guid>(p.businessID)
                                                                                                              select p);
             }
             if (updateFile.fileName.ToUpper() == "SCHOOLDETAIL.EDUDATA")
             {
-                List<schoolDetail> list5 = (List<schoolDetail>)WindowsTools.XmlDeseerializer(typeof(List<schoolDetail>), str, ref str2, null);
-                if (EduClientTools.IsLoadFromAccess && (list5.Count == 1))
+                List<schoolDetail> schoolDetails = (List<schoolDetail>)WindowsTools.XmlDeseerializer(typeof(List<schoolDetail>), filePath, ref errorMessage, null);
+                if (EduClientTools.IsLoadFromAccess && (schoolDetails.Count == 1))
                 {
-                    EduClientMiniTool.SchoolDetail = list5[0];
+                    EduClientMiniTool.SchoolDetail = schoolDetails[0];
                     return "";
                 }
-                EduClientTools.DataDB.schoolDetail.InsertAllOnSubmit(list5);
+                EduClientTools.DataDB.schoolDetail.InsertAllOnSubmit(schoolDetails);
                 EduClientTools.DataDB.schoolDetail.DeleteAllOnSubmit<schoolDetail>(from p in EduClientTools.DataDB.schoolDetail
-                                                                                   where (from q in list5 select q.organizationNo).Contains<string>(p.organizationNo)
+                                                                                   where (from q in schoolDetails select q.organizationNo).Contains<string>(p.organizationNo)
                                                                                    select p);
             }
             if (updateFile.fileName.ToUpper() == "SCHOOLDETAILBUSINESS.EDUDATA")
             {
                 Predicate<schoolDetailBusiness> match = null;
-                List<schoolDetailBusiness> list6 = (List<schoolDetailBusiness>)WindowsTools.XmlDeseerializer(typeof(List<schoolDetailBusiness>), str, ref str2, null);
+                List<schoolDetailBusiness> businessDetails = (List<schoolDetailBusiness>)WindowsTools.XmlDeseerializer(typeof(List<schoolDetailBusiness>), filePath, ref errorMessage, null);
                 if (EduClientTools.IsLoadFromAccess)
                 {
                     List<schoolDetailBusiness> schoolDetailBusinesss = EduClientMiniTool.SchoolDetailBusinesss;
                     if (match == null)
-                        match = p => (from q in list6 select q.businessTypeNo).Contains<string>(p.businessTypeNo);
+                        match = p => (from q in businessDetails select q.businessTypeNo).Contains<string>(p.businessTypeNo);
                     schoolDetailBusinesss.RemoveAll(match);
-                    schoolDetailBusinesss.AddRange(list6);
+                    schoolDetailBusinesss.AddRange(businessDetails);
                     EduClientMiniTool.SchoolDetailBusinesss = schoolDetailBusinesss;
                     return "";
                 }
-                EduClientTools.DataDB.schoolDetailBusiness.InsertAllOnSubmit(list6);
+                EduClientTools.DataDB.schoolDetailBusiness.InsertAllOnSubmit(businessDetails);
                 EduClientTools.DataDB.schoolDetailBusiness.DeleteAllOnSubmit<schoolDetailBusiness>(from p in EduClientTools.DataDB.schoolDetailBusiness
-                                                                                                   where (from q in list6 select q.businessID).Contains<Guid>(p.businessID)
+                                                                                                   where (from q in businessDetails select q.businessID).Contains<Guid>(p.businessID)
                                                                                                    select p);
             }
             if (updateFile.fileName.ToUpper() == "SCHOOLPRESENTATION.EDUDATA")
             {
-                List<schoolPresentation> list7 = (List<schoolPresentation>)WindowsTools.XmlDeseerializer(typeof(List<schoolPresentation>), str, ref str2, null);
+                List<schoolPresentation> presentations = (List<schoolPresentation>)WindowsTools.XmlDeseerializer(typeof(List<schoolPresentation>), filePath, ref errorMessage, null);
                 if (EduClientTools.IsLoadFromAccess)
                 {
-                    EduClientMiniTool.SchoolPresentation = list7[0];
+                    EduClientMiniTool.SchoolPresentation = presentations[0];
                     return "";
                 }
-                EduClientTools.DataDB.schoolPresentation.InsertAllOnSubmit(list7);
+                EduClientTools.DataDB.schoolPresentation.InsertAllOnSubmit(presentations);
                 EduClientTools.DataDB.schoolPresentation.DeleteAllOnSubmit<schoolPresentation>(from p in EduClientTools.DataDB.schoolPresentation
-                                                                                               where (from q in list7 select q.organizationNo).Contains<string>(p.organizationNo)
+                                                                                               where (from q in presentations select q.organizationNo).Contains<string>(p.organizationNo)
                                                                                                select p);
             }
             try
@@ -345,33 +345,33 @@ namespace EduClient2016
 
         private static string ClearAccessData(string templateNo, List<TemplateAndInstance> templateAndInstances)
         {
-            string str2;
+            string errorMessage;
             string commandString = "";
-            string str3 = "";
+            string valueList = "";
             if (templateNo == "SYSCHECKINFOEX")
             {
                 foreach (TemplateAndInstance instance in templateAndInstances)
                 {
-                    str3 = str3 + string.Format("{{{0}}},", instance.instanceID);
+                    valueList = valueList + string.Format("{{{0}}},", instance.instanceID);
                 }
                 foreach (Guid guid in (from p in templateAndInstances select p.businessID).Distinct<Guid>())
                 {
-                    str3 = str3 + string.Format("{{{0}}},", guid);
+                    valueList = valueList + string.Format("{{{0}}},", guid);
                 }
-                str3 = str3.Substring(0, str3.Length - 1);
-                commandString = string.Format("delete from SYSCHECKINFOEX where instanceid in ({0}) ", str3);
+                valueList = valueList.Substring(0, valueList.Length - 1);
+                commandString = string.Format("delete from SYSCHECKINFOEX where instanceid in ({0}) ", valueList);
             }
             if (templateNo == "SCHOOLINFO")
             {
-                foreach (string str4 in (from p in templateAndInstances select p.businessTypeNo).Distinct<string>())
+                foreach (string businessTypeNo in (from p in templateAndInstances select p.businessTypeNo).Distinct<string>())
                 {
-                    str3 = str3 + string.Format("'{0}',", (str4 ?? "").Replace("'", "''"));
+                    valueList = valueList + string.Format("'{0}',", (businessTypeNo ?? "").Replace("'", "''"));
                 }
-                str3 = str3.Substring(0, str3.Length - 1);
-                commandString = string.Format("delete from schoolInfo where businessTypeNo in ({0}) and organizationNo='{1}'", str3, (EduClientMiniTool.SchoolBusinessRelations[0].organizationNo ?? "").Replace("'", "''"));
+                valueList = valueList.Substring(0, valueList.Length - 1);
+                commandString = string.Format("delete from schoolInfo where businessTypeNo in ({0}) and organizationNo='{1}'", valueList, (EduClientMiniTool.SchoolBusinessRelations[0].organizationNo ?? "").Replace("'", "''"));
             }
-            AccessTools.ExecuteNonQuery(commandString, out str2);
-            return str2;
+            AccessTools.ExecuteNonQuery(commandString, out errorMessage);
+            return errorMessage;
         }
 
         private static string CreateSqlString(string tableName, string schoolAttriv)
