@@ -61,7 +61,7 @@ namespace EduClient2016
             }
             else if (CommandString != "")
             {
-                _bcpResult = ALF.MSSQL.Tools.ExecSql(CommandString, 0x8ca0);
+                _bcpResult = ALF.MSSQL.Tools.ExecSql(CommandString, 36000);
             }
             if (_bcpResult != "")
             {
@@ -464,22 +464,22 @@ namespace EduClient2016
 
         public static string SaveTmpData(OutputConfig outputConfig)
         {
-            string str = "gatherRegionA+gatherRegionB+gatherRegionC+gatherRegionD+gatherRegionE";
+            string regionColumn = "gatherRegionA+gatherRegionB+gatherRegionC+gatherRegionD+gatherRegionE";
             if (outputConfig.appType == 0)
             {
-                str = "statisticsPath";
+                regionColumn = "statisticsPath";
             }
-            List<string> list = new List<string> { "sysOrganizationTmp", "sysInstanceTmp" };
-            string str2 = "and dbo.existCollection('EFL','any',xx)=1";
+            List<string> tableNames = new List<string> { "sysOrganizationTmp", "sysInstanceTmp" };
+            string schoolAttribCondition = "and dbo.existCollection('EFL','any',xx)=1";
             if (outputConfig.schoolAttrib == "基础教育")
             {
-                str2 = "and dbo.existCollection('ABCDM','any',xx)=1";
+                schoolAttribCondition = "and dbo.existCollection('ABCDM','any',xx)=1";
             }
             if (outputConfig.schoolAttrib == "高等教育")
             {
-                str2 = "and dbo.existCollection('GHIJK','any',xx)=1";
+                schoolAttribCondition = "and dbo.existCollection('GHIJK','any',xx)=1";
             }
-            foreach (string str3 in list)
+            foreach (string tableName in tableNames)
             {
                 CommandString = string.Format("\r\n                    select distinct instanceID,[instanceTable].templateNo from instanceTable\r\n                     inner join [sysOrganizationTmp]\r\n                        on [instanceTable].businessTypeNo=sysOrganizationTmp.businessTypeNo  \r\n                       and [instanceTable].organizationNo=sysOrganizationTmp.organizationNo\r\n                     inner join excelTemplateTable \r\n                        on [instanceTable].templateNo =excelTemplateTable.templateNo\r\n                    ", new object[0]);
                 if (outputConfig.schoolAttrib == "基础教育")
@@ -490,21 +490,21 @@ namespace EduClient2016
                 {
                     CommandString = CommandString + " where left(instanceTable.templateNo,2) not like 'JX'";
                 }
-                if (str3 == "sysOrganizationTmp")
+                if (tableName == "sysOrganizationTmp")
                 {
-                    CommandString = string.Format("select distinct organizationNo,businessTypeNo ,businessID\r\n                                                    from schoolBusinessRelation where  organizationNo in ({0})  {1}  ", outputConfig.organizationInfo, str2);
+                    CommandString = string.Format("select distinct organizationNo,businessTypeNo ,businessID\r\n                                                    from schoolBusinessRelation where  organizationNo in ({0})  {1}  ", outputConfig.organizationInfo, schoolAttribCondition);
                     if (outputConfig.outputOrganizationType == "机构")
                     {
-                        CommandString = string.Format("select distinct organizationNo,businessTypeNo,businessID from schoolBusinessRelation \r\n                                                        where  left({2},len({0}))={0} {1}  \r\n                                                        union all select distinct gatherOrganizationNo as organizationNo, '管理' as businessTypeNo ,gatherorganizationID                                                          as businessID from gatherEntity \r\n                                                        where left(gatherRegionA+gatherRegionB+gatherRegionC+gatherRegionD+gatherRegionE,len({0}))={0} \r\n                                                        order by organizationNo", new object[] { outputConfig.organizationInfo, str2, str });
+                        CommandString = string.Format("select distinct organizationNo,businessTypeNo,businessID from schoolBusinessRelation \r\n                                                        where  left({2},len({0}))={0} {1}  \r\n                                                        union all select distinct gatherOrganizationNo as organizationNo, '管理' as businessTypeNo ,gatherorganizationID                                                          as businessID from gatherEntity \r\n                                                        where left(gatherRegionA+gatherRegionB+gatherRegionC+gatherRegionD+gatherRegionE,len({0}))={0} \r\n                                                        order by organizationNo", new object[] { outputConfig.organizationInfo, schoolAttribCondition, regionColumn });
                     }
                 }
-                Console.WriteLine("正在准备临时数据" + str3);
-                _bcpResult = ALF.MSSQL.Tools.ExecSql(string.Format("truncate table {0}.dbo.{1}", EduClientTools.EduDataDBName, str3), 0x8ca0);
+                Console.WriteLine("正在准备临时数据" + tableName);
+                _bcpResult = ALF.MSSQL.Tools.ExecSql(string.Format("truncate table {0}.dbo.{1}", EduClientTools.EduDataDBName, tableName), 36000);
                 if (_bcpResult != "")
                 {
                     return _bcpResult;
                 }
-                _bcpResult = EduClientTools.BcpSql(CommandString, str3);
+                _bcpResult = EduClientTools.BcpSql(CommandString, tableName);
                 if (_bcpResult != "")
                 {
                     return _bcpResult;
