@@ -295,8 +295,7 @@ namespace EduClient2016.DynamicTable
             {
                 Filter = "EXCEL |*.csv"
             };
-            bool? nullable2 = dialog.ShowDialog();
-            if (!nullable2.GetValueOrDefault())
+            if (dialog.ShowDialog() != true)
             {
                 return;
             }
@@ -423,8 +422,7 @@ namespace EduClient2016.DynamicTable
                 Filter = "EXCEL |*" + houzui,
                 FileName = fileName + " - " + this.infoTextBlock.Text.Replace("/", "-")
             };
-            bool? nullable2 = dialog.ShowDialog();
-            if (!nullable2.GetValueOrDefault())
+            if (dialog.ShowDialog() != true)
             {
                 return;
             }
