@@ -238,45 +238,45 @@ namespace EduClient2016.Dialog
                 // removed and ",@" becomes "#", so "@appType={0}, @businessTypeNo='{2}'" splits
                 // into "@appType={0}" and "businessTypeNo='{2}'". The first segment keeps its "@",
                 // so a name appearing first never matches.
-                string sss = selectTempItem.executeSqlString.Replace(" ", "");
-                sss = sss.Replace(",@", "#");
+                string executeSql = selectTempItem.executeSqlString.Replace(" ", "");
+                executeSql = executeSql.Replace(",@", "#");
 
-                string[] p = sss.Split('#');
-                string ss = "";
-                foreach (string s in p)
+                string[] segments = executeSql.Split('#');
+                string parameterString = "";
+                foreach (string segment in segments)
                 {
-                    // If a matched segment has no "=", k[1] throws IndexOutOfRangeException, which
-                    // the catch reports as "该报表不提供过录".
-                    string[] k = s.Split('=');
-                    if (k[0] == "businessTypeNo")
+                    // If a matched segment has no "=", nameAndValue[1] throws
+                    // IndexOutOfRangeException, which the catch reports as "该报表不提供过录".
+                    string[] nameAndValue = segment.Split('=');
+                    if (nameAndValue[0] == "businessTypeNo")
                     {
-                        if (ss == "")
+                        if (parameterString == "")
                         {
                             // The first matched name becomes @p and any later one becomes @p1. The
                             // value is copied as raw executeSqlString text, without the
                             // string.Format substitution that createSynthesizeTableSql applies.
-                            ss = ",@p=" + k[1];
+                            parameterString = ",@p=" + nameAndValue[1];
                         }
                         else
                         {
-                            ss = ss + ",@p1=" + k[1];
+                            parameterString = parameterString + ",@p1=" + nameAndValue[1];
                         }
                     }
 
-                    if (k[0] == "cityCountryTypeNo")
+                    if (nameAndValue[0] == "cityCountryTypeNo")
                     {
-                        if (ss == "")
+                        if (parameterString == "")
                         {
-                            ss = ",@p=" + k[1];
+                            parameterString = ",@p=" + nameAndValue[1];
                         }
                         else
                         {
-                            ss = ss + ",@p1=" + k[1];
+                            parameterString = parameterString + ",@p1=" + nameAndValue[1];
                         }
                     }
                 }
 
-                Console.WriteLine("p:{0}", ss);
+                Console.WriteLine("p:{0}", parameterString);
                 using (var conn = new System.Data.SqlClient.SqlConnection(EduClientTools.CachConnectionString))
                 {
                     conn.Open();
@@ -285,7 +285,7 @@ namespace EduClient2016.Dialog
                     // one build. Only node1 and node2 are sent, as @A and @B. The timeout is 1500
                     // seconds.
                     string sql = string.Format("EXEC {2}.dbo.get{0} @appType = {1},@A = @A,@B = @B,@templateName = @templateName,@isClearTable = 1",
-                        selectTempItem.templateNo, treeView.appType, EduClientTools.EduCacheDBName) + ss;
+                        selectTempItem.templateNo, treeView.appType, EduClientTools.EduCacheDBName) + parameterString;
 
                     sqlcmd.CommandText = sql;
                     sqlcmd.Parameters.AddWithValue("@A", selectTreeItem.node1 ?? "");
@@ -456,39 +456,39 @@ namespace EduClient2016.Dialog
             {
                 // Same parsing as createDataButton_click: the first businessTypeNo or
                 // cityCountryTypeNo found after ",@" maps to @p, and the next one maps to @p1.
-                string sss1 = excelTemplateTable.executeSqlString.Replace(" ", "");
-                sss1 = sss1.Replace(",@", "#");
-                string[] p1=sss1.Split('#');
-                string ss1="";
-                foreach (string s in p1)
+                string executeSql = excelTemplateTable.executeSqlString.Replace(" ", "");
+                executeSql = executeSql.Replace(",@", "#");
+                string[] segments=executeSql.Split('#');
+                string parameterString="";
+                foreach (string segment in segments)
                 {
-                    string[] k = s.Split('=');
-                    if (k[0] == "businessTypeNo")
+                    string[] nameAndValue = segment.Split('=');
+                    if (nameAndValue[0] == "businessTypeNo")
                     {
-                        if (ss1 == "")
+                        if (parameterString == "")
                         {
-                            ss1 = ",@p=" + k[1];
+                            parameterString = ",@p=" + nameAndValue[1];
                         }
                         else
                         {
-                            ss1 = ss1 + ",@p1=" + k[1];
+                            parameterString = parameterString + ",@p1=" + nameAndValue[1];
                         }
                     }
-                    if (k[0] == "cityCountryTypeNo")
+                    if (nameAndValue[0] == "cityCountryTypeNo")
                     {
-                        if (ss1 == "")
+                        if (parameterString == "")
                         {
-                            ss1 = ",@p=" + k[1];
+                            parameterString = ",@p=" + nameAndValue[1];
                         }
                         else
                         {
-                            ss1 = ss1 + ",@p1=" + k[1];
+                            parameterString = parameterString + ",@p1=" + nameAndValue[1];
                         }
                     }
                 }
                 
                 string sql = string.Format("EXEC {2}.dbo.get{0} @appType = {1},@A = @A,@B = @B,@templateName = @templateName,@isClearTable = 0",
-                    excelTemplateTable.templateNo, treeView.appType, EduClientTools.EduCacheDBName) + ss1;
+                    excelTemplateTable.templateNo, treeView.appType, EduClientTools.EduCacheDBName) + parameterString;
 
                 command.CommandText = sql;
                 // The command is reused for every template and region, so parameters from the
