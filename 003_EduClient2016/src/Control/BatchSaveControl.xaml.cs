@@ -78,34 +78,34 @@ namespace EduClient2016.Control
             // the Dispatcher.
             _task = new Thread(() =>
             {
-                foreach (DirectoryInfo item1 in dir.GetDirectories())
+                foreach (DirectoryInfo directory in dir.GetDirectories())
                 {
                     // A subfolder counts only if it holds a file named dataType or dataType +
                     // "Mini". Other subfolders are listed as errors and skipped.
-                    if (!item1.GetFiles(dataType).Any()&& !item1.GetFiles(dataType+"Mini").Any())
+                    if (!directory.GetFiles(dataType).Any()&& !directory.GetFiles(dataType+"Mini").Any())
                     {
-                        errorDataList.Add(string.Format("{0}不是有效的数据文件", item1.Name));
+                        errorDataList.Add(string.Format("{0}不是有效的数据文件", directory.Name));
                         continue;
                     }
                     string selectedDataType = dataType;
                     // When both files are present, the Mini file is the one read.
-                    if (item1.GetFiles(dataType + "Mini").Any())
+                    if (directory.GetFiles(dataType + "Mini").Any())
                     {
                         selectedDataType = dataType + "Mini";
                        
                     }
                     var xmlFormatter = new System.Xml.Serialization.XmlSerializer(typeof(List<UpdateFile>));
-                    var stream = new FileStream(item1.GetFiles(selectedDataType)[0].FullName, FileMode.Open);
+                    var stream = new FileStream(directory.GetFiles(selectedDataType)[0].FullName, FileMode.Open);
                     List<UpdateFile> tmp = (List<UpdateFile>)xmlFormatter.Deserialize(stream);
                     
   
                     // One list is reused for every subfolder, so it is cleared before each
                     // reporting unit is loaded.
                     updateFileList.Clear();
-                    FileInfo fileInfo = new FileInfo(item1.GetFiles(selectedDataType)[0].FullName);
+                    FileInfo fileInfo = new FileInfo(directory.GetFiles(selectedDataType)[0].FullName);
                     // Each entry is checked against the folder it came from. Any entry with an
                     // errMessage blocks the whole unit.
-                    updateFileList.AddRange(tmp.Select(item1a => EduClient2016.Account.ConfigfileControl.Check(item1a, fileInfo.DirectoryName)));
+                    updateFileList.AddRange(tmp.Select(updateFile => EduClient2016.Account.ConfigfileControl.Check(updateFile, fileInfo.DirectoryName)));
                     if (updateFileList.Any(p => !string.IsNullOrEmpty(p.errMessage)))
                     {
                       MessageBox.Show( "{0}文件有误,无法导入" .FormatTo( updateFileList.Where(p => !string.IsNullOrEmpty(p.errMessage)).ToList()[0].currentPath)) ;
@@ -118,7 +118,7 @@ namespace EduClient2016.Control
                             (() =>
                             {
                                 TextInitial(updateFileList.Count);
-                                progressTextBox.Text += string.Format("正在导入{0}\n", item1.Name);
+                                progressTextBox.Text += string.Format("正在导入{0}\n", directory.Name);
                             }
                              )
                             );
@@ -126,12 +126,12 @@ namespace EduClient2016.Control
                         // errors from one unit do not carry into the next.
                         if (!CheckData(updateFileList))
                         {
-                            errorDataList.Add(item1.FullName);
+                            errorDataList.Add(directory.FullName);
                             continue;
                         }
                         if (InputDataImpl(updateFileList) != "")
                         {
-                            errorDataList.Add(item1.FullName);
+                            errorDataList.Add(directory.FullName);
                         }
                         
                     }
@@ -186,13 +186,13 @@ namespace EduClient2016.Control
         {
             _task = new Thread(() =>
             {
-                foreach (string item1 in fileOrganizationInfosList)
+                foreach (string fileOrganizationInfo in fileOrganizationInfosList)
                 {
                     
                     // The part before the first '_' is used as the unit key, wrapped in single
                     // quotes. This is written onto the shared outputConfig, not only onto the
                     // copy.
-                    outputConfig.organizationInfo = string.Format("'{0}'", item1.Split('_')[0]);
+                    outputConfig.organizationInfo = string.Format("'{0}'", fileOrganizationInfo.Split('_')[0]);
                     // A fresh config per unit. savePath is rebuilt from outputConfig.savePath
                     // every time, so all unit folders sit under the same base path.
                     OutputConfig config = new OutputConfig()
@@ -207,7 +207,7 @@ namespace EduClient2016.Control
                     };
                     // Any "•" is removed from the whole name before it is used as part of the
                     // folder name.
-                    config.savePath = SavePathFull(outputConfig, item1.Replace("•", ""), "");
+                    config.savePath = SavePathFull(outputConfig, fileOrganizationInfo.Replace("•", ""), "");
                     var tableList = InOutDataTools.GetTables(config);
                     this.Dispatcher.Invoke(DispatcherPriority.Normal,
                                            (Action)(() =>
@@ -285,11 +285,11 @@ namespace EduClient2016.Control
                     Console.WriteLine(item);
                 }
                 // Keeps only the relations whose business type appears among the exported entries.
-                List<schoolBusinessRelation> item1 = EduClientMiniTool.SchoolBusinessRelations.Where(p => templateAndInstances.Select(q => q.businessTypeNo).Distinct().Contains(p.businessTypeNo)).ToList();
+                List<schoolBusinessRelation> relations = EduClientMiniTool.SchoolBusinessRelations.Where(p => templateAndInstances.Select(q => q.businessTypeNo).Distinct().Contains(p.businessTypeNo)).ToList();
                 // The business and system files go into a subfolder named after configFileType
                 // under the unit folder.
-                EduClientMiniTool.SaveBusinessData(item1,string.Format("{0}{1}\\",outputConfig.savePath,outputConfig.configFileType));
-                EduClientMiniTool.SaveSysData(item1, string.Format("{0}{1}\\", outputConfig.savePath, outputConfig.configFileType)); 
+                EduClientMiniTool.SaveBusinessData(relations,string.Format("{0}{1}\\",outputConfig.savePath,outputConfig.configFileType));
+                EduClientMiniTool.SaveSysData(relations, string.Format("{0}{1}\\", outputConfig.savePath, outputConfig.configFileType)); 
 
                 InOutDataTools.OutputSpecialAccessData(templateAndInstances, outputConfig);
                 InOutDataTools.CreatXml(outputConfig, templateAndInstances[0].organizationNo + "_" + templateAndInstances[0].businessTypeNo);
@@ -314,7 +314,7 @@ namespace EduClient2016.Control
             TextInitial(tableList.Count);
             _task = new Thread(() =>
             {
-                foreach (var item1 in tableList)
+                foreach (var templateTable in tableList)
                 {
                     try
                     { 
@@ -323,13 +323,13 @@ namespace EduClient2016.Control
                                                               {//清楚再生成
                                                                   // An existing CSV with the same template name is
                                                                   // deleted first, so each file is generated fresh.
-                                                                  var file = new FileInfo(path+ item1.templateName +".csv");
+                                                                  var file = new FileInfo(path+ templateTable.templateName +".csv");
                                                                   if (file.Exists)
                                                                   {
                                                                       file.Delete();
                                                                   }
-                                                                  OutputDBFSynthesizeImpl(item1, path);
-                                                                  ShowInfo("ok", item1.templateNo);
+                                                                  OutputDBFSynthesizeImpl(templateTable, path);
+                                                                  ShowInfo("ok", templateTable.templateNo);
                                                               }
                                                          )
                                              );
@@ -337,10 +337,10 @@ namespace EduClient2016.Control
                     catch (Exception exc)
                     {
                         Console.WriteLine(exc.Message);
-                        ShowInfo(exc.Message, item1.templateNo);
+                        ShowInfo(exc.Message, templateTable.templateNo);
                         return;
                     }
-                    Console.WriteLine(item1);
+                    Console.WriteLine(templateTable);
                 }
                 CloseWindow("全部综表导出完成");
             }
@@ -354,7 +354,7 @@ namespace EduClient2016.Control
             TextInitial(tableList.Count);
             _task = new Thread(() =>
             {
-                foreach (var item1 in tableList)
+                foreach (var templateTable in tableList)
                 {
                     try
                     {
@@ -362,17 +362,17 @@ namespace EduClient2016.Control
                         {
                             // The template is passed in the second position and the first is null.
                             // MultiSheetSaveExcel passes them the other way round.
-                            EduClientTools.FindDataSetExcel(null, item1, region, appType, path);
-                            ShowInfo("ok", item1.templateNo);
+                            EduClientTools.FindDataSetExcel(null, templateTable, region, appType, path);
+                            ShowInfo("ok", templateTable.templateNo);
                         }));
                     }
                     catch (Exception exc)
                     {
                         Console.WriteLine(exc.Message);
-                        ShowInfo(exc.Message, item1.templateNo);
+                        ShowInfo(exc.Message, templateTable.templateNo);
                         return;
                     }
-                    Console.WriteLine(item1);
+                    Console.WriteLine(templateTable);
                 }
                 ShowInfo("info", string.Format("请稍候，{0}_综表 整理导出数据中\n",region));
                 // Called once, after every sheet has been filled, with the names of all templates.
@@ -450,22 +450,22 @@ namespace EduClient2016.Control
             // the Dispatcher.
             System.Action a = () => TextInitial(templateAndInstanceList.Count);
             this.Dispatcher.Invoke(DispatcherPriority.Normal, a);
-            foreach (var item1 in templateAndInstanceList)
+            foreach (var templateAndInstance in templateAndInstanceList)
             {
                 try
                 {
-                    this.Dispatcher.Invoke(new Action(() => EduClientTools.FindDataSetExcel(item1, null, null, null, path)));
-                    ShowInfo("ok", item1.templateNo);
+                    this.Dispatcher.Invoke(new Action(() => EduClientTools.FindDataSetExcel(templateAndInstance, null, null, null, path)));
+                    ShowInfo("ok", templateAndInstance.templateNo);
                 }
                 catch (Exception exc)
                 {
                     Console.WriteLine(exc.Message);
-                    ShowInfo(exc.Message, item1.templateNo);
+                    ShowInfo(exc.Message, templateAndInstance.templateNo);
                     // A failed sheet ends the method before the worksheet cleanup, printing and
                     // closing below.
                     return;
                 }
-                Console.WriteLine(item1);
+                Console.WriteLine(templateAndInstance);
             }
             ShowInfo("info", string.Format("请稍候，{0}_{1}_{2} 整理导出数据中\n", templateAndInstanceList[0].organizationNo, templateAndInstanceList[0].organizationName, templateAndInstanceList[0].businessType));
             MsExcelAdapter.DeleteExcelWorksheet(path, templateAndInstanceList.Select(p => p.templateName).ToList(),false);
@@ -1022,18 +1022,18 @@ namespace EduClient2016.Control
                                                             if (AssisstTools.IsDivide)
                                                             { 
                                                                 List<AssisstRegionInfo> tmRsInfos = new List<AssisstRegionInfo>();
-                                                                foreach (var item1 in regionInfoList)
+                                                                foreach (var regionInfo in regionInfoList)
                                                                 {
                                                                     tmRsInfos.Clear();
                                                                     // Each region gets its own workbook. isCover is true
                                                                     // only for the first template, so later templates
                                                                     // reuse the region's file instead of replacing it.
-                                                                    destinationPath = copyFile(string.Format("{0}_", item1.RegionNodeList.node1+item1.RegionNodeList.node2+item1.RegionNodeList.node3),
+                                                                    destinationPath = copyFile(string.Format("{0}_", regionInfo.RegionNodeList.node1+regionInfo.RegionNodeList.node2+regionInfo.RegionNodeList.node3),
                                                                         downLoadType, filePath, excelTemplateTableList[0].templateType, excelTemplateTableList[0].templateGroup, analysisType, "", isCover);
                                                                     if (destinationPath == "") return;
                                                                    
-                                                                    tmRsInfos.Add(item1);
-                                                                    ShowInfo(AssisstTools.SaveNormalDataToExcel(tmRsInfos, item, downLoadType, destinationPath, analysisType, appType), string.Format("{0}_{1}_{2}", item.templateNo, item1.RegionNodeList.node1+item1.RegionNodeList.node2+item1.RegionNodeList.node3, analysisType));
+                                                                    tmRsInfos.Add(regionInfo);
+                                                                    ShowInfo(AssisstTools.SaveNormalDataToExcel(tmRsInfos, item, downLoadType, destinationPath, analysisType, appType), string.Format("{0}_{1}_{2}", item.templateNo, regionInfo.RegionNodeList.node1+regionInfo.RegionNodeList.node2+regionInfo.RegionNodeList.node3, analysisType));
                                                                 }
                                                                 isCover = false;
                                                             }
