@@ -38,20 +38,20 @@ namespace EduClient2016.Account
         {
             if (!(typeTreeView.SelectedItem is TreeViewItem selectItem)) return;
 
-            var item2 = selectItem.Tag as return_getRegionTreeNodeList;
+            var selectedNode = selectItem.Tag as return_getRegionTreeNodeList;
             // The school list refreshes on every selection, including nodes whose children are
             // already loaded.
-            schoolListControl.LoadSchool(item2, "采集");
+            schoolListControl.LoadSchool(selectedNode, "采集");
 
             // Children are loaded lazily on first selection. A node that already has children is
             // never queried again, while a node that returned none is queried on each selection.
             if (selectItem.Items.Count != 0) return;
-            if (item2 == null) return;
+            if (selectedNode == null) return;
 
             // Level 5 nodes are leaves, so no child query is made for them.
-            if (item2.nodeLevel == 5) return;
-            var table = EduClientTools.DataDB.code_getRegionTreeNodeList(1, item2.node1, item2.node2, item2.node3,
-                item2.node4, 0, EduClientTools.OperateYear);
+            if (selectedNode.nodeLevel == 5) return;
+            var table = EduClientTools.DataDB.code_getRegionTreeNodeList(1, selectedNode.node1, selectedNode.node2, selectedNode.node3,
+                selectedNode.node4, 0, EduClientTools.OperateYear);
 
             foreach (var node in table)
             {

@@ -233,10 +233,9 @@ AND ( CASE WHEN isLastYearCancel=-1 THEN {{2}} ELSE islastyearcancel END)={{2}}"
                 {
                     continue;
                 }
-                var item1 = item;
                 // Each permission row frees at most one cell at its row and column. What is left
                 // in formCells is the set of cells this school may not fill.
-                List<TempItem> formCell = formCells.Where(p => p.ColumnTag == item1.columnTag && p.Row == item1.row).ToList();
+                List<TempItem> formCell = formCells.Where(p => p.ColumnTag == item.columnTag && p.Row == item.row).ToList();
                 if (formCell.Count != 0) formCells.Remove(formCell[0]);
             }
 
@@ -256,12 +255,12 @@ AND ( CASE WHEN isLastYearCancel=-1 THEN {{2}} ELSE islastyearcancel END)={{2}}"
                 // The reported row is one less than the template row, e.g. template row 5 is shown
                 // as 4.
                 error += string.Format("[{0}-{1}]", item.ColumnTag, item.Row - 1) + "\n";
-                var list2 = WorksheetControl.bodyCellList.ToList();
-                foreach (var item2 in list2)
+                var bodyCells = WorksheetControl.bodyCellList.ToList();
+                foreach (var bodyCell in bodyCells)
                 {
-                    if (((excelTemplateCell)item2.templateCell).row == item.Row && ((excelTemplateCell)item2.templateCell).columnTag == item.ColumnTag)
+                    if (((excelTemplateCell)bodyCell.templateCell).row == item.Row && ((excelTemplateCell)bodyCell.templateCell).columnTag == item.ColumnTag)
                     {
-                        item2.errorInfo = "填写了非当前办学类型或者非撤销学校的的数据区域";
+                        bodyCell.errorInfo = "填写了非当前办学类型或者非撤销学校的的数据区域";
                     }
 
                 }
