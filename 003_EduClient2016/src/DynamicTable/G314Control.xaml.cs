@@ -454,7 +454,7 @@ namespace EduClient2016.DynamicTable
                 var errList = new List<string>();
                 foreach (DataRowView row in dataList)
                 {
-                    var ss = new
+                    var importItem = new
                     {
                         row = new G314_V()
                         {
@@ -482,7 +482,7 @@ namespace EduClient2016.DynamicTable
                     };
                     if (row["isTeacher"].ToString() == "是")
                     {
-                        ss.row.isTeacher = 1;
+                        importItem.row.isTeacher = 1;
                     }
                     // rowIndex starts at 1 and grows before it is reported, so the first record is
                     // reported as row 2, counting the header line as 1.
@@ -491,22 +491,22 @@ namespace EduClient2016.DynamicTable
                     //检查专业
                     if (EduClientTools.IsLoadFromAccess)
                     {
-                        majorList = _majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "本科" && p.majorName == ss.row.B
-                        && p.majorNo == ss.row.D).ToList();
+                        majorList = _majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "本科" && p.majorName == importItem.row.B
+                        && p.majorNo == importItem.row.D).ToList();
                     }
                     else
                     {
-                        majorList = EduClientTools.DataDB.codeUniversityMajor.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "本科" && p.majorName == ss.row.B
-                        && p.majorNo == ss.row.D).ToList();
+                        majorList = EduClientTools.DataDB.codeUniversityMajor.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "本科" && p.majorName == importItem.row.B
+                        && p.majorNo == importItem.row.D).ToList();
                     }
                     if (majorList == null || majorList.Count == 0)
                     {
-                        var err = string.Format("第[{0}]行,专业名称(B列):[{1}],专业代码(D列):[{2}]有错误", rowIndex, ss.row.B, ss.row.D);
+                        var err = string.Format("第[{0}]行,专业名称(B列):[{1}],专业代码(D列):[{2}]有错误", rowIndex, importItem.row.B, importItem.row.D);
                         errList.Add(err);
                     }
                     // Rows are collected even when they have errors. Any error stops the import
                     // below, so the merge is all or nothing.
-                    addList.Add(ss.row);
+                    addList.Add(importItem.row);
                 }
                 // Errors are listed one per line in a plain window, and _dataList stays unchanged.
                 if (errList.Count != 0)

@@ -277,10 +277,10 @@ namespace EduClient2016.DynamicTable
 
         private void saveButton_click(object sender, EventArgs e)
         {
-            string sss = check();
-            if (sss != "")
+            string checkResult = check();
+            if (checkResult != "")
             {
-                MessageBox.Show(sss);
+                MessageBox.Show(checkResult);
                 return;
             }
             var spaceString = "\r\n";
@@ -559,14 +559,14 @@ namespace EduClient2016.DynamicTable
                 return;
             }
             List<codeUniversityMajor> list = null;
-            var sss = typeComboBox.SelectedItem.ToString();
-            if (sss == "学术型学位硕士")
+            var selectedType = typeComboBox.SelectedItem.ToString();
+            if (selectedType == "学术型学位硕士")
             {
                 // degreeType 2 is matched for the academic type and 1 for the professional type.
                 // The "全部" filter below accepts either.
                 list = _majorList.Where(p => p.majorNo == textBox.Text && p.degree == "研究生" && p.degreeType == 2).ToList();
             }
-            if (sss == "专业学位硕士")
+            if (selectedType == "专业学位硕士")
             {
                 list = _majorList.Where(p => p.majorNo == textBox.Text && p.degree == "研究生" && p.degreeType == 1).ToList();
             }
@@ -686,27 +686,27 @@ namespace EduClient2016.DynamicTable
                         K = int.Parse(dr["K"].ToString())
                     };
                     List<codeUniversityMajor> mList = null;
-                    var sss = typeComboBox.SelectedItem.ToString();
+                    var selectedType = typeComboBox.SelectedItem.ToString();
                     // The lookup runs against SQL Server, or against the loaded code list under
                     // Access.
                     if (EduClientTools.IsLoadFromAccess)
                     {
-                        if (sss == "学术型学位硕士")
+                        if (selectedType == "学术型学位硕士")
                         {
                             mList = _majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 2 && p.majorName == gItem.B && p.majorNo == gItem.D).ToList();
                         }
-                        if (sss == "专业学位硕士")
+                        if (selectedType == "专业学位硕士")
                         {
                             mList = _majorList.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 1 && p.majorName == gItem.B && p.majorNo == gItem.D).ToList();
                         }
                     }
                     else
                     {
-                        if (sss == "学术型学位硕士")
+                        if (selectedType == "学术型学位硕士")
                         {
                             mList = EduClientTools.DataDB.codeUniversityMajor.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 2 && p.majorName == gItem.B && p.majorNo == gItem.D).ToList();
                         }
-                        if (sss == "专业学位硕士")
+                        if (selectedType == "专业学位硕士")
                         {
                             mList = EduClientTools.DataDB.codeUniversityMajor.Where(p => p.recordYear == EduClientTools.OperateYear && p.degree == "研究生" && p.degreeType == 1 && p.majorName == gItem.B && p.majorNo == gItem.D).ToList();
                         }
