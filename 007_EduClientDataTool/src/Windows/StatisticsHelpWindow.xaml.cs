@@ -120,12 +120,8 @@ namespace EduClientDataTool.Windows
                 if (exceptMessage != "")
                 {
                     MessageBox.Show(exceptMessage);
-                    this.coverGrid.Visibility = System.Windows.Visibility.Hidden;
                 }
-                else
-                {
-                    this.coverGrid.Visibility = System.Windows.Visibility.Hidden;
-                }
+                this.coverGrid.Visibility = System.Windows.Visibility.Hidden;
             }
         }
         /// <summary>
