@@ -352,13 +352,12 @@ namespace EduClient2016.DynamicTable
                     try 
                     {
                         conn.Open();
-                        SqlTransaction tran = conn.BeginTransaction();
                         SqlCommand cmd = conn.CreateCommand();
-                        cmd.Transaction = tran;
+                        cmd.Transaction = conn.BeginTransaction();
                         cmd.CommandText = query;
                         Console.WriteLine(cmd.CommandText);
                         cmd.ExecuteNonQuery();
-                        tran.Commit();
+                        cmd.Transaction.Commit();
                         conn.Close();
                     }
                     catch (Exception ex)
