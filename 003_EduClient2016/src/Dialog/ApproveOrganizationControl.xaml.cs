@@ -78,11 +78,6 @@ namespace EduClient2016.Dialog
         {
             _organizationNo = organizationNo;
             Load();
-            // The description is cleared only after Load has read it, so the status always starts
-            // as not reviewed when a new organization is loaded.
-            _gatherEntity.description = null;
-            approveTextBlock.Text = "未审核";
-            approveTextBlock.Foreground = new SolidColorBrush(Colors.Red);
         }
 
         private void cancelButton_click(object sender, EventArgs e)
