@@ -237,6 +237,9 @@ namespace EduClient2016
         private static string InputSysAccessData(UpdateFile updateFile)
         {
             string errorMessage = null;
+            // LINQ to SQL submits inserts before deletes, so rows that replace stored rows of the
+            // same key are inserted only after the deletes, in the same transaction.
+            Action insertRows = null;
             string filePath = string.Format("{0}\\{1}\\{2}", updateFile.currentPath, updateFile.configFileType, updateFile.fileName);
             if (updateFile.fileName.ToUpper() == "TEMPLATEANDINSTANCE.EDUDATA")
             {
@@ -258,7 +261,7 @@ namespace EduClient2016
                     return "";
                 }
                 List<instanceTable> instances = (List<instanceTable>)WindowsTools.XmlDeseerializer(typeof(List<instanceTable>), filePath, ref errorMessage, null);
-                EduClientTools.DataDB.instanceTable.InsertAllOnSubmit(instances);
+                insertRows = () => EduClientTools.DataDB.instanceTable.InsertAllOnSubmit(instances);
                 EduClientTools.DataDB.instanceTable.DeleteAllOnSubmit<instanceTable>(from p in EduClientTools.DataDB.instanceTable
                                                                                      where (from q in instances select q.instanceID).Contains<Guid>(p.instanceID)
                                                                                      select p);
@@ -279,7 +282,7 @@ namespace EduClient2016
                     return "";
                 }
                 List<sysSchoolBusinessRelation> relations = (List<sysSchoolBusinessRelation>)WindowsTools.XmlDeseerializer(typeof(List<sysSchoolBusinessRelation>), filePath, ref errorMessage, null);
-                EduClientTools.DataDB.sysSchoolBusinessRelation.InsertAllOnSubmit(relations);
+                insertRows = () => EduClientTools.DataDB.sysSchoolBusinessRelation.InsertAllOnSubmit(relations);
                 EduClientTools.DataDB.sysSchoolBusinessRelation.DeleteAllOnSubmit<sysSchoolBusinessRelation>(from p in EduClientTools.DataDB.sysSchoolBusinessRelation
                                                                                                              where (from q in relations select q.businessID).Contains<Guid>(p.businessID)
                                                                                                              select p);
@@ -292,7 +295,7 @@ namespace EduClient2016
                     EduClientMiniTool.SchoolDetail = schoolDetails[0];
                     return "";
                 }
-                EduClientTools.DataDB.schoolDetail.InsertAllOnSubmit(schoolDetails);
+                insertRows = () => EduClientTools.DataDB.schoolDetail.InsertAllOnSubmit(schoolDetails);
                 EduClientTools.DataDB.schoolDetail.DeleteAllOnSubmit<schoolDetail>(from p in EduClientTools.DataDB.schoolDetail
                                                                                    where (from q in schoolDetails select q.organizationNo).Contains<string>(p.organizationNo)
                                                                                    select p);
@@ -311,7 +314,7 @@ namespace EduClient2016
                     EduClientMiniTool.SchoolDetailBusinesss = schoolDetailBusinesss;
                     return "";
                 }
-                EduClientTools.DataDB.schoolDetailBusiness.InsertAllOnSubmit(businessDetails);
+                insertRows = () => EduClientTools.DataDB.schoolDetailBusiness.InsertAllOnSubmit(businessDetails);
                 EduClientTools.DataDB.schoolDetailBusiness.DeleteAllOnSubmit<schoolDetailBusiness>(from p in EduClientTools.DataDB.schoolDetailBusiness
                                                                                                    where (from q in businessDetails select q.businessID).Contains<Guid>(p.businessID)
                                                                                                    select p);
@@ -324,14 +327,23 @@ namespace EduClient2016
                     EduClientMiniTool.SchoolPresentation = presentations[0];
                     return "";
                 }
-                EduClientTools.DataDB.schoolPresentation.InsertAllOnSubmit(presentations);
+                insertRows = () => EduClientTools.DataDB.schoolPresentation.InsertAllOnSubmit(presentations);
                 EduClientTools.DataDB.schoolPresentation.DeleteAllOnSubmit<schoolPresentation>(from p in EduClientTools.DataDB.schoolPresentation
                                                                                                where (from q in presentations select q.organizationNo).Contains<string>(p.organizationNo)
                                                                                                select p);
             }
             try
             {
-                EduClientTools.DataDB.SubmitChanges();
+                using (var transaction = new System.Transactions.TransactionScope())
+                {
+                    EduClientTools.DataDB.SubmitChanges();
+                    if (insertRows != null)
+                    {
+                        insertRows();
+                        EduClientTools.DataDB.SubmitChanges();
+                    }
+                    transaction.Complete();
+                }
             }
             catch (Exception exception)
             {
