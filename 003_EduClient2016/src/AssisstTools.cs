@@ -37,9 +37,7 @@ namespace EduClient2016
             {
                 createPartString = CreatePartStringSql(excelTemplateTable.templateNo, excelTemplateTable.templateCategory, excelTemplateTable.templateGroup, "", true);
                 findPartString = CreatePartStringSql(excelTemplateTable.templateNo, excelTemplateTable.templateCategory, excelTemplateTable.templateGroup, "", false);
-                // This iterates the static AssisstRegionInfoList, not the assisstRegionInfoList
-                // parameter. The parameter is only used by the base-table branch.
-                foreach (AssisstRegionInfo assisstRegionInfo in AssisstRegionInfoList)
+                foreach (AssisstRegionInfo assisstRegionInfo in assisstRegionInfoList)
                 {
                     switch (assisstRegionInfo.RegionNodeList.nodeLevel)
                     {
