@@ -271,7 +271,7 @@ namespace EduClient2016
                 }
                 else if (columnTagList[0] == "F")
                 {
-                    _rowHead = @"B,C,D,F";
+                    _rowHead = @"B,C,D,E";
                     _orderByPart = "gatherNo,E";
                     if (templateGroup == "基表" || templateGroup == "县基" || templateGroup == "省基")
                     {
