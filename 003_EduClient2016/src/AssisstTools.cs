@@ -513,6 +513,10 @@ namespace EduClient2016
             string rowTag = _rowHead.Remove(0, _rowHead.Length - 1);
             string createSqlString = @"select * from {0}.dbo.{1}_tmp where {2} order by regionNo,{3}";
             sqlString = ExcelTools.ExportLargeSqlToExcel(type != "综表" ? sqlDateString : string.Format(createSqlString, EduClientTools.EduCacheDBName, excelTemplateTable.templateName, executeSqlWherePartString, rowTag), saveExcelInfo, ALF.MSSQL.Tools.DataBaseType);
+            if (sqlString != "")
+            {
+                return sqlString;
+            }
             if (type == "基表学校")
             {
                 int totalRowCount = int.Parse(ALF.MSSQL.Tools.GetSqlListString(string.Format("select count(1) from {0}..{1}_R where {2}", EduClientTools.EduDataDBName, excelTemplateTable.templateNo, wherePartString), ref sqlString, 3600)[0]);
