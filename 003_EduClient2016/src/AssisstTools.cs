@@ -562,7 +562,7 @@ namespace EduClient2016
                         // row 6 with 40 rows gives RowStart 45.
                         saveExcelInfo.RowStart = initRowStar - 1 + int.Parse(sqlReturnList[0]);
                         // datatable_tmp has a fixed name, so select into fails if it already
-                        // exists. The drop is reached only when the export succeeds.
+                        // exists. It is dropped again whether or not the export succeeds.
                         sqlString = ALF.MSSQL.Tools.ExecSql(string.Format("select * into {0}.dbo.{1} from ({2}) as a ", EduClientTools.EduDataDBName, "datatable_tmp", insertSqlString.Remove(0, 6)));
                         if (sqlString != "")
                         {
@@ -571,6 +571,7 @@ namespace EduClient2016
                         sqlString = ExcelTools.ExportLargeSqlToExcel(string.Format("select regionA,regionB,regionC,regionNo,{0} from {1}.dbo.datatable_tmp order by regionNo,DID", _rowHead, EduClientTools.EduDataDBName), saveExcelInfo, ALF.MSSQL.Tools.DataBaseType);
                         if (sqlString != "")
                         {
+                            ALF.MSSQL.Tools.ExecSql(string.Format("drop table {0}.dbo.datatable_tmp", EduClientTools.EduDataDBName));
                             return sqlString;
                         }
                         sqlString = ALF.MSSQL.Tools.ExecSql(string.Format("drop table {0}.dbo.datatable_tmp", EduClientTools.EduDataDBName));
@@ -610,6 +611,7 @@ namespace EduClient2016
                         sqlString = ExcelTools.ExportLargeSqlToExcel(string.Format("{0} {1}", insertSqlString.Remove(0, 6), "order by regionNo,DID"), saveExcelInfo, ALF.MSSQL.Tools.DataBaseType);
                         if (sqlString != "")
                         {
+                            ALF.MSSQL.Tools.ExecSql(string.Format("drop table {0}.dbo.datatable_tmp", EduClientTools.EduCacheDBName));
                             return sqlString;
                         }
                         sqlString = ALF.MSSQL.Tools.ExecSql(string.Format("drop table {0}.dbo.datatable_tmp", EduClientTools.EduCacheDBName));
