@@ -585,7 +585,7 @@ namespace EduClient2016
                 {
                     foreach (AssisstRegionInfo assisstRegionInfo in assisstRegionInfoList)
                     {
-                        List<string> sqlReturnList = ALF.MSSQL.Tools.GetSqlListString(string.Format(" select count(1) from {0}.dbo.{1}_tmp where {2}", EduClientTools.EduCacheDBName, excelTemplateTable.templateName, executeSqlWherePartString), ref sqlString, 3600);
+                        List<string> sqlReturnList = ALF.MSSQL.Tools.GetSqlListString(string.Format(" select count(1) from {0}.dbo.{1}_tmp where {2}", EduClientTools.EduCacheDBName, excelTemplateTable.templateName, GetRegionString(assisstRegionInfo.RegionNodeList.node1, assisstRegionInfo.RegionNodeList.node2, assisstRegionInfo.RegionNodeList.node3, assisstRegionInfo.RegionNodeList.nodeLevel, 2)), ref sqlString, 3600);
                         if (sqlString != "")
                         {
                             return sqlString;
