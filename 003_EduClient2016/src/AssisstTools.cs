@@ -731,11 +731,19 @@ namespace EduClient2016
                 excelInfo.SheetName = assisstSqlInfo.SheetName;
                 if (!string.IsNullOrEmpty(assisstSqlInfo.CreateSqlString))
                 {
-                    // The create statement runs before the data statement, and the drop runs only
-                    // after the export.
+                    // The create statement runs before the data statement, and the drop runs after
+                    // the export, or at once when the data statement fails.
                     ALF.MSSQL.Tools.ExecSql(assisstSqlInfo.CreateSqlString);
                 }
-                ALF.MSSQL.Tools.ExecSql(assisstSqlInfo.SqlString);
+                returnString = ALF.MSSQL.Tools.ExecSql(assisstSqlInfo.SqlString);
+                if (returnString != "")
+                {
+                    if (!string.IsNullOrEmpty(assisstSqlInfo.DropSqlString))
+                    {
+                        ALF.MSSQL.Tools.ExecSql(assisstSqlInfo.DropSqlString);
+                    }
+                    return returnString;
+                }
                 if (assisstSqlInfo.SchoolAttrib == "高教")
                 {
                     string getDataSql;
