@@ -35,7 +35,8 @@ namespace EduClient2016.Control
         /// <summary>
         /// Writes one workbook named from the first entry's SchoolAttrib, so an empty list throws.
         /// Each entry runs SqlString and then CreateSqlString (if set), writes its own sheet, and
-        /// runs DropSqlString only after the export has read the data.
+        /// runs DropSqlString after the export has read the data. An entry whose SqlString fails is
+        /// reported as failed and not exported; its DropSqlString runs at once.
         /// </summary>
         public void SaveSuperDataToExcel(List<AssisstSqlInfo> assisstsqlInfoList, string path)
         {
@@ -51,7 +52,13 @@ namespace EduClient2016.Control
             foreach (var assisstInfo in assisstsqlInfoList)
             {
                 destinationExcelInfo.SheetName = assisstInfo.SheetName;
-                Tools.ExecSql(assisstInfo.SqlString, 36000);
+                result = Tools.ExecSql(assisstInfo.SqlString, 36000);
+                if (result != "")
+                {
+                    ShowInfo(result, assisstInfo.SheetName);
+                    if (assisstInfo.DropSqlString != "") Tools.ExecSql(assisstInfo.DropSqlString, 36000);
+                    continue;
+                }
                 if (assisstInfo.CreateSqlString != "") Tools.ExecSql(assisstInfo.CreateSqlString, 36000);
                 if (assisstInfo.SchoolAttrib == "高教")
                 {

@@ -70,7 +70,17 @@ namespace EduClientDataTool.Windows
                 else if (sqlInfoList[i].SchoolAttrib == "高教" && sqlInfoList[i].dropSqlString != "") { excelInfo.ColumnStart = 583; }
                 excelInfo.SheetName = sqlInfoList[i].SheetName;
                 // The main statement runs before the export, so the export sees what it produced.
-                ALF.MSSQL.Tools.ExecSql(sqlInfoList[i].SqlString, 36000);
+                // When it fails, the sheet is reported as failed and not exported.
+                info = ALF.MSSQL.Tools.ExecSql(sqlInfoList[i].SqlString, 36000);
+                if (info != "")
+                {
+                    ShowInfo(info, regionInfo.RegionInfoDisplayContent, sqlInfoList[i].SheetName);
+                    if (sqlInfoList[i].dropSqlString != "")
+                    {
+                        ALF.MSSQL.Tools.ExecSql(sqlInfoList[i].dropSqlString, 36000);
+                    }
+                    continue;
+                }
                 if (sqlInfoList[i].SchoolAttrib == "高教")
                 {
                     string sqlExport = "";
