@@ -137,7 +137,7 @@ namespace EduClient2016.Control
             // leaves replaceWherePart empty.
             if (appType == 0)
             {
-                replaceWherePart = regionString.Replace("statisticR", "r");
+                replaceWherePart = regionString.Replace("statisticsR", "r");
             }
             if (appType == 1)
             {
