@@ -151,17 +151,25 @@ namespace EduClientDataTool.Windows
 
             for (int i = 0; i < excelTemplateTableList.Count; i++)
             {
+                string errMessageCreateData = "";
                 if (isCreateData)
                 {
                     // Statements are split evenly between templates. With 12 statements and 4
                     // templates, template 2 runs indexes 6 to 8. Integer division means any
-                    // remainder statements, such as index 12 of 13, never run.
+                    // remainder statements, such as index 12 of 13, never run. The first failing
+                    // statement ends the template: it is reported as failed and not exported.
                     int coutPart = sqlList.Count / excelTemplateTableList.Count;
                     int initialPart = coutPart * i;
-                    for (int j = initialPart; j < coutPart * (i + 1); j++)
+                    for (int j = initialPart; j < coutPart * (i + 1) && errMessageCreateData == ""; j++)
                     {
-                        string errMessageCreateData = ALF.MSSQL.Tools.ExecSql(sqlList[j], 36000);
+                        errMessageCreateData = ALF.MSSQL.Tools.ExecSql(sqlList[j], 36000);
                     }
+                }
+                if (errMessageCreateData != "")
+                {
+                    ShowInfo(errMessageCreateData, nodeName, excelTemplateTableList[i].templateNo);
+                    ALF.MSSQL.Tools.ExecSql(string.Format(_sqlFormatForDrop, tableName), 36000);
+                    continue;
                 }
                 string errMessageForRecord = "";
                 //表格表和调查表
