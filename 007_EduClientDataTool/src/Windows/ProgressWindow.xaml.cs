@@ -219,7 +219,7 @@ namespace EduClientDataTool.Windows
                     // Each count mirrors the source and filter of its export query, so the offset
                     // grows by exactly the rows just written.
                     List<string> countList = type != "综表"? ALF.MSSQL.Tools.GetSqlListString(string.Format(_sqlFormatForCount, Tools.eduDataName, "dataTable", "", ""), ref errMessageForRecord, 3600)
-                      : ALF.MSSQL.Tools.GetSqlListString(string.Format(_sqlFormatForCount, Tools.eduCacheName, excelTemplateTableList[i].templateName, "where", wherePartString), ref errMessageForRecord, 3600);
+                      : ALF.MSSQL.Tools.GetSqlListString(string.Format(_sqlFormatForCount, Tools.eduCacheName, excelTemplateTableList[i].templateName, wherePartString.Contains("全部") ? "" : "where", wherePartString.Contains("全部") ? "" : wherePartString), ref errMessageForRecord, 3600);
                     Tools.recordRowStarArg[i] += int.Parse(countList[0]);
                 }
                
