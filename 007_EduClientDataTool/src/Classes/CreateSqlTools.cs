@@ -144,7 +144,7 @@ namespace EduClientDataTool.Classes
                 }
                 else if (Tools.noRegionCAndImmediaReiongBList.Contains((regionTreeNodeList.node1 + regionTreeNodeList.node2)) && regionTreeNodeList.nodeLevel == 2)
                 {
-                    _sql = String.Format(_intoSqlFormat, Tools.eduDataName, String.Format(_regionBSqlFormat, "gather", "6", selectPartString), "", "", "");
+                    _sql = String.Format(_intoSqlFormat, Tools.eduDataName, String.Format(_regionBSqlFormat, "gather", "6", selectPartString), "", "", "", "");
                 }
                 else if (!Tools.noRegionCAndImmediaReiongBList.Contains((regionTreeNodeList.node1 + regionTreeNodeList.node2)) && regionTreeNodeList.nodeLevel == 2)
                 {
