@@ -96,8 +96,10 @@ namespace EduClientDataTool.Classes
                     // prefix.
                     _sql = String.Format(_intoSqlFormat, Tools.eduDataName, String.Format(_regionASqlFormat, "gather", selectPartString, ",ownerOrganizationName,cityCountryGroup,businessType,organizationName,organizationNo"), "", "", "", "");
                 }
-                else if ((Tools.noRegionCAndImmediaReiongBList.Contains((regionTreeNodeList.node1 + regionTreeNodeList.node2)) && regionTreeNodeList.nodeLevel == 2) || regionTreeNodeList.nodeLevel == 3)
+                else if (regionTreeNodeList.nodeLevel == 2 || regionTreeNodeList.nodeLevel == 3)
                 {
+                    // At city and county level each organization keeps its own row under its
+                    // county, whether or not the city has counties.
                     _sql = String.Format(_intoSqlFormat, Tools.eduDataName, String.Format(_regionCSqlFormat, "gather", selectPartString, ",ownerOrganizationName,cityCountryGroup,businessType,organizationName,organizationNo"), "", "", "", "");
                 }
                 // This relies on the GetSqlPartString call above having just set _orderByPart for
