@@ -247,6 +247,8 @@ namespace EduClient2016.Control
             schoolBusinessListBoxB.ItemsSource = null;
 
             _schoolList = null;
+            _otherSchoolList = null;
+
 
             if(_regionTreeNode ==null|| dutyScopeComboBox.SelectedItem == null|| schoolTypeGroupComboBox.SelectedItem == null)
             {
