@@ -252,33 +252,35 @@ namespace Jaltavia.OfficeLibrary
             message = "保存成功";
             try
             {
-                SqlConnection connection = new SqlConnection(connectionString);
-                connection.Open();
-                var cmd = connection.CreateCommand();
-                cmd.CommandText = string.Format("select instanceID from {0} where instanceID='{1}'", worksheet.tableName, worksheet.instanceID.ToString());
-                var dr = cmd.ExecuteReader();
-                if (!dr.Read())
+                using (SqlConnection connection = new SqlConnection(connectionString))
                 {
-                    message = "无法找到instanceID";
-                    return false;
-                }
-                Console.WriteLine("保存:{0}", dr["instanceID"]);
-                dr.Close();
-                sqlString = " SET XACT_ABORT ON  BEGIN  DISTRIBUTED  TRANSACTION myTransaction    Begin  ";
-                foreach (var item in worksheet.templateCellCollection)
-                {
-                    if (item.cellType != cellType.excelObject)
-                        continue;
-                    sqlString = sqlString + string.Format("update {0} set {1}='{2}' where rowID='{3}' ; ",
-                          worksheet.tableName, item.columnTag, EscapeSqlLiteral(item.cellValue), EscapeSqlLiteral(item.dbTableRowID));
-                }
-                sqlString = sqlString + "  If @@error=0    Commit Transaction myTransaction  Else    Rollback Transaction myTransaction End";
-                cmd.CommandText = sqlString;
-                Console.WriteLine(cmd.CommandText);
-                cmd.ExecuteNonQuery();
-                connection.Close();
+                    connection.Open();
+                    var cmd = connection.CreateCommand();
+                    cmd.CommandText = string.Format("select instanceID from {0} where instanceID='{1}'", worksheet.tableName, worksheet.instanceID.ToString());
+                    var dr = cmd.ExecuteReader();
+                    if (!dr.Read())
+                    {
+                        message = "无法找到instanceID";
+                        return false;
+                    }
+                    Console.WriteLine("保存:{0}", dr["instanceID"]);
+                    dr.Close();
+                    sqlString = " SET XACT_ABORT ON  BEGIN  DISTRIBUTED  TRANSACTION myTransaction    Begin  ";
+                    foreach (var item in worksheet.templateCellCollection)
+                    {
+                        if (item.cellType != cellType.excelObject)
+                            continue;
+                        sqlString = sqlString + string.Format("update {0} set {1}='{2}' where rowID='{3}' ; ",
+                              worksheet.tableName, item.columnTag, EscapeSqlLiteral(item.cellValue), EscapeSqlLiteral(item.dbTableRowID));
+                    }
+                    sqlString = sqlString + "  If @@error=0    Commit Transaction myTransaction  Else    Rollback Transaction myTransaction End";
+                    cmd.CommandText = sqlString;
+                    Console.WriteLine(cmd.CommandText);
+                    cmd.ExecuteNonQuery();
+                    connection.Close();
 
-                return true;
+                    return true;
+                }
             }
             catch (Exception ex)
             {
