@@ -300,36 +300,38 @@ namespace Jaltavia.OfficeLibrary
             message = "保存成功";
             try
             {
-                OleDbConnection connection = new OleDbConnection(connectionString);
-                connection.Open();
-                var cmd = connection.CreateCommand();
-                cmd.CommandText = string.Format("select instanceID from {0} where instanceID={{{1}}}", worksheet.tableName, worksheet.instanceID.ToString());
-                var dr = cmd.ExecuteReader();
-                if (dr != null && !dr.Read())
+                using (OleDbConnection connection = new OleDbConnection(connectionString))
                 {
-                    message = "无法找到instanceID";
-                    dr.Close();
-                    return false;
+                    connection.Open();
+                    var cmd = connection.CreateCommand();
+                    cmd.CommandText = string.Format("select instanceID from {0} where instanceID={{{1}}}", worksheet.tableName, worksheet.instanceID.ToString());
+                    var dr = cmd.ExecuteReader();
+                    if (dr != null && !dr.Read())
+                    {
+                        message = "无法找到instanceID";
+                        dr.Close();
+                        return false;
+                    }
+                    if (dr != null)
+                    {
+                        Console.WriteLine("保存:{0}", dr["instanceID"]);
+                        dr.Close();
+                    }
+                    foreach (var item in worksheet.templateCellCollection)
+                    {
+                        if (item.cellType != cellType.excelObject)
+                            continue;
+                        cmd.CommandText = string.Format("update {0} set {1}=? where rowID=? ; ",
+                             worksheet.tableName, item.columnTag);
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@cellValue", (object)item.cellValue ?? DBNull.Value);
+                        cmd.Parameters.Add("@rowID", OleDbType.Guid).Value = new Guid(item.dbTableRowID);
+                        Console.WriteLine(cmd.CommandText);
+                        cmd.ExecuteNonQuery();
+                    }
+                    connection.Close();
+                    return true;
                 }
-                if (dr != null)
-                {
-                    Console.WriteLine("保存:{0}", dr["instanceID"]);
-                    dr.Close();
-                }
-                foreach (var item in worksheet.templateCellCollection)
-                {
-                    if (item.cellType != cellType.excelObject)
-                        continue;
-                    cmd.CommandText = string.Format("update {0} set {1}=? where rowID=? ; ",
-                         worksheet.tableName, item.columnTag);
-                    cmd.Parameters.Clear();
-                    cmd.Parameters.AddWithValue("@cellValue", (object)item.cellValue ?? DBNull.Value);
-                    cmd.Parameters.Add("@rowID", OleDbType.Guid).Value = new Guid(item.dbTableRowID);
-                    Console.WriteLine(cmd.CommandText);
-                    cmd.ExecuteNonQuery();
-                }
-                connection.Close();
-                return true;
             }
             catch (Exception ex)
             {
