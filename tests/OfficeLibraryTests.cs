@@ -32,6 +32,9 @@ namespace EduClient.Tests
             var cells = sheet.templateCellCollection;
             Assert.Equal(new[] { "12", "7", "合计", null }, cells.Select(p => p.cellValue));
             Assert.Equal("r1", cells[0].dbTableRowID);
+
+            // A load that fails hands back no values at all, not an empty list that looks loaded.
+            Assert.Null(ExcelTools.LoadData("Data Source=127.0.0.1,1;Connect Timeout=5", "select 1"));
         }
 
         [Fact]

@@ -69,6 +69,7 @@ namespace Jaltavia.OfficeLibrary
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                return null;
             }
 
             return observableCollection;
