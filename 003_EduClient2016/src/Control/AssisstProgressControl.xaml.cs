@@ -118,8 +118,13 @@ namespace EduClient2016.Control
             };
             var sourceExcelInfo = new ExcelInfo {FileName = "过录表表头替换表.xlsx", FilePath = _sourcePath};
             // The source data is rebuilt only when IsCreateData is set; otherwise the export reads
-            // whatever is already there.
-            if (AssisstTools.IsCreateData) Tools.ExecSql(sql, 36000);
+            // whatever is already there. A failed rebuild is reported and nothing is exported.
+            if (AssisstTools.IsCreateData) result = Tools.ExecSql(sql, 36000);
+            if (result != "")
+            {
+                ShowInfo(result, excelTemplateTable.templateNo);
+                return;
+            }
             if (excelTemplateTable.templateCategory == "表格表")
                 AssisstTools.GetRowStartAndRowCount(excelTemplateTable.templateNo, out rowStart,out  recordNumPerSheet, true);
             else
