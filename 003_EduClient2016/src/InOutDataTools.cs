@@ -332,17 +332,20 @@ namespace EduClient2016
                                                                                                where (from q in presentations select q.organizationNo).Contains<string>(p.organizationNo)
                                                                                                select p);
             }
+            var dataDB = EduClientTools.DataDB;
             try
             {
-                using (var transaction = new System.Transactions.TransactionScope())
+                if (insertRows != null)
                 {
-                    EduClientTools.DataDB.SubmitChanges();
-                    if (insertRows != null)
-                    {
-                        insertRows();
-                        EduClientTools.DataDB.SubmitChanges();
-                    }
-                    transaction.Complete();
+                    dataDB.Connection.Open();
+                    dataDB.Transaction = dataDB.Connection.BeginTransaction();
+                }
+                dataDB.SubmitChanges();
+                if (insertRows != null)
+                {
+                    insertRows();
+                    dataDB.SubmitChanges();
+                    dataDB.Transaction.Commit();
                 }
             }
             catch (Exception exception)
@@ -350,6 +353,10 @@ namespace EduClient2016
                 Console.WriteLine(exception.Message);
                 EduClientTools.DataDB = null;
                 return exception.Message;
+            }
+            finally
+            {
+                dataDB.Connection.Close();
             }
             EduClientTools.DataDB = null;
             return "";
