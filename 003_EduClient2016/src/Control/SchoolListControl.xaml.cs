@@ -249,7 +249,6 @@ namespace EduClient2016.Control
             _schoolList = null;
             _otherSchoolList = null;
 
-
             if(_regionTreeNode ==null|| dutyScopeComboBox.SelectedItem == null|| schoolTypeGroupComboBox.SelectedItem == null)
             {
             }
